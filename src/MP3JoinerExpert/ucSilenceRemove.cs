@@ -1,0 +1,54 @@
+using System;
+using System.Windows.Forms;
+
+namespace MP3JoinerExpert
+{
+    public partial class ucSilenceRemove : UserControl
+    {
+        /// <summary>
+        /// Holds the most recently constructed panel; a new one replaces it.
+        /// </summary>
+        public static ucSilenceRemove Instance = null;
+
+        public ucSilenceRemove()
+        {
+            InitializeComponent();
+            Instance = this;
+        }
+
+        private void ucSilenceRemove_Load(object sender, EventArgs e)
+        {
+            // Index 0 is the amplitude ratio and index 1 is dB; the getters below test for index
+            // 1.
+            int iAmplitude = this.cmbStartThreshold.Items.Add(STRINGS.Get("Amplitude Ratio"));
+            int iDb = this.cmbStartThreshold.Items.Add("dB");
+
+            int iStopAmplitude = this.cmbStopThreshold.Items.Add(STRINGS.Get("Amplitude Ratio"));
+            int iStopDb = this.cmbStopThreshold.Items.Add("dB");
+            
+            cmbStartThreshold.SelectedIndex = 0;
+            cmbStopThreshold.SelectedIndex = 0;
+        }
+
+        public string GetStartThreshold()
+        {
+            string strReturn = Tools.FormatDecimal(nudStartThreshold.Value,2);
+            // Until Load fills the list, SelectedIndex is -1 and no unit is appended.
+            if (cmbStartThreshold.SelectedIndex == 1)
+            {//db
+                strReturn = strReturn + "dB";
+            }
+            return strReturn;
+        }
+
+        public string GetStopThreshold()
+        {
+            string strReturn = Tools.FormatDecimal(nudStopThreshold.Value,2);
+            if (cmbStopThreshold.SelectedIndex == 1)
+            {//db
+                strReturn = strReturn + "dB";
+            }
+            return strReturn;
+        }
+    }
+}
