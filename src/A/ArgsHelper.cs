@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using MP3JoinerExpert;
 
 namespace A
 {

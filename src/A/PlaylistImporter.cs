@@ -4,6 +4,7 @@ namespace A {
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Xml;
+    using MP3JoinerExpert;
 
     /// <summary>
     /// Reads playlist files and adds their entries to the main form. Problems are appended to

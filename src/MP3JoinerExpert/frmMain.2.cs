@@ -2,14 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using Excel;
 using System.Text;
 using System.Data;
 
 
-using GlowButton;
-using LumenWorks.Framework.IO.Csv;
-using MediaSlider;
 using A;
 
 

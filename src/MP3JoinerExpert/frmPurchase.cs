@@ -3,13 +3,11 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
-using LumenWorks.Framework.IO.Csv;
 using System.Net.Mail;
 using System.ComponentModel;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using Microsoft.Win32;
-using GlowButton;
 using System.Data.OleDb;
 
 namespace MP3JoinerExpert

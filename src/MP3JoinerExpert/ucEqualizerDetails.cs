@@ -623,7 +623,7 @@ namespace MP3JoinerExpert
 			// btnSavePreset
 			// 
 			resources.ApplyResources(this.btnSavePreset, "btnSavePreset");
-			this.btnSavePreset.Image = global::MP3JoinerExpert.Resources.disk_blue;
+			this.btnSavePreset.Image = global::MP3JoinerExpert.Properties.Resources.disk_blue;
 			this.btnSavePreset.Name = "btnSavePreset";
 			this.toolTip1.SetToolTip(this.btnSavePreset, resources.GetString("btnSavePreset.ToolTip"));
 			this.btnSavePreset.UseVisualStyleBackColor = true;
@@ -632,7 +632,7 @@ namespace MP3JoinerExpert
 			// btnDeletePreset
 			// 
 			resources.ApplyResources(this.btnDeletePreset, "btnDeletePreset");
-			this.btnDeletePreset.Image = global::MP3JoinerExpert.Resources.delete;
+			this.btnDeletePreset.Image = global::MP3JoinerExpert.Properties.Resources.delete;
 			this.btnDeletePreset.Name = "btnDeletePreset";
 			this.toolTip1.SetToolTip(this.btnDeletePreset, resources.GetString("btnDeletePreset.ToolTip"));
 			this.btnDeletePreset.UseVisualStyleBackColor = true;
@@ -641,7 +641,7 @@ namespace MP3JoinerExpert
 			// btnClear
 			// 
 			resources.ApplyResources(this.btnClear, "btnClear");
-			this.btnClear.Image = global::MP3JoinerExpert.Resources.brush2;
+			this.btnClear.Image = global::MP3JoinerExpert.Properties.Resources.brush2;
 			this.btnClear.Name = "btnClear";
 			this.btnClear.UseVisualStyleBackColor = true;
 			this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
@@ -685,7 +685,7 @@ namespace MP3JoinerExpert
 			// btnAddFrequency
 			// 
 			resources.ApplyResources(this.btnAddFrequency, "btnAddFrequency");
-			this.btnAddFrequency.Image = global::MP3JoinerExpert.Resources.add;
+			this.btnAddFrequency.Image = global::MP3JoinerExpert.Properties.Resources.add;
 			this.btnAddFrequency.Name = "btnAddFrequency";
 			this.btnAddFrequency.UseVisualStyleBackColor = true;
 			this.btnAddFrequency.Click += new System.EventHandler(this.btnAddFrequency_Click);

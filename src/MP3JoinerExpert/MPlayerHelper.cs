@@ -1,0 +1,9 @@
+namespace MP3JoinerExpert
+{
+    public class MPlayerHelper
+    {
+        public void OpenFile(string path)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MP3JoinerExpert
+{
+    public class PlaylistHelper
+    {
+        public static void InitOpenPlayList(string fileName)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MP3JoinerExpert
+{
+    public class ProductInfo : Module
+    {
+        public static string ProdName = AppName;
+    }
+}

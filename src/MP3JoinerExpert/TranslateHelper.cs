@@ -1,0 +1,14 @@
+namespace MP3JoinerExpert
+{
+    /// <summary>
+    /// The one translation of the program. No language files ship, so every text passes through
+    /// unchanged. TRL, Localizer, LocalizationManager, Util, Localization and STRINGS reach it.
+    /// </summary>
+    public class TranslateHelper
+    {
+        public static string Translate(string text)
+        {
+            return text;
+        }
+    }
+}

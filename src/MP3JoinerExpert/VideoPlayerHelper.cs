@@ -1,0 +1,10 @@
+namespace MP3JoinerExpert
+{
+    public class VideoPlayerHelper
+    {
+        public static string TimeCode(int msecs)
+        {
+            return "0";
+        }
+    }
+}

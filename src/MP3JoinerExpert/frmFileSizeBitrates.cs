@@ -1,0 +1,6 @@
+namespace MP3JoinerExpert
+{
+    public class frmFileSizeBitrates : CustomForm
+    {
+    }
+}

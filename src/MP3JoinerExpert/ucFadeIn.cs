@@ -1,0 +1,12 @@
+namespace MP3JoinerExpert
+{
+    public class ucFadeIn : ucFade
+    {
+        public static ucFadeIn Instance = null;
+
+        public ucFadeIn()
+        {
+            Instance = this;
+        }
+    }
+}

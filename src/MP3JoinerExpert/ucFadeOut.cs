@@ -1,0 +1,12 @@
+namespace MP3JoinerExpert
+{
+    public class ucFadeOut : ucFade
+    {
+        public static ucFadeOut Instance = null;
+
+        public ucFadeOut()
+        {
+            Instance = this;
+        }
+    }
+}
