@@ -9,6 +9,10 @@ namespace MP3JoinerExpert
     public partial class frmMain : CustomForm
     {
         public static frmMain Instance = null;
+        /// <summary>
+        /// The ffmpeg that InitFFMpegType settled on.
+        /// </summary>
+        public static string FFMpegPath = "ffmpeg";
 
         public DataTable dt = new DataTable();
         public Process psFFMpeg = null;
@@ -63,10 +67,6 @@ namespace MP3JoinerExpert
         }
 
         private void FindFFMpeg32Builds(object sender, EventArgs e)
-        {
-        }
-
-        private void PlaySound()
         {
         }
 

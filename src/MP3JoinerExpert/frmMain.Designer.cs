@@ -41,6 +41,8 @@ namespace MP3JoinerExpert
             this.c1591b7fe70949482061e9c6819641f87 = new System.Windows.Forms.OpenFileDialog();
             this.cb456eae5aa8e27c2fbec7ccd20d9f3db = new System.Windows.Forms.SaveFileDialog();
             this.SuspendLayout();
+            this.bwConvert.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwConvert_DoWork);
+            this.c6d9fb25e3d8990df492fd6230365f317.Tick += new System.EventHandler(this.c6d9fb25e3d8990df492fd6230365f317_Tick);
             this.Controls.Add(this.dgVideo);
             this.Name = "frmMain";
             this.Load += new System.EventHandler(this.InitAppStartup);
