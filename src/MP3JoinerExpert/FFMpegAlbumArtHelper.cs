@@ -1,23 +1,70 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+
 namespace MP3JoinerExpert
 {
+    /// <summary>
+    /// Reads and writes the cover picture (ffmpeg's attached picture stream) of audio files.
+    /// SameAsInputFile and None are the marker values the settings store for the art's source.
+    /// </summary>
     public class FFMpegAlbumArtHelper
     {
         public static string SameAsInputFile = "[Same as Input File]";
         public static string None = "[None]";
 
+        /// <summary>
+        /// Copies the input's cover into the output; an input without a cover leaves it as it is.
+        /// </summary>
         public bool WriteAlbumArt(string inputAudio, string outputFile)
         {
-            return false;
+            string image = GetAlbumArtImage(inputAudio);
+            return image == None || WriteAlbumArt("", outputFile, true, image);
         }
 
+        /// <summary>
+        /// Attaches imageFile to the output as its cover (inputAudio is not used), keeping the
+        /// output's audio and tags.
+        /// </summary>
         public bool WriteAlbumArt(string inputAudio, string outputFile, bool customImage, string imageFile)
         {
-            return false;
+            if (imageFile == None)
+            {
+                return true;
+            }
+            string temp = Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + Path.GetExtension(outputFile));
+            string id3 = Path.GetExtension(outputFile).ToLower() == ".mp3" && Properties.Settings.Default.MetadataID3v2_3 ? " -id3v2_version 3" : "";
+            ProcessHelper.RunFFMpeg("-hide_banner -y -i \"" + outputFile + "\" -i \"" + imageFile + "\" -map 0:a -map 1:0 -c copy -map_metadata 0"
+                + id3 + " -disposition:v:0 attached_pic \"" + temp + "\"");
+            if (!File.Exists(temp) || new FileInfo(temp).Length == 0)
+            {
+                File.Delete(temp);
+                return false;
+            }
+            File.Delete(outputFile);
+            File.Move(temp, outputFile);
+            return true;
         }
 
+        /// <summary>
+        /// Extracts the audio file's cover to a temporary image and returns its path, or None.
+        /// </summary>
         public string GetAlbumArtImage(string audioFile)
         {
-            return None;
+            string info = ProcessHelper.RunFFMpeg("-hide_banner -i \"" + audioFile + "\"");
+            Match cover = Regex.Match(info, @"Stream #0:(\d+)[^:]*: Video: (\w+)");
+            if (!cover.Success)
+            {
+                return None;
+            }
+            string image = Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + (cover.Groups[2].Value == "png" ? ".png" : ".jpg"));
+            ProcessHelper.RunFFMpeg("-hide_banner -y -i \"" + audioFile + "\" -map 0:" + cover.Groups[1].Value + " -c copy -frames:v 1 \"" + image + "\"");
+            if (!File.Exists(image))
+            {
+                return None;
+            }
+            Module.TempFiles.Add(image);
+            return image;
         }
     }
 }

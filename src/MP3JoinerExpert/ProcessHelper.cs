@@ -1,17 +1,27 @@
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 
 namespace MP3JoinerExpert
 {
     public class ProcessHelper
     {
+        private const int SIGCONT = 18;
+        private const int SIGSTOP = 19;
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int kill(int pid, int sig);
+
+        /// <summary>
+        /// Stops the process with SIGSTOP until ResumeProcess sends SIGCONT.
+        /// </summary>
         public static bool SuspendProcess(int pid)
         {
-            return false;
+            return kill(pid, SIGSTOP) == 0;
         }
 
         public static bool ResumeProcess(int pid)
         {
-            return false;
+            return kill(pid, SIGCONT) == 0;
         }
 
         /// <summary>

@@ -1,20 +1,118 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 
 namespace MP3JoinerExpert
 {
     public partial class frmMain : CustomForm
     {
+        /// <summary>
+        /// Runs one join step: psFFMpeg with the arguments the step loop set. ffmpeg's output is
+        /// kept in LastFFMpegOutput, its time= in ConversionProgressTime (msecs), and the output
+        /// of a failed step that was not stopped goes to errstr.
+        /// </summary>
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
+            ProcessStartInfo psi = psFFMpeg.StartInfo;
+            psi.FileName = FFMpegPath;
+            psi.UseShellExecute = false;
+            psi.RedirectStandardError = true;
+            psi.RedirectStandardOutput = true;
+            psi.CreateNoWindow = true;
+            ConversionProgressTime = 0;
+            psFFMpeg.Start();
+            System.Threading.Tasks.Task<string> stdout = psFFMpeg.StandardOutput.ReadToEndAsync();
+
+            // ffmpeg ends its progress lines with \r, so the output is read a character at a time.
+            StringBuilder output = new StringBuilder();
+            StringBuilder line = new StringBuilder();
+            int c;
+            while ((c = psFFMpeg.StandardError.Read()) != -1)
+            {
+                output.Append((char)c);
+                if (c != '\r' && c != '\n')
+                {
+                    line.Append((char)c);
+                    continue;
+                }
+                Match m = Regex.Match(line.ToString(), @"time=(\d+):(\d+):(\d+)\.(\d+)");
+                if (m.Success)
+                {
+                    ConversionProgressTime = ((int.Parse(m.Groups[1].Value) * 60 + int.Parse(m.Groups[2].Value)) * 60
+                        + int.Parse(m.Groups[3].Value)) * 1000 + int.Parse(m.Groups[4].Value.PadRight(3, '0').Substring(0, 3));
+                }
+                line.Clear();
+            }
+            psFFMpeg.WaitForExit();
+            LastFFMpegOutput = output.ToString() + stdout.Result;
+
+            if (psFFMpeg.ExitCode != 0 && !ConversionStopped)
+            {
+                errstr += TranslateHelper.Translate("Error") + " : ffmpeg " + psi.Arguments + "\r\n\r\n" + LastFFMpegOutput.Trim() + "\r\n\r\n";
+            }
         }
 
+        /// <summary>
+        /// While a step runs, the progress bars follow ffmpeg's time= against the output's length.
+        /// </summary>
         private void c6d9fb25e3d8990df492fd6230365f317_Tick(object sender, EventArgs e)
         {
+            if (frmProgress.Instance != null && !frmProgress.Instance.IsDisposed)
+            {
+                ProgressBar pb = frmProgress.Instance.progressBar1;
+                pb.Value = Math.Min(ConversionProgressTime, pb.Maximum);
+                cd2d5a714f7dc614403f48a3d76222826.Maximum = pb.Maximum;
+                cd2d5a714f7dc614403f48a3d76222826.Value = pb.Value;
+            }
         }
 
+        /// <summary>
+        /// Called when a join ended without errors: the system's sound, then, once the join has
+        /// written its output, the checked When Finished item.
+        /// </summary>
         private void PlaySound()
         {
+            System.Media.SystemSounds.Asterisk.Play();
+            if (File.Exists(FirstOutputFile))
+            {
+                BeginInvoke(new Action(RunWhenFinished));
+            }
+        }
+
+        /// <summary>
+        /// The When Finished items in InitSetup_Impl's order: Shutdown, Sleep, Hibernate, Logoff,
+        /// Lock Workstation and Restart run the system's command; Exit Application ends the
+        /// program; Explore Output Video opens the output's folder; Do Nothing does nothing.
+        /// </summary>
+        private void RunWhenFinished()
+        {
+            string[] commands = { "systemctl poweroff", "systemctl suspend", "systemctl hibernate",
+                "loginctl terminate-user " + Environment.UserName, "loginctl lock-session", "systemctl reboot" };
+            int index = -1;
+            for (int i = 0; i < whenFinishedToolStripMenuItem.DropDownItems.Count; i++)
+            {
+                if (((ToolStripMenuItem)whenFinishedToolStripMenuItem.DropDownItems[i]).Checked)
+                {
+                    index = i;
+                }
+            }
+            if (index >= 0 && index < commands.Length)
+            {
+                string[] cmd = commands[index].Split(new[] { ' ' }, 2);
+                Process.Start(cmd[0], cmd[1]);
+            }
+            else if (index == 6)
+            {
+                Application.Exit();
+            }
+            else if (index == 7)
+            {
+                Process.Start("xdg-open", "\"" + Path.GetDirectoryName(Path.GetFullPath(FirstOutputFile)) + "\"");
+            }
         }
     }
 }

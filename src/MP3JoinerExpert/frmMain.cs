@@ -136,67 +136,8 @@ namespace MP3JoinerExpert {
 
                 fp.lblOutputFile.Text = Path.GetFileName(joinArgs.JoinFile);
 
-                int n = 0;
-                for(int i = 0; i < joinArgs.Args.Count; i++) {
-
-                    CreateFFMpegProcess();
-
-                    // The placeholder is filled from the output of the previous run. The step
-                    // right after NormalizeTotalArgsIndex is excluded because it is handled below.
-                    if(joinArgs.Args[i].Contains("[REPLACE_MAXVOL]") && i != joinArgs.NormalizeTotalArgsIndex + 1) {
-                        joinArgs.Args[i] = JoinArgsHelper.GetNormalizeArgs(joinArgs.Args[i], LastFFMpegOutput);
-
-                        // An empty result means no volume value could be read. Every later
-                        // argument is pointed at the matching input file instead, and this step is
-                        // skipped.
-                        if(joinArgs.Args[i] == string.Empty) {
-                            //try again with new File
-                            for(int j = 0; j < joinArgs.Args.Count; j++) {
-                                joinArgs.Args[j] = joinArgs.Args[j].Replace(joinArgs.NormalizeFiles[n], joinArgs.NormalizeInputFiles[n]);
-                            }
-                            // n advances in both outcomes so NormalizeFiles[n] stays paired with
-                            // the nth placeholder step.
-                            n++;
-                            continue; //goto next index
-                        } else {
-                            n++;
-                        }
-                    }
-
-                    // Before these steps run, the current output is moved to the path the step
-                    // reads as input, so the step can write JoinFile again.
-                    if(i == joinArgs.AudioVolumeArgsIndex) {
-                        File.Move(joinArgs.JoinFile, joinArgs.AudioVolumeFilepath);
-                    } else if(i == joinArgs.MixAudioArgsIndex) {
-                        File.Move(joinArgs.JoinFile, joinArgs.MixAudioFilepath);
-                    } else if(i == joinArgs.NormalizeTotalArgsIndex && joinArgs.NormalizeTotalArgsIndex != -1) {
-                        File.Move(joinArgs.JoinFile, joinArgs.NormalizeTotalFilepath);
-                    } else if(i == joinArgs.NormalizeTotalArgsIndex + 1 && joinArgs.NormalizeTotalArgsIndex != -1) {
-                        joinArgs.Args[i] = JoinArgsHelper.GetNormalizeArgs(joinArgs.Args[i], LastFFMpegOutput);
-                        if(joinArgs.Args[i] == string.Empty) {
-                            // With no usable normalize values, the file moved aside in the
-                            // previous step is put back as the result and this step is skipped.
-                            File.Move(joinArgs.NormalizeTotalFilepath, joinArgs.JoinFile);
-                            continue;
-                        }
-                    } else if(i == joinArgs.FirstPassArgsIndex) { //two pass encoding
-                        File.Move(joinArgs.JoinFile, joinArgs.TwoPassFilepath);
-                    }
-
-                    psFFMpeg.StartInfo.Arguments = joinArgs.Args[i];
-
-                    // Only one step runs at a time. DoEvents keeps the form responsive, which lets
-                    // a pause click re-enter this handler during the wait.
-                    bwConvert.RunWorkerAsync();
-
-                    while(bwConvert.IsBusy) {
-                        Application.DoEvents();
-                    }
-
-                    // A stop returns at once; finally still cleans up but shows no result message.
-                    if(ConversionStopped) return;
-
-                }
+                RunJoinSteps(joinArgs);
+                if(ConversionStopped) return;
 
 
 
@@ -350,5 +291,72 @@ namespace MP3JoinerExpert {
         }
 
 
+
+        /// <summary>
+        /// Runs the join steps one by one; the Join button and the batch join use it.
+        /// </summary>
+        internal void RunJoinSteps(JoinArgs joinArgs) {
+            int n = 0;
+            for(int i = 0; i < joinArgs.Args.Count; i++) {
+
+                CreateFFMpegProcess();
+
+                // The placeholder is filled from the output of the previous run. The step
+                // right after NormalizeTotalArgsIndex is excluded because it is handled below.
+                if(joinArgs.Args[i].Contains("[REPLACE_MAXVOL]") && i != joinArgs.NormalizeTotalArgsIndex + 1) {
+                    joinArgs.Args[i] = JoinArgsHelper.GetNormalizeArgs(joinArgs.Args[i], LastFFMpegOutput);
+
+                    // An empty result means no volume value could be read. Every later
+                    // argument is pointed at the matching input file instead, and this step is
+                    // skipped.
+                    if(joinArgs.Args[i] == string.Empty) {
+                        //try again with new File
+                        for(int j = 0; j < joinArgs.Args.Count; j++) {
+                            joinArgs.Args[j] = joinArgs.Args[j].Replace(joinArgs.NormalizeFiles[n], joinArgs.NormalizeInputFiles[n]);
+                        }
+                        // n advances in both outcomes so NormalizeFiles[n] stays paired with
+                        // the nth placeholder step.
+                        n++;
+                        continue; //goto next index
+                    } else {
+                        n++;
+                    }
+                }
+
+                // Before these steps run, the current output is moved to the path the step
+                // reads as input, so the step can write JoinFile again.
+                if(i == joinArgs.AudioVolumeArgsIndex) {
+                    File.Move(joinArgs.JoinFile, joinArgs.AudioVolumeFilepath);
+                } else if(i == joinArgs.MixAudioArgsIndex) {
+                    File.Move(joinArgs.JoinFile, joinArgs.MixAudioFilepath);
+                } else if(i == joinArgs.NormalizeTotalArgsIndex && joinArgs.NormalizeTotalArgsIndex != -1) {
+                    File.Move(joinArgs.JoinFile, joinArgs.NormalizeTotalFilepath);
+                } else if(i == joinArgs.NormalizeTotalArgsIndex + 1 && joinArgs.NormalizeTotalArgsIndex != -1) {
+                    joinArgs.Args[i] = JoinArgsHelper.GetNormalizeArgs(joinArgs.Args[i], LastFFMpegOutput);
+                    if(joinArgs.Args[i] == string.Empty) {
+                        // With no usable normalize values, the file moved aside in the
+                        // previous step is put back as the result and this step is skipped.
+                        File.Move(joinArgs.NormalizeTotalFilepath, joinArgs.JoinFile);
+                        continue;
+                    }
+                } else if(i == joinArgs.FirstPassArgsIndex) { //two pass encoding
+                    File.Move(joinArgs.JoinFile, joinArgs.TwoPassFilepath);
+                }
+
+                psFFMpeg.StartInfo.Arguments = joinArgs.Args[i];
+
+                // Only one step runs at a time. DoEvents keeps the form responsive, which lets
+                // a pause click re-enter this handler during the wait.
+                bwConvert.RunWorkerAsync();
+
+                while(bwConvert.IsBusy) {
+                    Application.DoEvents();
+                }
+
+                // A stop returns at once; finally still cleans up but shows no result message.
+                if(ConversionStopped) return;
+
+            }
+        }
     }
 }

@@ -1,0 +1,71 @@
+using System.Globalization;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MP3JoinerExpert.Tests
+{
+    public class JoinTests
+    {
+        static frmMain ThreeFiles(string folder)
+        {
+            frmMain m = new frmMain();
+            foreach (string name in new[] { "a.mp3", "b.mp3", "c.mp3" })
+            {
+                m.AddFile(Media.Sine(folder, name, 2));
+            }
+            return m;
+        }
+
+        static double Volume(string file, string which)
+        {
+            string output = ProcessHelper.RunFFMpeg("-i \"" + file + "\" -af volumedetect -f null -");
+            return double.Parse(Regex.Match(output, which + @"_volume: (\S+) dB").Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
+        [Theory]
+        [InlineData("", 6000, -18.9, -22)]
+        [InlineData("quick", 6000, -18.5, -21.6)]
+        [InlineData("crossfade", 4000, -18.9, -23.5)]
+        [InlineData("silence", 8000, -18.9, -23.2)]
+        [InlineData("fade", 6000, -18.9, -22.9)]
+        [InlineData("volume", 6000, -25.4, -28.4)]
+        [InlineData("normalize", 6000, -0.4, -3.5)]
+        [InlineData("mix", 6000, -12.9, -18.9)]
+        [InlineData("normalize mix", 6000, -0.3, -4.3)]
+        [InlineData("mute", 6000, -91, -91)]
+        [InlineData("twopass", 6000, -19.4, -22.4)]
+        public void EachOptionShapesTheJoinedFile(string options, int msecs, double maxVolume, double meanVolume)
+        {
+            string folder = Media.Folder();
+            frmMain m = ThreeFiles(folder);
+            m.ExplicitOutputFilepath = Path.Combine(folder, "out", "joined.mp3");
+            bool quick = options.Contains("quick");
+            JoinArgs ja = new JoinArgsHelper(m.dt).GetJoinArgs(".mp3", "-c:a libmp3lame", "", "", "", "", "", "", options.Contains("twopass"), false,
+                "128k", false, 4, "", "", options.Contains("volume") ? "50%" : "", options.Contains("normalize"), options.Contains("mute"), false,
+                options.Contains("fade"), options.Contains("fade"), options.Contains("crossfade"), false, 1, 1, 1, false,
+                options.Contains("mix"), "100%", Media.Sine(folder, "mix.wav", 9, 1000), null, null, quick, "", 1, null, false, "", true, true,
+                options.Contains("silence"), true, 2);
+            Directory.CreateDirectory(Path.GetDirectoryName(ja.JoinFile));
+
+            m.RunJoinSteps(ja);
+
+            FFMPEGInfo info = new FFMPEGInfo(ja.JoinFile);
+            Assert.Equal("", m.errstr);
+            Assert.InRange(info.DurationMsecs, msecs - 50, msecs + 200);
+            Assert.InRange(ja.DurationMsecs, msecs - 50, msecs + 200);
+            Assert.Equal(quick ? "64 kb/s" : "128 kb/s", info.AudioBitRate);
+            Assert.InRange(Volume(ja.JoinFile, "max"), maxVolume - 0.4, maxVolume + 0.4);
+            Assert.InRange(Volume(ja.JoinFile, "mean"), meanVolume - 0.4, meanVolume + 0.4);
+        }
+
+        [Fact]
+        public void GetNormalizeArgsPutsTheGainToZeroDecibelsOrNothing()
+        {
+            string args = "-i a.wav -af volume=[REPLACE_MAXVOL]dB b.wav";
+
+            Assert.Equal("-i a.wav -af volume=17.5dB b.wav", JoinArgsHelper.GetNormalizeArgs(args, "[Parsed_volumedetect_0 @ 0x1] mean_volume: -21.0 dB\n[Parsed_volumedetect_0 @ 0x1] max_volume: -17.5 dB\n"));
+            Assert.Equal(string.Empty, JoinArgsHelper.GetNormalizeArgs(args, "a.wav: No such file or directory\n"));
+        }
+    }
+}
