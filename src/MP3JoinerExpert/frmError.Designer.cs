@@ -4,17 +4,6 @@ namespace MP3JoinerExpert
 {
     partial class frmError
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.lblTitle = new System.Windows.Forms.Label();
@@ -51,7 +40,7 @@ namespace MP3JoinerExpert
         }
 
         private Label lblTitle;
-        private TextBox txtDetails;
+        internal TextBox txtDetails;
         private Button btnOK;
     }
 }

@@ -57,6 +57,45 @@ namespace MP3JoinerExpert
         }
 
         /// <summary>
+        /// Runs the steps of a batch row through the Join button's step loop, with the progress
+        /// window (Pause and Stop work as for the Join button); returns the errors. The row's
+        /// temporary files are removed.
+        /// </summary>
+        internal string RunBatchJoin(JoinArgs joinArgs)
+        {
+            errstr = "";
+            ConversionStopped = false;
+            ConversionStarted = true;
+            Directory.CreateDirectory(Path.GetDirectoryName(joinArgs.JoinFile));
+            File.Delete(joinArgs.JoinFile);
+            frmProgress fp = new frmProgress();
+            fp.progressBar1.Maximum = joinArgs.DurationMsecs;
+            fp.lblOutputFile.Text = Path.GetFileName(joinArgs.JoinFile);
+            fp.Show();
+            fp.timTime.Enabled = true;
+            c6d9fb25e3d8990df492fd6230365f317.Enabled = true;
+            try
+            {
+                RunJoinSteps(joinArgs);
+            }
+            finally
+            {
+                c6d9fb25e3d8990df492fd6230365f317.Enabled = false;
+                ConversionStarted = false;
+                fp.Close();
+                joinArgs.TempFiles.AddRange(new[] { joinArgs.AudioVolumeFile, joinArgs.NormalizeFile });
+                foreach (string temp in joinArgs.TempFiles)
+                {
+                    if (temp != "")
+                    {
+                        File.Delete(temp);
+                    }
+                }
+            }
+            return errstr;
+        }
+
+        /// <summary>
         /// While a step runs, the progress bars follow ffmpeg's time= against the output's length.
         /// </summary>
         private void c6d9fb25e3d8990df492fd6230365f317_Tick(object sender, EventArgs e)

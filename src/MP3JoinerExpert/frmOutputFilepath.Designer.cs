@@ -4,17 +4,6 @@ namespace MP3JoinerExpert
 {
     partial class frmOutputFilepath
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();

@@ -50,7 +50,7 @@ namespace MP3JoinerExpert
             this.timTime.Interval = 1000;
             this.timTime.Tick += new System.EventHandler(this.timTime_Tick);
             this.ClientSize = new System.Drawing.Size(420, 106);
-            this.ControlBox = false;
+            this.MaximizeBox = false;
             this.Controls.Add(this.lblOutputFile);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.lblTime);

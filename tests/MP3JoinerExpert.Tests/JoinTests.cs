@@ -1,12 +1,35 @@
+using System;
 using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MP3JoinerExpert.Tests
 {
     public class JoinTests
     {
+        /// <summary>
+        /// Runs act on the first shown form of type T, a modal dialog included.
+        /// </summary>
+        internal static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Visible)
+                    {
+                        t.Stop();
+                        act((T)f);
+                        return;
+                    }
+                }
+            };
+            t.Start();
+        }
+
         static frmMain ThreeFiles(string folder)
         {
             frmMain m = new frmMain();
