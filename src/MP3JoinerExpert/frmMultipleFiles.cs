@@ -1,13 +1,16 @@
-using System.Windows.Forms;
-
 namespace MP3JoinerExpert
 {
-    public class frmMultipleFiles : CustomForm
+    /// <summary>
+    /// Edit list: the list's paths one a line in txtFiles. The caller reads txtFiles.Lines after OK.
+    /// </summary>
+    public partial class frmMultipleFiles : CustomForm
     {
-        public TextBox txtFiles = new TextBox();
-
         public frmMultipleFiles(bool readOnly, string currentList)
         {
+            InitializeComponent();
+            txtFiles.ReadOnly = readOnly;
+            txtFiles.Text = currentList;
+            txtFiles.Select(0, 0);
         }
     }
 }
