@@ -46,6 +46,7 @@ namespace MP3JoinerExpert
             // Tags stand under "Metadata:" headings, of the file and of its streams; the first
             // value of a name is kept.
             bool inMetadata = false;
+            bool added = false;
             foreach (string line in output.Split('\n'))
             {
                 Match tag = Regex.Match(line, @"^\s+([^:]+?)\s*: (.*)$");
@@ -55,9 +56,23 @@ namespace MP3JoinerExpert
                 }
                 else if (inMetadata && tag.Success && !line.TrimStart().StartsWith("Duration:") && !line.TrimStart().StartsWith("Stream #"))
                 {
-                    if (!Metadata.Exists(m => m.Key == tag.Groups[1].Value))
+                    string value = tag.Groups[2].Value.TrimEnd('\r');
+                    if (tag.Groups[1].Value.Trim() == "")
                     {
-                        Metadata.Add(new KeyValuePair<string, string>(tag.Groups[1].Value, tag.Groups[2].Value.TrimEnd('\r')));
+                        // ffmpeg prints the further lines of a value under an empty name.
+                        if (added)
+                        {
+                            KeyValuePair<string, string> last = Metadata[Metadata.Count - 1];
+                            Metadata[Metadata.Count - 1] = new KeyValuePair<string, string>(last.Key, last.Value + "\n" + value);
+                        }
+                    }
+                    else
+                    {
+                        added = !Metadata.Exists(m => m.Key == tag.Groups[1].Value);
+                        if (added)
+                        {
+                            Metadata.Add(new KeyValuePair<string, string>(tag.Groups[1].Value, value));
+                        }
                     }
                 }
                 else

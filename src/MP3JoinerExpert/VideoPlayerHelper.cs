@@ -1,10 +1,15 @@
+using System;
+
 namespace MP3JoinerExpert
 {
     public class VideoPlayerHelper
     {
+        /// <summary>
+        /// A position as mplayer's -ss reads it: hh:mm:ss.fff.
+        /// </summary>
         public static string TimeCode(int msecs)
         {
-            return "0";
+            return TimeSpan.FromMilliseconds(msecs).ToString(@"hh\:mm\:ss\.fff");
         }
     }
 }

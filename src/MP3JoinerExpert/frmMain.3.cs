@@ -51,6 +51,54 @@ namespace MP3JoinerExpert
             dt.Columns.Add("videoinfo", typeof(FFMPEGInfo));
             dt.Columns.Add("metadata", typeof(DataTable));
             dt.Columns.Add("durationmsecs", typeof(int));
+            dgVideo.DataSource = dt;
+
+            // The modes that AudioSortRow knows, then the tags ("m:" and the tag name).
+            string[] sortModes = { "File Name", "f:filename", "File Path", "f:filepath", "Bitrate", "f:bitrate",
+                "Sample Rate", "f:rate", "Encoder", "f:encoder", "Duration", "f:duration", "File Size", "f:size",
+                "Creation Date", "f:cdate", "Modification Date", "f:lmdate", "Channels", "f:channels",
+                "Title", "m:title", "Artist", "m:artist", "Album", "m:album", "Track", "m:track",
+                "Genre", "m:genre", "Year", "m:date" };
+            for (int i = 0; i < sortModes.Length; i += 2)
+            {
+                ToolStripMenuItem mnu = new ToolStripMenuItem(TRL.StraightTrl(sortModes[i]), null, mnuSortMode_Click);
+                mnu.Tag = sortModes[i + 1];
+                mnuSort.DropDownItems.Insert(i / 2, mnu);
+            }
+        }
+
+        /// <summary>
+        /// The sorted copy of the list replaces it, in the direction of "Sort Descending".
+        /// </summary>
+        private void mnuSortMode_Click(object sender, EventArgs e)
+        {
+            dt = AudioSorter.SortAudioDataTable(dt, (string)((ToolStripItem)sender).Tag, c9a7d280efc37e7fe3e1d76124521a0bf.Checked);
+            dgVideo.DataSource = dt;
+        }
+
+        private void mnuSortDescending_Click(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.SortDescendingOrder = c9a7d280efc37e7fe3e1d76124521a0bf.Checked;
+            Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// The selected file's tags fill the metadata grid, and the preview player takes the file.
+        /// </summary>
+        private void dgVideo_SelectionChanged(object sender, EventArgs e)
+        {
+            DataRow row = dgVideo.CurrentRow == null ? null : ((DataRowView)dgVideo.CurrentRow.DataBoundItem).Row;
+            // Before InitSetup_Impl (the player is made there) the metadata grid has no columns
+            // yet; Shown then calls this once more.
+            if (c7d54fe361b7a849236a0ce0730b1fe75 != null)
+            {
+                cc2dbb9ce879277a3c8778f9558f29701.DataSource = row == null ? null : row["metadata"];
+                SetControlsEnabled(row != null);
+                if (row != null)
+                {
+                    c7d54fe361b7a849236a0ce0730b1fe75.Open(((FFMPEGInfo)row["videoinfo"]).Filepath, (int)row["durationmsecs"], c9f5ca7725ccf4c892279f1592231abb7);
+                }
+            }
         }
 
         /// <summary>
@@ -130,21 +178,47 @@ namespace MP3JoinerExpert
             }
         }
 
+        /// <summary>
+        /// A new ffmpeg process; its caller sets the arguments, starts it and reads its output.
+        /// </summary>
         public void CreateFFMpegProcess()
         {
             psFFMpeg = new Process();
+            psFFMpeg.StartInfo.FileName = FFMpegPath;
+            psFFMpeg.StartInfo.UseShellExecute = false;
+            psFFMpeg.StartInfo.CreateNoWindow = true;
+            psFFMpeg.StartInfo.RedirectStandardOutput = true;
+            psFFMpeg.StartInfo.RedirectStandardError = true;
         }
 
+        /// <summary>
+        /// The ffmpeg is Debian's, one build for either bitness: the one on PATH.
+        /// </summary>
         private void InitFFMpegType()
         {
+            FFMpegPath = "ffmpeg";
         }
 
         private void FindFFMpeg64Builds(object sender, EventArgs e)
         {
+            FindFFMpegOnPath();
         }
 
         private void FindFFMpeg32Builds(object sender, EventArgs e)
         {
+            FindFFMpegOnPath();
+        }
+
+        private void FindFFMpegOnPath()
+        {
+            foreach (string folder in Environment.GetEnvironmentVariable("PATH").Split(Path.PathSeparator))
+            {
+                if (File.Exists(Path.Combine(folder, "ffmpeg")))
+                {
+                    FFMpegPath = Path.Combine(folder, "ffmpeg");
+                    return;
+                }
+            }
         }
 
         private void Form_DragEnter(object sender, DragEventArgs e)
