@@ -128,7 +128,7 @@ namespace MP3JoinerExpert
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmFileSizeBitrates";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bitrate for a File Size";
             ((System.ComponentModel.ISupportInitialize)(this.nudSize)).EndInit();
             this.ResumeLayout(false);
