@@ -17,12 +17,6 @@ namespace MP3JoinerExpert
         /// </summary>
         private void bwConvert_DoWork(object sender, DoWorkEventArgs e)
         {
-            ProcessStartInfo psi = psFFMpeg.StartInfo;
-            psi.FileName = FFMpegPath;
-            psi.UseShellExecute = false;
-            psi.RedirectStandardError = true;
-            psi.RedirectStandardOutput = true;
-            psi.CreateNoWindow = true;
             ConversionProgressTime = 0;
             psFFMpeg.Start();
             System.Threading.Tasks.Task<string> stdout = psFFMpeg.StandardOutput.ReadToEndAsync();
@@ -52,7 +46,7 @@ namespace MP3JoinerExpert
 
             if (psFFMpeg.ExitCode != 0 && !ConversionStopped)
             {
-                errstr += TranslateHelper.Translate("Error") + " : ffmpeg " + psi.Arguments + "\r\n\r\n" + LastFFMpegOutput.Trim() + "\r\n\r\n";
+                errstr += TranslateHelper.Translate("Error") + " : ffmpeg " + psFFMpeg.StartInfo.Arguments + "\r\n\r\n" + LastFFMpegOutput.Trim() + "\r\n\r\n";
             }
         }
 
