@@ -1,5 +1,8 @@
 namespace MP3JoinerExpert
 {
+    /// <summary>
+    /// The all-pass filter's editor.
+    /// </summary>
     public class ucAllPass0 : ucAllPass
     {
         public static ucAllPass0 Instance = null;

@@ -1,22 +1,46 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace MP3JoinerExpert
 {
-    public class ucBandPass : UserControl
+    /// <summary>
+    /// The band-pass editor: the biquad panel (width 0.5, as in ffmpeg) plus constant skirt gain.
+    /// </summary>
+    public class ucBandPass : ucAllPass
     {
         public static ucBandPass Instance = null;
-        public NumericUpDown nudFrequency = new NumericUpDown();
-        public NumericUpDown nudWidth = new NumericUpDown();
-        public CheckBox chkCsg = new CheckBox();
 
         public ucBandPass()
         {
+            InitializeComponent();
+            nudWidth.Value = 0.5M;
             Instance = this;
         }
 
-        public string GetWidthType()
+        #region Component Designer generated code
+
+        private void InitializeComponent()
         {
-            return "";
+            this.chkCsg = new CheckBox();
+            this.SuspendLayout();
+            // 
+            // chkCsg
+            // 
+            this.chkCsg.AutoSize = true;
+            this.chkCsg.Location = new Point(10, 70);
+            this.chkCsg.Name = "chkCsg";
+            this.chkCsg.Text = "Constant skirt gain";
+            // 
+            // ucBandPass
+            // 
+            this.Controls.Add(this.chkCsg);
+            this.Name = "ucBandPass";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        #endregion
+
+        public CheckBox chkCsg;
     }
 }

@@ -1,5 +1,8 @@
 namespace MP3JoinerExpert
 {
+    /// <summary>
+    /// The highpass editor.
+    /// </summary>
     public class ucHighpass0 : ucHighpass
     {
         public static ucHighpass0 Instance = null;
