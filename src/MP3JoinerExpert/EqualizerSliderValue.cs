@@ -2,6 +2,9 @@ using System;
 
 namespace MP3JoinerExpert
 {
+    /// <summary>
+    /// A band's frequency (-1 for the preamp) and gain in dB; lists of them sort by frequency.
+    /// </summary>
     public class EqualizerSliderValue : IComparable<EqualizerSliderValue>
     {
         public int Hz;

@@ -419,7 +419,7 @@ namespace MP3JoinerExpert
             frmNumericUpDown _frmNumericUpDown = new frmNumericUpDown(frmNumericUpDown.EnumFormType.AddEqualizerFrequency);
             if (_frmNumericUpDown.ShowDialog() == DialogResult.OK)
             {
-                EqualizerSlider add = new EqualizerSlider((int)_frmNumericUpDown.nudValue.Value, ucEqualizerOwner.GainWidth, ucEqualizerOwner.GainWidth);
+                EqualizerSlider add = new EqualizerSlider((int)_frmNumericUpDown.nudValue.Value, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
                 ucEqualizerOwner.Controls.Add(add);
                 // The new slider takes the spot 12 px left of txtmax, the gap AddEqualizerSliders
                 // leaves. The labels then shift right by the slider's width. It is not sorted in
