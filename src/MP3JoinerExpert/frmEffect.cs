@@ -725,8 +725,8 @@ namespace MP3JoinerExpert
                 ucSilenceRemove sr = (ucSilenceRemove)fplEffect.Controls[0];
                 str += "silenceremove=start_periods=" + sr.nudStartPeriods.Value.ToString() + ":start_duration="
                     + Globals.DecimalToString(sr.nudStartDuration.Value, 2) + ":start_threshold=" + sr.GetStartThreshold()
-                    + ":stop_periods=" + sr.nudStartPeriods.Value.ToString() + ":stop_duration=" + Globals.DecimalToString(sr.nudStartDuration.Value, 2)
-                    + ":stop_threshold=" + sr.GetStartThreshold() + ":leave_silence=" + (sr.chkLeaveSilence.Checked? "1" : "0");
+                    + ":stop_periods=" + sr.nudStopPeriods.Value.ToString() + ":stop_duration=" + Globals.DecimalToString(sr.nudStopDuration.Value, 2)
+                    + ":stop_threshold=" + sr.GetStopThreshold() + ":leave_silence=" + (sr.chkLeaveSilence.Checked? "1" : "0");
             }
             else if (CurrentEffectType == EffectType.NoiseReduction)
             {
