@@ -87,7 +87,7 @@ namespace MP3JoinerExpert
             // 
             this.lblGain.Location = new Point(0, 0);
             this.lblGain.Name = "lblGain";
-            this.lblGain.Size = new Size(40, 14);
+            this.lblGain.Size = new Size(46, 14);
             this.lblGain.TextAlign = ContentAlignment.TopCenter;
             // 
             // tbGain
@@ -95,7 +95,7 @@ namespace MP3JoinerExpert
             this.tbGain.Location = new Point(0, 16);
             this.tbGain.Name = "tbGain";
             this.tbGain.Orientation = Orientation.Vertical;
-            this.tbGain.Size = new Size(40, 130);
+            this.tbGain.Size = new Size(46, 130);
             this.tbGain.TickFrequency = 3;
             this.tbGain.TickStyle = TickStyle.Both;
             this.tbGain.Scroll += new EventHandler(this.tbGain_Scroll);
@@ -104,7 +104,7 @@ namespace MP3JoinerExpert
             // 
             this.lblHz.Location = new Point(0, 148);
             this.lblHz.Name = "lblHz";
-            this.lblHz.Size = new Size(40, 14);
+            this.lblHz.Size = new Size(46, 14);
             this.lblHz.TextAlign = ContentAlignment.TopCenter;
             // 
             // EqualizerSlider
@@ -113,7 +113,7 @@ namespace MP3JoinerExpert
             this.Controls.Add(this.tbGain);
             this.Controls.Add(this.lblHz);
             this.Name = "EqualizerSlider";
-            this.Size = new Size(40, 164);
+            this.Size = new Size(46, 164);
             ((System.ComponentModel.ISupportInitialize)(this.tbGain)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
