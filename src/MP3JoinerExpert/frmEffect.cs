@@ -52,7 +52,7 @@ namespace MP3JoinerExpert
 
             // A GUID makes the preview file unique to this dialog. It is overwritten by each
             // preview and deleted when the form closes.
-            PreviewFilepath = Globals.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
+            PreviewFilepath = Path.Combine(Globals.TempPath, Guid.NewGuid().ToString() + ".wav");
             InputFilepath = firstinput;
         }
 
@@ -372,7 +372,7 @@ namespace MP3JoinerExpert
             {
             }
 
-            // Any mouse-up, key-up, combo change or equalizer slider scroll inside the editor
+            // Any mouse-up, key-up, combo or number change or equalizer slider scroll inside the editor
             // rebuilds the argument text. Only the editor's direct children are wired, plus one
             // level inside ucEqualizerDetails, so a control nested deeper does not trigger an
             // update.
@@ -386,6 +386,10 @@ namespace MP3JoinerExpert
                     if (c is ComboBox)
                     {
                         ((ComboBox)c).SelectedIndexChanged += (selectedindexchanged_event);
+                    }
+                    else if (c is NumericUpDown)
+                    {
+                        ((NumericUpDown)c).ValueChanged += (selectedindexchanged_event);
                     }
                     else if (c is EqualizerSlider)
                     {
@@ -726,7 +730,7 @@ namespace MP3JoinerExpert
                 str += "silenceremove=start_periods=" + sr.nudStartPeriods.Value.ToString() + ":start_duration="
                     + Globals.DecimalToString(sr.nudStartDuration.Value, 2) + ":start_threshold=" + sr.GetStartThreshold()
                     + ":stop_periods=" + sr.nudStopPeriods.Value.ToString() + ":stop_duration=" + Globals.DecimalToString(sr.nudStopDuration.Value, 2)
-                    + ":stop_threshold=" + sr.GetStopThreshold() + ":leave_silence=" + (sr.chkLeaveSilence.Checked? "1" : "0");
+                    + ":stop_threshold=" + sr.GetStopThreshold() + (sr.chkLeaveSilence.Checked ? ":stop_silence=" + Globals.DecimalToString(sr.nudStopDuration.Value, 2) : "");
             }
             else if (CurrentEffectType == EffectType.NoiseReduction)
             {

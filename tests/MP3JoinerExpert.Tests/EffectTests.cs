@@ -70,7 +70,10 @@ namespace MP3JoinerExpert.Tests
             sr.nudStopDuration.Value = 0.5M;
             sr.nudStopThreshold.Value = -40;
             sr.cmbStopThreshold.SelectedIndex = 1;
-            Assert.Contains("start_periods=1:start_duration=0:start_threshold=0:stop_periods=-1:stop_duration=0.5:stop_threshold=-40dB:", TextArg(f));
+            sr.chkLeaveSilence.Checked = true;
+            string text = TextArg(f);
+            Assert.EndsWith("start_periods=1:start_duration=0:start_threshold=0:stop_periods=-1:stop_duration=0.5:stop_threshold=-40dB:stop_silence=0.5", text);
+            Assert.DoesNotContain("Error", ProcessHelper.RunFFMpeg("-f lavfi -i sine=duration=1 -af \"" + text + "\" -f null -"));
             f.Close();
         }
 
