@@ -23,11 +23,11 @@ namespace MP3JoinerExpert
             this.lblOutputFormat.Size = new System.Drawing.Size(560, 20);
             this.dgBatch.AllowUserToAddRows = false;
             this.dgBatch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.dgBatch.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dgBatch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colJoinVideos, this.colOutputFile });
             this.dgBatch.Location = new System.Drawing.Point(12, 36);
             this.dgBatch.Name = "dgBatch";
             this.dgBatch.Size = new System.Drawing.Size(760, 330);
+            this.dgBatch.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.FitRows);
             this.colJoinVideos.CellTemplate = new CustomDataGridViewTextBoxCell();
             this.colJoinVideos.DataPropertyName = "joinvideos";
             this.colJoinVideos.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
@@ -84,6 +84,7 @@ namespace MP3JoinerExpert
             this.Controls.Add(this.btnJoin);
             this.Controls.Add(this.btnClose);
             this.Name = "frmBatchJoin";
+            this.Shown += new System.EventHandler(this.FitRows);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Batch Join";
             ((System.ComponentModel.ISupportInitialize)(this.dgBatch)).EndInit();

@@ -25,6 +25,17 @@ namespace MP3JoinerExpert
             ShowOutputFormat();
         }
 
+        /// <summary>
+        /// Each row is as high as its list of files.
+        /// </summary>
+        private void FitRows(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dgBatch.Rows)
+            {
+                row.Height = row.Cells[0].Value.ToString().Split('\n').Length * (dgBatch.Font.Height + 3) + 8;
+            }
+        }
+
         private static DataTable NewTable()
         {
             DataTable table = new DataTable();
@@ -47,6 +58,7 @@ namespace MP3JoinerExpert
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     dt.Rows.Add(string.Join(Environment.NewLine, ofd.FileNames), "");
+                    FitRows(null, null);
                 }
             }
         }
