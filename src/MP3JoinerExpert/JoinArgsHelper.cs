@@ -74,7 +74,7 @@ namespace MP3JoinerExpert
             string tagArgs = "";
             if (ext.ToLower() == ".mp3")
             {
-                tagArgs = !metadataID3v2 ? " -id3v2_version 0 -write_id3v1 1" : metadataID3v2_3 ? " -id3v2_version 3" : " -id3v2_version 4";
+                tagArgs = !metadataID3v2 ? " -id3v2_version 0" : metadataID3v2_3 ? " -id3v2_version 3" : " -id3v2_version 4";
             }
 
             List<string> inputs = new List<string>();
