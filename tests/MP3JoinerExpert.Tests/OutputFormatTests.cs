@@ -1,0 +1,158 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MP3JoinerExpert;
+using MP3JoinerExpert.Properties;
+using Xunit;
+
+namespace MP3JoinerExpert.Tests
+{
+    public class OutputFormatTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static object Call(object owner, string name)
+        {
+            MethodInfo m = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            return m.Invoke(owner, m.GetParameters().Length == 0 ? null : new object[] { null, null });
+        }
+
+        static string[] Texts(ListView lv)
+        {
+            return lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        /// <summary>
+        /// Under dotnet test the program's folder (Application.StartupPath) is the test host's, so
+        /// the data files shipped next to the program are put there from the test's output folder.
+        /// </summary>
+        static void ShipDataFiles()
+        {
+            string from = System.AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string name in new[] { "profiles.xml", "encoding-options.xml", "output-format.xml", "fullhelp.txt", "Genres.txt" })
+            {
+                string to = Path.Combine(Application.StartupPath, name);
+                if (!File.Exists(to) || new FileInfo(to).Length != new FileInfo(Path.Combine(from, name)).Length)
+                {
+                    File.Copy(Path.Combine(from, name), to, true);
+                }
+            }
+        }
+
+        static frmOutputFormat Open(string category)
+        {
+            ShipDataFiles();
+            new frmMain();
+            frmOutputFormat f = new frmOutputFormat();
+            f.Show();
+            Pick(f, "lvCategory", category);
+            return f;
+        }
+
+        static void Pick(frmOutputFormat f, string list, string text)
+        {
+            Field<ListView>(f, list).Items.Cast<ListViewItem>().First(i => i.Text == text).Selected = true;
+        }
+
+        [Fact]
+        public void ProfilesAreListedByCategoryAndOKFillsTheRecentList()
+        {
+            File.Delete(Path.Combine(Module.AppDataFolder, "profiles.xml"));
+            Settings.Default.SelectedProfile = "";
+            Settings.Default.SelectedProfileCategory = "";
+
+            frmOutputFormat f = Open("Recent Profiles");
+            Assert.Equal(new[] { "Recent Profiles", "FLAC", "M4A / AAC", "MP3", "OGG Vorbis", "Opus", "WAV", "WMA" },
+                Texts(Field<ListView>(f, "lvCategory")));
+            Assert.Empty(Texts(Field<ListView>(f, "lvProfile")));
+
+            frmProfile p = new frmProfile(true);
+            p.txtProfileName.Text = "my'wav";
+            Field<TextBox>(p, "txtLabel").Text = "A WAV of mine";
+            p.cmbCategory.Text = "WAV";
+            Field<ComboBox>(p, "cmbExtension").Text = ".wav";
+            Field<TextBox>(p, "txtParameters").Text = "-c:a pcm_s16le";
+            Call(p, "btnOK_Click");
+            Assert.Equal("mywav", p.txtProfileName.Text);
+
+            Pick(f, "lvCategory", "WAV");
+            Assert.Equal(new[] { "A WAV of mine", "WAV - CD Quality (44.1 kHz, 16 bit, Stereo)", "WAV - PCM 16 bit", "WAV - PCM 24 bit" },
+                Texts(Field<ListView>(f, "lvProfile")));
+            Pick(f, "lvProfile", "A WAV of mine");
+            Call(f, "btnOK2_Click");
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.Equal(".wav", f.Extension);
+            Assert.Equal("mywav", Settings.Default.SelectedProfile);
+
+            f = Open("MP3");
+            Pick(f, "lvProfile", "MP3 - 192 kbps");
+            Call(f, "btnOK2_Click");
+            Assert.Equal("-c:a libmp3lame -b:a 192k", f.FFMpegParameters);
+
+            f = Open("Recent Profiles");
+            Assert.Equal(new[] { "A WAV of mine", "MP3 - 192 kbps" }, Texts(Field<ListView>(f, "lvProfile")));
+            Assert.Equal(new[] { "mp3_192", "mywav" },
+                Field<List<SelectedCategoryProfile>>(f, "listtmpSelectedCategoryProfiles").Select(s => s.Name).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void ParametersTabListsTheCodecOptionsAndWritesOnlyChangedOnes()
+        {
+            frmOutputFormat f = Open("MP3");
+            Pick(f, "lvProfile", "MP3 - 128 kbps");
+            TabControl tabs = Field<TabControl>(f, "tabControl1");
+            tabs.SelectedTab = Field<TabPage>(f, "tabPageParameters");
+
+            List<Control> controls = Field<List<Control>>(f, "parametersControls");
+            string[] names = f.parameters.Select(p => p.parameter).ToArray();
+            Assert.Contains("reservoir", names);
+            Assert.Contains("id3v2_version", names);
+            Assert.Equal(EncoderMuxerParameter.valueTypeEnum.boolean, f.parameters[System.Array.IndexOf(names, "reservoir")].valueType);
+            Assert.Equal("", (string)Call(f, "getSelectedParameters"));
+
+            ((CheckBox)controls[System.Array.IndexOf(names, "reservoir")]).Checked = false;
+            ((NumericUpDown)controls[System.Array.IndexOf(names, "id3v2_version")]).Value = 3;
+            Call(f, "btnOK2_Click");
+            Assert.Equal("-c:a libmp3lame -b:a 128k -reservoir 0 -id3v2_version 3  ", f.FFMpegParameters);
+
+            string output = Path.Combine(Media.Folder(), "out.mp3");
+            ProcessHelper.RunFFMpeg("-y -f lavfi -i sine=duration=1 " + f.FFMpegParameters + "\"" + output + "\"");
+            Assert.True(new FileInfo(output).Length > 1000);
+        }
+
+        [Fact]
+        public void MetadataEditorOKKeepsTheEditedTags()
+        {
+            DataTable dt = new DataTable("table");
+            dt.Columns.Add("tagname");
+            dt.Columns.Add("tagvalue");
+            dt.Rows.Add("title", "Old Title");
+            dt.Rows.Add("genre", "Rock");
+            frmMetadata.dtMetadata = dt;
+            ShipDataFiles();
+            Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
+            Settings.Default.SameAsInputAlbumArtImageFile = FFMpegAlbumArtHelper.None;
+
+            frmMetadata f = new frmMetadata();
+            f.Show();
+            DataGridView grid = Field<DataGridView>(f, "dgMetadata");
+            Call(f, "tsbAdd_Click");
+            grid.Rows[2].Cells[1].Value = "An Album";
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Call(f, "tsbRemove_Click");
+            Field<CheckBox>(f, "chkID3v2_3").Checked = false;
+            Call(f, "btnOK_Click");
+
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            Assert.False(Settings.Default.MetadataID3v2_3);
+            Assert.Equal(new[] { "genre=Rock", "album=An Album" },
+                frmMetadata.dtMetadata.Rows.Cast<DataRow>().Select(r => r["tagname"] + "=" + r["tagvalue"]));
+        }
+    }
+}
