@@ -15,6 +15,11 @@ namespace MP3JoinerExpert
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
         }
 
+        protected override Size DefaultSize
+        {
+            get { return new Size(200, 20); }
+        }
+
         public string Caption
         {
             get { return caption; }

@@ -13,7 +13,7 @@ namespace MP3JoinerExpert.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("")]
+        [DefaultSettingValue("[Same as Input File]")]
         public string AlbumArtImageFile
         {
             get { return (string)this["AlbumArtImageFile"]; }
