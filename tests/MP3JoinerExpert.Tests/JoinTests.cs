@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using System.Xml;
+using MP3JoinerExpert.Properties;
 using Xunit;
 
 namespace MP3JoinerExpert.Tests
@@ -10,16 +15,21 @@ namespace MP3JoinerExpert.Tests
     public class JoinTests
     {
         /// <summary>
-        /// Runs act on the first shown form of type T, a modal dialog included.
+        /// Runs act on the next form of type T that shows, a modal dialog included.
         /// </summary>
         internal static void WhenShown<T>(Action<T> act) where T : Form
         {
+            List<Form> before = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+            {
+                before.Add(f);
+            }
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is T && f.Visible)
+                    if (f is T && f.Visible && !before.Contains(f))
                     {
                         t.Stop();
                         act((T)f);
@@ -44,6 +54,38 @@ namespace MP3JoinerExpert.Tests
         {
             string output = ProcessHelper.RunFFMpeg("-i \"" + file + "\" -af volumedetect -f null -");
             return double.Parse(Regex.Match(output, which + @"_volume: (\S+) dB").Groups[1].Value, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void JoinButtonJoinsTheListIntoOneFileWithTheFirstFilesTagsAndCover()
+        {
+            string folder = Media.Folder();
+            frmMain m = new frmMain();
+            m.AddFile(Media.Sine(folder, "a.mp3", 1, 440, "-f lavfi -i color=c=red:s=32x32:d=1 -map 0 -map 1 -frames:v 1 -c:v mjpeg -disposition:v attached_pic -metadata title=First"));
+            m.AddFile(Media.Sine(folder, "b.mp3", 2));
+            m.AddFile(Media.Sine(folder, "c.mp3", 3));
+            string output = m.ExplicitOutputFilepath = Path.Combine(folder, "out", "joined.mp3");
+            Settings.Default.Reset();
+            XmlDocument profiles = new XmlDocument();
+            profiles.Load(Module.ProfilesFile);
+            XmlNode mp3 = profiles.SelectSingleNode("//Profile[contains(ext, 'mp3')]");
+            Settings.Default.SelectedProfile = mp3.Attributes["name"].Value;
+            Settings.Default.SelectedProfileCategory = mp3.SelectSingleNode("cat").InnerText;
+            Settings.Default.CopyMetadataFromAudio = true;
+            Settings.Default.ShowMsgOnSuccess = false;
+            WhenShown<frmOutputFormat>(f => typeof(frmOutputFormat).GetMethod("btnOK2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+            m.Show();
+
+            m.tsbJoinAudios_Click(null, EventArgs.Empty);
+
+            FFMPEGInfo joined = new FFMPEGInfo(output);
+            Assert.InRange(joined.DurationMsecs, 5950, 6250);
+            Assert.Equal("mp3", joined.AudioEncoder);
+            Assert.Contains(new KeyValuePair<string, string>("title", "First"), joined.Metadata);
+            Assert.NotEqual(FFMpegAlbumArtHelper.None, new FFMpegAlbumArtHelper().GetAlbumArtImage(output));
+            Assert.Equal("ID3\x03", Encoding.ASCII.GetString(File.ReadAllBytes(output), 0, 4));
+            m.Dispose();
+            Settings.Default.Reset();
         }
 
         [Theory]
