@@ -108,7 +108,7 @@ namespace MP3JoinerExpert
             {
                 string list = Temp(ja, ".txt");
                 File.WriteAllLines(list, inputs.ConvertAll(f => "file '" + f.Replace("'", "'\\''") + "'"));
-                ja.Args.Add("-y -f concat -safe 0 -i " + Q(list) + metaInput + " -map 0:a -c copy" + metaArgs + tagArgs + " " + join);
+                ja.Args.Add("-hide_banner -y -f concat -safe 0 -i " + Q(list) + metaInput + " -map 0:a -c copy" + metaArgs + tagArgs + " " + join);
                 return ja;
             }
 
@@ -119,7 +119,7 @@ namespace MP3JoinerExpert
                     ja.NormalizeInputFiles.Add(inputs[i]);
                     ja.NormalizeFiles.Add(Temp(ja, ".wav"));
                     ja.Args.Add(VolumeDetect(inputs[i]));
-                    ja.Args.Add("-y -i " + Q(inputs[i]) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB " + Q(ja.NormalizeFiles[i]));
+                    ja.Args.Add("-hide_banner -y -i " + Q(inputs[i]) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB " + Q(ja.NormalizeFiles[i]));
                     inputs[i] = ja.NormalizeFiles[i];
                 }
             }
@@ -173,7 +173,7 @@ namespace MP3JoinerExpert
             {
                 filter += ",volume=0";
             }
-            string args = "-y";
+            string args = "-hide_banner -y";
             foreach (string input in inputs)
             {
                 args += " -i " + Q(input);
@@ -185,7 +185,7 @@ namespace MP3JoinerExpert
                 ja.MixAudioArgsIndex = ja.Args.Count;
                 ja.MixAudioFilepath = Temp(ja, ext);
                 ja.MixAudioJoinFile = mixAudioFile;
-                ja.MixAudioArgs = "-y -i " + Q(ja.MixAudioFilepath) + " -i " + Q(mixAudioFile) + " -filter_complex "
+                ja.MixAudioArgs = "-hide_banner -y -i " + Q(ja.MixAudioFilepath) + " -i " + Q(mixAudioFile) + " -filter_complex "
                     + Q("[1:a]volume=" + VolumeValue(mixVolume) + "[m];[0:a][m]amix=inputs=2:duration=first:normalize=0[a]")
                     + " -map [a]" + outArgs + tagArgs + " " + join;
                 ja.Args.Add(ja.MixAudioArgs);
@@ -195,9 +195,9 @@ namespace MP3JoinerExpert
             if (normalize && (mixAudio || audioEffectsArgs.Trim() != ""))
             {
                 ja.NormalizeTotalArgsIndex = ja.Args.Count;
-                ja.NormalizeTotalFilepath = ja.NormalizeFile = TempPath(ext);
+                ja.NormalizeTotalFilepath = ja.NormalizeFile = Temp(ja, ext);
                 ja.NormalizeArgs1 = VolumeDetect(ja.NormalizeTotalFilepath);
-                ja.NormalizeArgs2 = "-y -i " + Q(ja.NormalizeFile) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB" + outArgs + tagArgs + " " + join;
+                ja.NormalizeArgs2 = "-hide_banner -y -i " + Q(ja.NormalizeFile) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB" + outArgs + tagArgs + " " + join;
                 ja.Args.Add(ja.NormalizeArgs1);
                 ja.Args.Add(ja.NormalizeArgs2);
             }
@@ -205,8 +205,8 @@ namespace MP3JoinerExpert
             if (volume != "" && volume != "100%")
             {
                 ja.AudioVolumeArgsIndex = ja.Args.Count;
-                ja.AudioVolumeFilepath = ja.AudioVolumeFile = TempPath(ext);
-                ja.AudioVolumeArgs = "-y -i " + Q(ja.AudioVolumeFile) + " -map 0:a -af volume=" + VolumeValue(volume) + outArgs + tagArgs + " " + join;
+                ja.AudioVolumeFilepath = ja.AudioVolumeFile = Temp(ja, ext);
+                ja.AudioVolumeArgs = "-hide_banner -y -i " + Q(ja.AudioVolumeFile) + " -map 0:a -af volume=" + VolumeValue(volume) + outArgs + tagArgs + " " + join;
                 ja.Args.Add(ja.AudioVolumeArgs);
             }
 
@@ -217,7 +217,7 @@ namespace MP3JoinerExpert
                 ja.TwoPassFilepath = Temp(ja, ext);
                 string log = Temp(ja, "");
                 ja.TempFiles.Add(log + "-0.log");
-                string pass = "-y -i " + Q(ja.TwoPassFilepath) + " -map 0:a" + outArgs + tagArgs + " -passlogfile " + Q(log);
+                string pass = "-hide_banner -y -i " + Q(ja.TwoPassFilepath) + " -map 0:a" + outArgs + tagArgs + " -passlogfile " + Q(log);
                 ja.Args.Add(pass + " " + firstPassParameters + " -pass 1 -f null -");
                 ja.Args.Add(pass + " " + secondPassParameters + " -pass 2 " + join);
             }
@@ -268,14 +268,9 @@ namespace MP3JoinerExpert
             return volume != "" ? volume : "1";
         }
 
-        private static string TempPath(string ext)
-        {
-            return Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + ext);
-        }
-
         private static string Temp(JoinArgs ja, string ext)
         {
-            string path = TempPath(ext);
+            string path = Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + ext);
             ja.TempFiles.Add(path);
             return path;
         }

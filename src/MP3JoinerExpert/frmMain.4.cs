@@ -77,13 +77,9 @@ namespace MP3JoinerExpert
                 c6d9fb25e3d8990df492fd6230365f317.Enabled = false;
                 ConversionStarted = false;
                 fp.Close();
-                joinArgs.TempFiles.AddRange(new[] { joinArgs.AudioVolumeFile, joinArgs.NormalizeFile });
                 foreach (string temp in joinArgs.TempFiles)
                 {
-                    if (temp != "")
-                    {
-                        File.Delete(temp);
-                    }
+                    File.Delete(temp);
                 }
             }
             return errstr;

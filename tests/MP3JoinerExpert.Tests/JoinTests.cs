@@ -122,6 +122,7 @@ namespace MP3JoinerExpert.Tests
             Assert.Equal(quick ? "64 kb/s" : "128 kb/s", info.AudioBitRate);
             Assert.InRange(Volume(ja.JoinFile, "max"), maxVolume - 0.4, maxVolume + 0.4);
             Assert.InRange(Volume(ja.JoinFile, "mean"), meanVolume - 0.4, meanVolume + 0.4);
+            ja.TempFiles.ForEach(File.Delete);
         }
 
         [Fact]
