@@ -19,7 +19,7 @@ namespace MP3JoinerExpert
         public bool WriteAlbumArt(string inputAudio, string outputFile)
         {
             string image = GetAlbumArtImage(inputAudio);
-            return image == None || WriteAlbumArt("", outputFile, true, image);
+            return image == null || WriteAlbumArt("", outputFile, true, image);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace MP3JoinerExpert
         }
 
         /// <summary>
-        /// Extracts the audio file's cover to a temporary image and returns its path, or None.
+        /// Extracts the audio file's cover to a temporary image and returns its path, or null when it has none.
         /// </summary>
         public string GetAlbumArtImage(string audioFile)
         {
@@ -55,13 +55,13 @@ namespace MP3JoinerExpert
             Match cover = Regex.Match(info, @"Stream #0:(\d+)[^:]*: Video: (\w+)");
             if (!cover.Success)
             {
-                return None;
+                return null;
             }
             string image = Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + (cover.Groups[2].Value == "png" ? ".png" : ".jpg"));
             ProcessHelper.RunFFMpeg("-hide_banner -y -i \"" + audioFile + "\" -map 0:" + cover.Groups[1].Value + " -c copy -frames:v 1 \"" + image + "\"");
             if (!File.Exists(image))
             {
-                return None;
+                return null;
             }
             Module.TempFiles.Add(image);
             return image;
