@@ -82,7 +82,7 @@ namespace MP3JoinerExpert.Tests
             Assert.InRange(joined.DurationMsecs, 5950, 6250);
             Assert.Equal("mp3", joined.AudioEncoder);
             Assert.Contains(new KeyValuePair<string, string>("title", "First"), joined.Metadata);
-            Assert.NotEqual(FFMpegAlbumArtHelper.None, new FFMpegAlbumArtHelper().GetAlbumArtImage(output));
+            Assert.NotNull(new FFMpegAlbumArtHelper().GetAlbumArtImage(output));
             Assert.Equal("ID3\x03", Encoding.ASCII.GetString(File.ReadAllBytes(output), 0, 4));
             m.Dispose();
             Settings.Default.Reset();

@@ -28,26 +28,9 @@ namespace MP3JoinerExpert.Tests
             return lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
         }
 
-        /// <summary>
-        /// Under dotnet test the program's folder (Application.StartupPath) is the test host's, so
-        /// the data files shipped next to the program are put there from the test's output folder.
-        /// </summary>
-        static void ShipDataFiles()
-        {
-            string from = System.AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string name in new[] { "profiles.xml", "encoding-options.xml", "output-format.xml", "fullhelp.txt", "Genres.txt" })
-            {
-                string to = Path.Combine(Application.StartupPath, name);
-                if (!File.Exists(to) || new FileInfo(to).Length != new FileInfo(Path.Combine(from, name)).Length)
-                {
-                    File.Copy(Path.Combine(from, name), to, true);
-                }
-            }
-        }
-
         static frmOutputFormat Open(string category)
         {
-            ShipDataFiles();
+            Media.ShipDataFiles();
             new frmMain();
             frmOutputFormat f = new frmOutputFormat();
             f.Show();
@@ -135,7 +118,7 @@ namespace MP3JoinerExpert.Tests
             dt.Rows.Add("title", "Old Title");
             dt.Rows.Add("genre", "Rock");
             frmMetadata.dtMetadata = dt;
-            ShipDataFiles();
+            Media.ShipDataFiles();
             Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
             Settings.Default.SameAsInputAlbumArtImageFile = FFMpegAlbumArtHelper.None;
 
