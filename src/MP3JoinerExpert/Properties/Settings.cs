@@ -37,7 +37,7 @@ namespace MP3JoinerExpert.Properties
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("False")]
+        [DefaultSettingValue("True")]
         public bool CopyMetadataFromAudio
         {
             get { return (bool)this["CopyMetadataFromAudio"]; }
