@@ -30,8 +30,7 @@ namespace MP3JoinerExpert.Tests
 
         static frmOutputFormat Open(string category)
         {
-            Media.ShipDataFiles();
-            new frmMain();
+            new frmMain().AddFile(Media.Sine(Media.Folder(), "a.mp3", 1));
             frmOutputFormat f = new frmOutputFormat();
             f.Show();
             Pick(f, "lvCategory", category);
