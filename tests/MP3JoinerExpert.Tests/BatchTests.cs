@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 
 namespace MP3JoinerExpert.Tests
 {
@@ -18,7 +19,7 @@ namespace MP3JoinerExpert.Tests
             m.ExplicitOutputFilepath = Path.Combine(folder, "out.mp3");
             frmBatchJoin.dt.Rows.Clear();
 
-            typeof(frmMain).GetMethod("btnPurchaseFlag_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { null, EventArgs.Empty });
+            Call(m, "btnPurchaseFlag_Click");
 
             Assert.Single(frmBatchJoin.dt.Rows);
             string nl = Environment.NewLine;
@@ -46,7 +47,7 @@ namespace MP3JoinerExpert.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) });
             editor.AppendText(b);
             string error = null;
-            JoinTests.WhenShown<frmError>(f => { error = f.txtDetails.Text; f.Close(); });
+            WhenShown<frmError>(f => { error = f.txtDetails.Text; f.Close(); });
 
             bj.btnJoin.PerformClick();
 

@@ -1,23 +1,18 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MP3JoinerExpert;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 using E = MP3JoinerExpert.frmEffect.EffectType;
 
 namespace MP3JoinerExpert.Tests
 {
     public class EffectTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)typeof(frmEffect).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         static string TextArg(frmEffect f)
         {
-            return (string)typeof(frmEffect).GetMethod("GetTextArg", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            return (string)Call(f, "GetTextArg");
         }
 
         static Control Editor(frmEffect f)

@@ -2,10 +2,10 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 
 namespace MP3JoinerExpert.Tests
 {
@@ -21,20 +21,12 @@ namespace MP3JoinerExpert.Tests
         /// </summary>
         static void Menu<T>(frmMain frm, string handler, Action<T> answer) where T : Form
         {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
+            WhenShown<T>(dlg =>
             {
-                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dlg != null)
-                {
-                    timer.Stop();
-                    answer(dlg);
-                    ((Button)dlg.Controls["btnOK"]).PerformClick();
-                }
-            };
-            timer.Start();
-            typeof(frmMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
-            timer.Stop();
+                answer(dlg);
+                ((Button)dlg.Controls["btnOK"]).PerformClick();
+            });
+            Call(frm, handler);
         }
 
         [Theory]

@@ -2,44 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using MP3JoinerExpert.Properties;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 
 namespace MP3JoinerExpert.Tests
 {
     public class JoinTests
     {
-        /// <summary>
-        /// Runs act on the next form of type T that shows, a modal dialog included.
-        /// </summary>
-        internal static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            List<Form> before = new List<Form>();
-            foreach (Form f in Application.OpenForms)
-            {
-                before.Add(f);
-            }
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is T && f.Visible && !before.Contains(f))
-                    {
-                        t.Stop();
-                        act((T)f);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-        }
-
         static frmMain ThreeFiles(string folder)
         {
             frmMain m = new frmMain();
@@ -73,7 +47,7 @@ namespace MP3JoinerExpert.Tests
             Settings.Default.SelectedProfileCategory = mp3.SelectSingleNode("cat").InnerText;
             Settings.Default.CopyMetadataFromAudio = true;
             Settings.Default.ShowMsgOnSuccess = false;
-            WhenShown<frmOutputFormat>(f => typeof(frmOutputFormat).GetMethod("btnOK2_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+            WhenShown<frmOutputFormat>(f => Call(f, "btnOK2_Click"));
             m.Show();
 
             m.tsbJoinAudios_Click(null, EventArgs.Empty);

@@ -2,27 +2,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MP3JoinerExpert;
 using MP3JoinerExpert.Properties;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 
 namespace MP3JoinerExpert.Tests
 {
     public class OutputFormatTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        static object Call(object owner, string name)
-        {
-            MethodInfo m = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            return m.Invoke(owner, m.GetParameters().Length == 0 ? null : new object[] { null, null });
-        }
-
         static string[] Texts(ListView lv)
         {
             return lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();

@@ -1,17 +1,12 @@
-using System.Reflection;
 using System.Windows.Forms;
 using MP3JoinerExpert.Properties;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 
 namespace MP3JoinerExpert.Tests
 {
     public class SettingsDialogTests
     {
-        static T Field<T>(Form frm, string name)
-        {
-            return (T)frm.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-        }
-
         // Clicks the button and closes the message boxes it shows; returns how many there were.
         static int ClickClosingBoxes(Form frm, string button)
         {

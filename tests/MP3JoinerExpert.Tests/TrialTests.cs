@@ -1,19 +1,14 @@
 using System;
 using System.Globalization;
-using System.Reflection;
 using System.Windows.Forms;
 using MP3JoinerExpert;
 using Xunit;
+using static MP3JoinerExpert.Tests.Forms;
 
 namespace MP3JoinerExpert.Tests
 {
     public class TrialTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void TrialCheckEndsOnTheExpiredScreen()
         {
