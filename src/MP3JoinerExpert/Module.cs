@@ -17,6 +17,15 @@ namespace MP3JoinerExpert
         public static string InputFilesFilter = "*.mp3;*.wav;*.ogg;*.oga;*.flac;*.m4a;*.m4b;*.aac;*.wma;*.opus;*.ac3;*.aif;*.aiff;*.amr;*.ape;*.au;*.mka;*.mp2;*.mpc;*.wv";
         public static string VideoFiles = "Audio Files (" + InputFilesFilter + ")|" + InputFilesFilter + "|All Files (*.*)|*.*";
 
+        /// <summary>
+        /// Whether the name ends in one of InputFilesFilter's extensions.
+        /// </summary>
+        public static bool IsInputFile(string name)
+        {
+            int dot = name.LastIndexOf('.');
+            return dot > 0 && (InputFilesFilter + ";").IndexOf("*" + name.Substring(dot).ToLower() + ";") >= 0;
+        }
+
         public static List<string> NormalizeTempFiles = new List<string>();
         public static List<string> TempFiles = new List<string>();
 

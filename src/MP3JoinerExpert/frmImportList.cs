@@ -55,8 +55,7 @@ namespace MP3JoinerExpert
             foreach (string cell in cells)
             {
                 string file = cell.Trim();
-                int dot = file.LastIndexOf('.');
-                if (dot > 0 && (Module.InputFilesFilter + ";").IndexOf("*" + file.Substring(dot).ToLower() + ";") >= 0)
+                if (Module.IsInputFile(file))
                 {
                     main.AddFile(Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), file)));
                 }

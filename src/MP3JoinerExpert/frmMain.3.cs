@@ -148,7 +148,7 @@ namespace MP3JoinerExpert
             Array.Sort(files, StringComparer.CurrentCultureIgnoreCase);
             foreach (string file in files)
             {
-                if (Path.GetExtension(file) != "" && Module.InputFilesFilter.IndexOf("*" + Path.GetExtension(file).ToLower()) >= 0)
+                if (Module.IsInputFile(Path.GetFileName(file)))
                 {
                     AddFile(file);
                 }
