@@ -43,16 +43,19 @@ namespace MP3JoinerExpert
                 AudioBitRate = Regex.Match(output, @"bitrate: (\d+ kb/s)").Groups[1].Value;
             }
 
-            // Tags stand under "Metadata:" headings, of the file and of its streams; the first
-            // value of a name is kept.
+            // Tags stand under "Metadata:" headings, of the file and of its audio streams (a cover
+            // picture's stream has its own, which are no tags of the file); the first value of a
+            // name is kept.
             bool inMetadata = false;
             bool added = false;
+            bool inVideo = false;
             foreach (string line in output.Split('\n'))
             {
                 Match tag = Regex.Match(line, @"^\s+([^:]+?)\s*: (.*)$");
+                inVideo = line.TrimStart().StartsWith("Stream #") ? line.Contains(": Video:") : inVideo;
                 if (line.Trim() == "Metadata:")
                 {
-                    inMetadata = true;
+                    inMetadata = !inVideo;
                 }
                 else if (inMetadata && tag.Success && !line.TrimStart().StartsWith("Duration:") && !line.TrimStart().StartsWith("Stream #"))
                 {

@@ -74,7 +74,7 @@ namespace MP3JoinerExpert
             string tagArgs = "";
             if (ext.ToLower() == ".mp3")
             {
-                tagArgs = !metadataID3v2 ? " -id3v2_version 0" : metadataID3v2_3 ? " -id3v2_version 3" : " -id3v2_version 4";
+                tagArgs = !metadataID3v2 ? " -id3v2_version 0 -write_id3v1 1" : metadataID3v2_3 ? " -id3v2_version 3" : " -id3v2_version 4";
             }
 
             List<string> inputs = new List<string>();
@@ -86,13 +86,14 @@ namespace MP3JoinerExpert
                 ja.DurationMsecs += fi.DurationMsecs;
             }
 
-            // Metadata comes from an extra input after the audio inputs, or from the edited tags.
+            // Metadata comes from an extra input after the audio inputs, its file's tags then its
+            // audio stream's (where an Ogg file keeps them), or from the edited tags.
             int metaIndex = quickJoin ? 1 : inputs.Count;
             string metaSource = copyMetadataFromAudio ? inputs[copyMetadataFromAudioIndex - 1] : copyMetadataFromAudioFile ? copyMetadataAudioFile : null;
             string metaArgs = "";
             if (metaSource != null)
             {
-                metaArgs = " -map_metadata " + metaIndex;
+                metaArgs = " -map_metadata " + metaIndex + " -map_metadata " + metaIndex + ":s:a:0";
             }
             else if (dtMetadata != null && dtMetadata.Columns.Contains("tagname"))
             {
@@ -103,6 +104,29 @@ namespace MP3JoinerExpert
                 }
             }
             string metaInput = metaSource != null ? " -i " + Q(metaSource) : "";
+
+            // An MP3 without ID3v2 keeps its tags in ID3v1, which ffmpeg fills only from ID3v2
+            // frame names; every step writes them.
+            if (tagArgs.Contains("-write_id3v1"))
+            {
+                string[] frames = { "title", "TIT2", "artist", "TPE1", "album", "TALB", "date", "TDRC", "track", "TRCK", "genre", "TCON" };
+                List<KeyValuePair<string, string>> tags = metaSource != null ? new FFMPEGInfo(metaSource).Metadata : new List<KeyValuePair<string, string>>();
+                if (metaSource == null && metaArgs != "")
+                {
+                    foreach (DataRow tag in dtMetadata.Rows)
+                    {
+                        tags.Add(new KeyValuePair<string, string>(tag["tagname"].ToString(), tag["tagvalue"].ToString()));
+                    }
+                }
+                foreach (KeyValuePair<string, string> tag in tags)
+                {
+                    int i = Array.IndexOf(frames, tag.Key.ToLower());
+                    if (i % 2 == 0)
+                    {
+                        tagArgs += " -metadata " + Q(frames[i + 1] + "=" + tag.Value.Replace("\"", "\\\""));
+                    }
+                }
+            }
 
             if (quickJoin)
             {

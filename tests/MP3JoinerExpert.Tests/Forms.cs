@@ -26,9 +26,10 @@ namespace MP3JoinerExpert.Tests
         }
 
         /// <summary>
-        /// Runs act on the next form of type T that shows, a modal dialog included.
+        /// Runs act on the next form of type T that shows, a modal dialog included; stopping the
+        /// timer returned gives up waiting.
         /// </summary>
-        public static void WhenShown<T>(Action<T> act) where T : Form
+        public static Timer WhenShown<T>(Action<T> act) where T : Form
         {
             List<Form> before = new List<Form>();
             foreach (Form f in Application.OpenForms)
@@ -49,6 +50,7 @@ namespace MP3JoinerExpert.Tests
                 }
             };
             t.Start();
+            return t;
         }
     }
 }

@@ -30,27 +30,38 @@ namespace MP3JoinerExpert.Tests
             return double.Parse(Regex.Match(output, which + @"_volume: (\S+) dB").Groups[1].Value, CultureInfo.InvariantCulture);
         }
 
+        const string Cover = "-f lavfi -i color=c=red:s=32x32:d=1 -map 0 -map 1 -frames:v 1 -c:v mjpeg -disposition:v attached_pic";
+
+        /// <summary>
+        /// Clicks Join with the first profile of the extension chosen; answer sets the output-format
+        /// dialog before its OK.
+        /// </summary>
+        static void Join(frmMain m, string ext, Action<frmOutputFormat> answer)
+        {
+            Settings.Default.Reset();
+            XmlDocument profiles = new XmlDocument();
+            profiles.Load(Module.ProfilesFile);
+            XmlNode profile = profiles.SelectSingleNode("//Profile[contains(ext, '" + ext + "')]");
+            Settings.Default.SelectedProfile = profile.Attributes["name"].Value;
+            Settings.Default.SelectedProfileCategory = profile.SelectSingleNode("cat").InnerText;
+            Settings.Default.CopyMetadataFromAudio = true;
+            Settings.Default.ShowMsgOnSuccess = false;
+            WhenShown<frmOutputFormat>(f => { answer(f); Call(f, "btnOK2_Click"); });
+            m.Show();
+            m.tsbJoinAudios_Click(null, EventArgs.Empty);
+        }
+
         [Fact]
         public void JoinButtonJoinsTheListIntoOneFileWithTheFirstFilesTagsAndCover()
         {
             string folder = Media.Folder();
             frmMain m = new frmMain();
-            m.AddFile(Media.Sine(folder, "a.mp3", 1, 440, "-f lavfi -i color=c=red:s=32x32:d=1 -map 0 -map 1 -frames:v 1 -c:v mjpeg -disposition:v attached_pic -metadata title=First"));
+            m.AddFile(Media.Sine(folder, "a.mp3", 1, 440, Cover + " -metadata title=First"));
             m.AddFile(Media.Sine(folder, "b.mp3", 2));
             m.AddFile(Media.Sine(folder, "c.mp3", 3));
             string output = m.ExplicitOutputFilepath = Path.Combine(folder, "out", "joined.mp3");
-            Settings.Default.Reset();
-            XmlDocument profiles = new XmlDocument();
-            profiles.Load(Module.ProfilesFile);
-            XmlNode mp3 = profiles.SelectSingleNode("//Profile[contains(ext, 'mp3')]");
-            Settings.Default.SelectedProfile = mp3.Attributes["name"].Value;
-            Settings.Default.SelectedProfileCategory = mp3.SelectSingleNode("cat").InnerText;
-            Settings.Default.CopyMetadataFromAudio = true;
-            Settings.Default.ShowMsgOnSuccess = false;
-            WhenShown<frmOutputFormat>(f => Call(f, "btnOK2_Click"));
-            m.Show();
 
-            m.tsbJoinAudios_Click(null, EventArgs.Empty);
+            Join(m, "mp3", f => { });
 
             FFMPEGInfo joined = new FFMPEGInfo(output);
             Assert.InRange(joined.DurationMsecs, 5950, 6250);
@@ -58,6 +69,34 @@ namespace MP3JoinerExpert.Tests
             Assert.Contains(new KeyValuePair<string, string>("title", "First"), joined.Metadata);
             Assert.NotNull(new FFMpegAlbumArtHelper().GetAlbumArtImage(output));
             Assert.Equal("ID3\x03", Encoding.ASCII.GetString(File.ReadAllBytes(output), 0, 4));
+            m.Dispose();
+            Settings.Default.Reset();
+        }
+
+        [Fact]
+        public void TheCoverGoesOnlyIntoAFormatThatCarriesOneAndOnlyWhileAlbumArtIsTicked()
+        {
+            string folder = Media.Folder();
+            frmMain m = new frmMain();
+            m.AddFile(Media.Sine(folder, "a.mp3", 1, 440, Cover + " -metadata title=First"));
+            string ogg = m.ExplicitOutputFilepath = Path.Combine(folder, "joined.ogg");
+
+            Timer closeError = WhenShown<frmError>(f => f.Close());
+            Join(m, "ogg", f => { });
+            closeError.Stop();
+
+            Assert.Equal("", m.errstr);
+            Assert.Contains(new KeyValuePair<string, string>("title", "First"), new FFMPEGInfo(ogg).Metadata);
+
+            string mp3 = m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
+            Join(m, "mp3", f =>
+            {
+                WhenShown<frmMetadata>(md => { Field<CheckBox>(md, "chkAlbumArt").Checked = false; Call(md, "btnOK_Click"); });
+                Field<CheckBox>(f, "chkMetadataEdit").Checked = true;
+            });
+
+            Assert.Null(new FFMpegAlbumArtHelper().GetAlbumArtImage(mp3));
+            Assert.Equal(new[] { new KeyValuePair<string, string>("title", "First") }, new FFMPEGInfo(mp3).Metadata.FindAll(t => t.Key != "encoder"));
             m.Dispose();
             Settings.Default.Reset();
         }
