@@ -61,6 +61,9 @@ namespace MP3JoinerExpert {
 
                 errstr = "";
                 CompletedSecs = 0;
+                // Names this click's output once it is known, so that When Finished never acts on
+                // an earlier join's file.
+                FirstOutputFile = "";
 
                 frmOutputFormat f = new frmOutputFormat();
                 if(f.ShowDialog() == DialogResult.Cancel) return;
@@ -355,6 +358,8 @@ namespace MP3JoinerExpert {
 
                 // A stop returns at once; finally still cleans up but shows no result message.
                 if(ConversionStopped) return;
+                // A failed step ends the join: the later steps would read what it did not write.
+                if(errstr != string.Empty) return;
 
             }
         }

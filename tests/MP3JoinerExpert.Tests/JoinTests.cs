@@ -101,6 +101,66 @@ namespace MP3JoinerExpert.Tests
             Settings.Default.Reset();
         }
 
+        [Fact]
+        public void WhenFinishedActsOnlyAfterAJoinThatWroteItsOutput()
+        {
+            string folder = Media.Folder();
+            string log = Path.Combine(folder, "explored.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$@\" >> '" + log + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(folder, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+            try
+            {
+                frmMain m = new frmMain();
+                m.AddFile(Media.Sine(folder, "a.mp3", 1));
+                m.Show();
+                Field<ToolStripMenuItem>(m, "whenFinishedToolStripMenuItem").DropDownItems[7].PerformClick();
+                m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
+                Join(m, "mp3", f => { });
+                for (int i = 0; i < 50 && !File.Exists(log); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.True(File.Exists(log));
+                File.Delete(log);
+
+                m.ExplicitOutputFilepath = "joined.mp3";
+                Join(m, "mp3", f => WhenShown<Form>(box => box.Close()));
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+
+                Assert.False(File.Exists(log));
+                m.Dispose();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Settings.Default.Reset();
+            }
+        }
+
+        [Fact]
+        public void AFailedStepEndsTheJoinWithItsError()
+        {
+            string folder = Media.Folder();
+            frmMain m = ThreeFiles(folder);
+            File.Delete(Path.Combine(folder, "b.mp3"));
+            m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
+            Timer closeError = WhenShown<frmError>(f => f.Close());
+
+            Join(m, "mp3", f => Field<ComboBox>(f, "cmbVolume").Text = "50%");
+
+            closeError.Stop();
+            Assert.Contains("b.mp3: No such file or directory", m.errstr);
+            m.Dispose();
+            Settings.Default.Reset();
+        }
+
         [Theory]
         [InlineData("", 6000, -18.9, -22)]
         [InlineData("quick", 6000, -18.5, -21.6)]
