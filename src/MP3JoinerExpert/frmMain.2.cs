@@ -172,6 +172,8 @@ namespace MP3JoinerExpert
                 }
                 if (Properties.Settings.Default.Left != -1)
                 {
+                    // A saved position is kept; the designer's CenterScreen would move the form on Show.
+                    this.StartPosition = FormStartPosition.Manual;
                     this.Left = Properties.Settings.Default.Left;
                 }
                 if (Properties.Settings.Default.Top != -1)
