@@ -2314,8 +2314,6 @@ namespace MP3JoinerExpert
                                 fromValue = int.Parse(from);
                             }
 
-                            int newfromvalue = fromValue;
-
                             List<ComboBoxItemTextValue> objects = new List<ComboBoxItemTextValue>();
 
                             EncoderMuxerParameter emp = new EncoderMuxerParameter();
@@ -2334,10 +2332,10 @@ namespace MP3JoinerExpert
 
                                 line = fullParameters[i];
 
-                                // Named-value line: an indented name, at least two spaces, a flags
-                                // column, then an optional description. "   fast   E..A... quick
-                                // mode" becomes the item text "fast - quick mode".
-                                Regex cmbRegex = new Regex("^\\s+(?<cmb>.+)\\s{2,}[^\\s]+(?:\\s+(?<desc>.+))*$");
+                                // Named-value line: an indented name, its value, a flags column,
+                                // then an optional description. "   fast   1   E..A... quick mode"
+                                // becomes the item text "fast - quick mode" with the value 1.
+                                Regex cmbRegex = new Regex("^\\s+(?<cmb>\\S+)\\s+(?<value>-?\\d+)\\s+[^\\s]+(?:\\s+(?<desc>.+))*$");
 
                                 if (cmbRegex.IsMatch(line))
                                 {
@@ -2349,13 +2347,9 @@ namespace MP3JoinerExpert
                                     
                                     
                                     cmbitem.Text=text + (descr==string.Empty?"":" - "+descr);
-                                    // Item values are numbered consecutively from the option's
-                                    // lower bound, in the order the help lists them: a lower bound
-                                    // of 0 and three items give 0, 1 and 2.
-                                    cmbitem.Value=newfromvalue;
+                                    cmbitem.Value=int.Parse(matchItem.Groups["value"].Value);
                                     objects.Add(cmbitem);
                                     
-                                    newfromvalue++;
                                     
 
                                 }
@@ -2453,11 +2447,11 @@ namespace MP3JoinerExpert
                                     }
                                     catch
                                     {
+                                        // A default given by name has that name's value.
+                                        dvalue = objects.Find(o => o.Text.Split(' ')[0] == def)?.Value ?? dvalue;
                                     }
                                     
 
-
-                                    int cmbNewFrom = fvalue;
 
                                     for (int j = 0; j < objects.Count; j++)
                                     {
@@ -2465,14 +2459,13 @@ namespace MP3JoinerExpert
                                         // Preselects the item whose value equals the default. When
                                         // none matches, SelectedIndex stays -1 and that is what
                                         // the Tag snapshot records.
-                                        if (cmbNewFrom == dvalue)
+                                        if (objects[j].Value == dvalue)
                                         {
                                             cmb.SelectedIndex = j;
                                         }
                                         // intCmbValues[k] holds the value for combo row k;
                                         // getSelectedParameters indexes it with SelectedIndex.
-                                        emp.intCmbValues.Add(cmbNewFrom);
-                                        cmbNewFrom++;
+                                        emp.intCmbValues.Add(objects[j].Value);
 
                                     }
                                     
@@ -3349,8 +3342,7 @@ namespace MP3JoinerExpert
                     {
 
                         // Maps the selected row to the integer stored for it when the combo was
-                        // filled. With items numbered from 0, picking the third row writes "-name
-                        // 2 ".
+                        // filled: the value the help gives its name.
                         stringParams += "-" + parameters[i].parameter + " " + parameters[i].intCmbValues[((ComboBox)parametersControls[i]).SelectedIndex];
                         stringParams += " ";
                     }
