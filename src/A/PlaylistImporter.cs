@@ -194,7 +194,7 @@ namespace A {
                         string text2 = xmlNode.InnerText;
                         if (text2.StartsWith("file:///"))
                         {
-                            text2 = text2.Substring("file:///".Length);
+                            text2 = new Uri(text2).LocalPath;
                             text2 = Path.Combine(Path.GetDirectoryName(fileName), text2);
                             text2 = Path.GetFullPath(text2);
                         }
@@ -308,7 +308,7 @@ namespace A {
                             {
                                 continue;
                             }
-                            text = text.Substring("file:///".Length);
+                            text = new Uri(text).LocalPath;
                         }
                         text = Path.Combine(Path.GetDirectoryName(fileName), text);
                         text = Path.GetFullPath(text);
@@ -405,7 +405,7 @@ namespace A {
                         string text2 = xmlNodeList[i].Attributes["href"].Value;
                         if (text2.StartsWith("file:///"))
                         {
-                            text2 = text2.Substring("file:///".Length);
+                            text2 = new Uri(text2).LocalPath;
                             text2 = Path.Combine(Path.GetDirectoryName(fileName), text2);
                             text2 = Path.GetFullPath(text2);
                         }

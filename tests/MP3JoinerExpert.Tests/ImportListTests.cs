@@ -33,6 +33,7 @@ namespace MP3JoinerExpert.Tests
         [InlineData("list.m3u", "#EXTM3U\r\n#EXTINF:1,B\r\nsub/b.wav\r\n\r\na.mp3\r\nmissing.mp3\r\n")]
         [InlineData("list.pls", "[playlist]\r\nFile1=sub/b.wav\r\nTitle1=B\r\nFile2=a.mp3\r\nFile3=missing.mp3\r\nNumberOfEntries=3\r\n")]
         [InlineData("list.xspf", "<?xml version=\"1.0\"?><playlist version=\"1\" xmlns=\"http://xspf.org/ns/0/\"><trackList><track><location>sub/b.wav</location></track><track><location>a.mp3</location></track><track><location>missing.mp3</location></track></trackList></playlist>")]
+        [InlineData("absolute.xspf", "<?xml version=\"1.0\"?><playlist version=\"1\" xmlns=\"http://xspf.org/ns/0/\"><trackList><track><location>file://FOLDER/sub/b.wav</location></track><track><location>a.mp3</location></track><track><location>missing.mp3</location></track></trackList></playlist>")]
         [InlineData("list.asx", "<asx version=\"3.0\"><entry><ref href=\"sub/b.wav\"/></entry><entry><ref href=\"a.mp3\"/></entry><entry><ref href=\"missing.mp3\"/></entry></asx>")]
         public void PlaylistFormatsOpenThroughInitOpenPlayList(string name, string text)
         {
@@ -40,7 +41,7 @@ namespace MP3JoinerExpert.Tests
             Media.Sine(folder, "a.mp3", 1);
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
             Media.Sine(Path.Combine(folder, "sub"), "b.wav", 1);
-            File.WriteAllText(Path.Combine(folder, name), text);
+            File.WriteAllText(Path.Combine(folder, name), text.Replace("FOLDER", folder));
             frmMain frm = new frmMain();
 
             PlaylistHelper.InitOpenPlayList(Path.Combine(folder, name));
