@@ -162,7 +162,7 @@ namespace MP3JoinerExpert
                 "", "", "", "", r.videoTwoPass, false, r.audioBitRate, r.VBR, r.VBRQuality, r.audioSampleRate, r.audioChannels, r.audioVolume,
                 r.audioNormalize, r.audioMute, r.copyMetadata, r.fadeIn, r.fadeOut, r.crossFade, r.crossFadeFirstLastFade,
                 r.fadeInSeconds, r.fadeOutSeconds, r.crossFadeSeconds, false, r.mixAudio, r.mixVolume, r.mixAudioFile, null, null,
-                r.quickJoin, r.effectsArgs, Math.Min(r.copyAudioIndex, files.Rows.Count), r.dtMetadata, r.copyMetadataFromAudioFile,
+                r.quickJoin, r.effectsArgs, Math.Max(1, Math.Min(r.copyAudioIndex, files.Rows.Count)), r.dtMetadata, r.copyMetadataFromAudioFile,
                 r.copyMetadataAudioFile, Settings.Default.MetadataID3v2, Settings.Default.MetadataID3v2_3, r.addSilence,
                 r.addSilenceBeginning, r.addSilenceSeconds);
             ja.OutputFormatResult = r;

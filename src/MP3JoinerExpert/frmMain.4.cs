@@ -59,8 +59,16 @@ namespace MP3JoinerExpert
         {
             errstr = "";
             ConversionStopped = false;
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(joinArgs.JoinFile));
+            }
+            catch
+            {
+                joinArgs.TempFiles.ForEach(File.Delete);
+                return TranslateHelper.Translate("Error. Could not create Output Join File Directory !");
+            }
             ConversionStarted = true;
-            Directory.CreateDirectory(Path.GetDirectoryName(joinArgs.JoinFile));
             File.Delete(joinArgs.JoinFile);
             frmProgress fp = new frmProgress();
             fp.progressBar1.Maximum = joinArgs.DurationMsecs;

@@ -32,12 +32,14 @@ namespace MP3JoinerExpert.Tests
         {
             string folder = Media.Folder();
             frmMain m = new frmMain();
-            string a = Media.Sine(folder, "a.mp3", 1), b = Media.Sine(folder, "b.mp3", 2);
+            string a = Media.Sine(folder, "a.mp3", 1, 440, "-metadata title=A"), b = Media.Sine(folder, "b.mp3", 2);
             string one = Path.Combine(folder, "one.ogg"), two = Path.Combine(folder, "two.ogg");
             frmBatchJoin.dt.Rows.Clear();
             frmBatchJoin.dt.Rows.Add(a, one);
             frmBatchJoin.dt.Rows.Add(a + "\n" + Path.Combine(folder, "missing.mp3"), two);
-            frmBatchJoin.OutputFormatResult = new OutputFormatResult { extension = ".ogg", ffmpegParameters = "-c:a libvorbis" };
+            frmBatchJoin.dt.Rows.Add(b, "bare.ogg");
+            // The tags of the first file, with the index the dialog gives while the main list is empty.
+            frmBatchJoin.OutputFormatResult = new OutputFormatResult { extension = ".ogg", ffmpegParameters = "-c:a libvorbis", copyMetadata = true, copyAudioIndex = 0 };
             frmBatchJoin bj = new frmBatchJoin();
             bj.Show();
             // The first row's list gets a second file through the grid: Enter adds a line.
@@ -54,9 +56,12 @@ namespace MP3JoinerExpert.Tests
             FFMPEGInfo joined = new FFMPEGInfo(one);
             Assert.InRange(joined.DurationMsecs, 2950, 3200);
             Assert.Equal("vorbis", joined.AudioEncoder);
+            Assert.Contains(new System.Collections.Generic.KeyValuePair<string, string>("title", "A"), joined.Metadata);
             Assert.False(File.Exists(two));
             Assert.Contains("missing.mp3", error);
+            Assert.Contains("bare.ogg :\r\nError. Could not create Output Join File Directory !", error);
             Assert.DoesNotContain(one, error);
+            Assert.False(m.ConversionStarted);
         }
     }
 }
