@@ -357,6 +357,7 @@ namespace MP3JoinerExpert
             // dgVideo
             // 
             this.dgVideo.AllowUserToAddRows = false;
+            this.dgVideo.AllowUserToDeleteRows = false;
             this.dgVideo.AllowUserToResizeRows = false;
             this.dgVideo.AutoGenerateColumns = false;
             this.dgVideo.BackgroundColor = System.Drawing.SystemColors.Window;

@@ -145,6 +145,26 @@ namespace MP3JoinerExpert.Tests
         }
 
         [Fact]
+        public void TheDeleteKeyLeavesEveryFileInTheJoin()
+        {
+            string folder = Media.Folder();
+            frmMain m = ThreeFiles(folder);
+            string output = m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
+            m.Show();
+            m.dgVideo.Focus();
+            m.dgVideo.CurrentCell = m.dgVideo[0, 1];
+
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(m.dgVideo, new object[] { new KeyEventArgs(Keys.Delete) });
+            Join(m, "mp3", f => { });
+
+            Assert.Equal(3, m.dt.Rows.Count);
+            Assert.InRange(new FFMPEGInfo(output).DurationMsecs, 5950, 6250);
+            m.Dispose();
+            Settings.Default.Reset();
+        }
+
+        [Fact]
         public void AFailedStepEndsTheJoinWithItsError()
         {
             string folder = Media.Folder();
