@@ -105,8 +105,26 @@ namespace MP3JoinerExpert
 					return;
 				}
 
+				int oldMin = this.minGain;
+				int oldMax = this.maxGain;
 				this.minGain = newMin;
 				this.maxGain = newMax;
+				// If one slider's gain does not fit the new range, no slider changes and the old
+				// range comes back.
+				foreach (System.Windows.Forms.Control control in this.Controls)
+				{
+					EqualizerSlider slider = control as EqualizerSlider;
+					int newValue = slider == null ? 0 : slider.tbGain.Value - zeroPos + this.ZeroGainPos;
+					if (newValue < 0 || newValue > this.GainWidth)
+					{
+						Utils.Message("Minimum Gain and Maximum Gain is less or greater than Slider Value !");
+						this.minGain = oldMin;
+						this.maxGain = oldMax;
+						txtMin.Text = oldMin.ToString();
+						txtMax.Text = oldMax.ToString();
+						return;
+					}
+				}
 				foreach (System.Windows.Forms.Control control in this.Controls)
 				{
 					EqualizerSlider slider = control as EqualizerSlider;
@@ -122,8 +140,7 @@ namespace MP3JoinerExpert
 						slider.tbGain.Maximum = this.GainWidth;
 						slider.tbGain.Minimum = 0;
 						int newValue = offset + this.ZeroGainPos;
-						// The loop stops at the first slider whose gain does not fit. That slider
-						// stays at position 0, and the new range stays applied.
+						// The loop above has made sure that every slider's gain fits.
 						if (newValue < slider.tbGain.Minimum || newValue > slider.tbGain.Maximum)
 						{
                             Utils.Message("Minimum Gain and Maximum Gain is less or greater than Slider Value !");

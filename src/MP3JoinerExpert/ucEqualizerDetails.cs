@@ -322,15 +322,16 @@ namespace MP3JoinerExpert
                 if (_EqualizerSlider != null)
                 {
                     // Each gain is mirrored around ZeroGainPos. With zero at 12, a value of 15
-                    // becomes 9 and a value of 9 becomes 15. A flat slider is left alone.
+                    // becomes 9 and a value of 9 becomes 15. A flat slider is left alone; on an
+                    // uneven range a mirrored gain past the end stops at the end.
                     int diff = _EqualizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
                     if (diff > 0)
                     {
-                        _EqualizerSlider.tbGain.Value = ucEqualizerOwner.ZeroGainPos - diff;
+                        _EqualizerSlider.tbGain.Value = Math.Max(0, ucEqualizerOwner.ZeroGainPos - diff);
                     }
                     else if (diff < 0)
                     {
-                        _EqualizerSlider.tbGain.Value = ucEqualizerOwner.ZeroGainPos + Math.Abs(diff);
+                        _EqualizerSlider.tbGain.Value = Math.Min(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos + Math.Abs(diff));
                     }
                     _EqualizerSlider.tbGain_Scroll(null, null);
                 }
@@ -370,6 +371,12 @@ namespace MP3JoinerExpert
         }
         private void btnSavePreset_Click(object sender, EventArgs e)
         {
+            // A preset needs a name: the loader skips an empty "[]" header.
+            if (cmbPreset.Text.Trim() == "")
+            {
+                Module.ShowErrorMsg(LocalizationManager.GetString("Please enter a Preset Name !"));
+                return;
+            }
             SavePreset(cmbPreset.Text);          
         }
         private void btnDeletePreset_Click(object sender, EventArgs e)
@@ -479,14 +486,15 @@ namespace MP3JoinerExpert
                     {
                         EqualizerSlider es = new EqualizerSlider(Hz, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
                         ucEqualizerOwner.Controls.Add(es);
-                        es.GainValue = lsteq[i].Value;
+                        // A gain beyond the owner's range is set to the range's end.
+                        es.GainValue = Math.Max(-ucEqualizerOwner.ZeroGainPos, Math.Min(ucEqualizerOwner.GainWidth - ucEqualizerOwner.ZeroGainPos, lsteq[i].Value));
                         es.Left = CurrentLeft;
                         es.Top = Top;
                         CurrentLeft += es.Width;
                     }
                     else
                     {
-                        es2.GainValue = lsteq[i].Value;
+                        es2.GainValue = Math.Max(-ucEqualizerOwner.ZeroGainPos, Math.Min(ucEqualizerOwner.GainWidth - ucEqualizerOwner.ZeroGainPos, lsteq[i].Value));
                     }
                 }
                 // This leaves a 12 px gap between the last slider and the max/min boxes.

@@ -86,6 +86,38 @@ namespace MP3JoinerExpert.Tests
         }
 
         [Fact]
+        public void EqualizerKeepsItsGainsAndPresetsWhenAsked()
+        {
+            frmEffect f = Open(E.Equalizer);
+            ucEqualizer eq = (ucEqualizer)Editor(f);
+            ucEqualizerDetails d = (ucEqualizerDetails)eq.Controls["ucEqualizerDetails"];
+            eq.Controls.OfType<EqualizerSlider>().First(s => s.Hz == 1000).GainValue = 9;
+            eq.Controls.OfType<EqualizerSlider>().First(s => s.Hz == 16000).GainValue = 2;
+            string args = eq.GetArgs();
+            eq.Controls["txtmin"].Text = "-6";
+            eq.Controls["txtmax"].Text = "6";
+            WhenShown<Form>(box => box.Close());
+            eq.UpdateSlidersMinMax();
+            Assert.Equal(args, eq.GetArgs());
+            Assert.Equal("-12", eq.Controls["txtmin"].Text);
+
+            int presets = d.dtPresets.Rows.Count;
+            ComboBox name = Field<ComboBox>(d, "cmbPreset");
+            name.Text = "";
+            WhenShown<Form>(box => box.Close());
+            Call(d, "btnSavePreset_Click");
+            Assert.Equal(presets, new ucEqualizerDetails().dtPresets.Rows.Count);
+
+            Call(d, "btnClear_Click");
+            eq.Controls["txtmin"].Text = "-6";
+            eq.Controls["txtmax"].Text = "6";
+            eq.UpdateSlidersMinMax();
+            name.SelectedIndex = name.Items.IndexOf("Telephone");
+            Assert.StartsWith("equalizer=f=20:g=-6:", eq.GetArgs());
+            f.Close();
+        }
+
+        [Fact]
         public void OkReturnsTheCheckedChainAndFfmpegTakesIt()
         {
             string folder = Media.Folder();
