@@ -529,17 +529,19 @@ namespace MP3JoinerExpert
         public void btnMoreLessFrequencies_Click(object sender, EventArgs e)
         {
             string strsteps = "";
+            string moresteps = "20,25,31,40,50,63,80,100,125,160,200,250,315,400,500,630,800,1000,1250,1600,2000,2500,3150,4000,5000,6300,8000,10000,12500,16000,20000";
+            string lesssteps = "20,70,180,320,600,1000,3000,6000,12000,14000,16000";
             string[] Steps;
             if (!IsMoreFrequencies)
             {
                 IsMoreFrequencies = true;
-                strsteps = "20,25,31,40,50,63,80,100,125,160,200,250,315,400,500,630,800,1000,1250,1600,2000,2500,3150,4000,5000,6300,8000,10000,12500,16000,20000";
+                strsteps = moresteps;
                 btnMoreLessFrequencies.Text = LocalizationManager.GetString("Less Frequencies");
             }
             else
             {
                 IsMoreFrequencies = false;
-                strsteps = "20,70,180,320,600,1000,3000,6000,12000,14000,16000";
+                strsteps = lesssteps;
                 btnMoreLessFrequencies.Text = LocalizationManager.GetString("More Frequencies");
             }
             
@@ -553,8 +555,12 @@ namespace MP3JoinerExpert
                 if (es != null)
                 {
                     lst.Add(es);
-                    // Every current slider, preamp included, keeps its gain across the rebuild.
-                    lsteqsliderval.Add(new EqualizerSliderValue(es.Hz, es.GainValue));
+                    // The preamp, the bands of the chosen set and custom frequencies keep their
+                    // gain across the rebuild; a band of the other set alone leaves.
+                    if (("," + strsteps + ",").Contains("," + es.Hz + ",") || !("," + moresteps + "," + lesssteps + ",").Contains("," + es.Hz + ","))
+                    {
+                        lsteqsliderval.Add(new EqualizerSliderValue(es.Hz, es.GainValue));
+                    }
                 }
             }
             foreach(EqualizerSlider es in lst)
@@ -576,8 +582,7 @@ namespace MP3JoinerExpert
                         break;
                     }
                 }
-                // Frequencies already shown stay, including custom ones. Only missing frequencies
-                // from the chosen set are added, at 0.
+                // Frequencies of the chosen set that are not shown yet are added, at 0.
                 if (!fnd)
                 {
                     lsteqsliderval.Add(new EqualizerSliderValue(_val, 0));
