@@ -772,7 +772,8 @@ namespace MP3JoinerExpert
             for (int i = 0; i < lstEffect.Items.Count; i++)
             {
                 bool b = lstEffect.GetItemChecked(i);
-                if (b)
+                // A checked effect with no text (a flat equalizer) adds no empty filter.
+                if (b && argslist[i] != "")
                 {
                     str += argslist[i] + ",";
                 }

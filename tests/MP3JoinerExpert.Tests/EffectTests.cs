@@ -127,6 +127,7 @@ namespace MP3JoinerExpert.Tests
             list.SetItemChecked(0, true);
             list.SelectedIndex = (int)E.Volume;
             list.SetItemChecked((int)E.Volume, true);
+            list.SetItemChecked((int)E.Equalizer, true);
             Field<Button>(f, "btnOK").PerformClick();
 
             Assert.Equal(DialogResult.OK, f.DialogResult);
