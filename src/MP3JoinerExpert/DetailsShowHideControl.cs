@@ -62,8 +62,12 @@ namespace MP3JoinerExpert
 
                 HideDetails(sender, e);
             }
+            else
+            {
+                return;
+            }
 
-            // Flips on every click, so the next click takes the other branch.
+            // Flips when the caption and icon change, so the next click takes the other branch.
             _DetailsShown = !_DetailsShown;
         }
 

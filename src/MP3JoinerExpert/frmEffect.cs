@@ -1031,6 +1031,7 @@ namespace MP3JoinerExpert
                     }
                 }
             }
+            f.Dispose();
 
 
 
