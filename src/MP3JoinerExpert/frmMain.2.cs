@@ -564,13 +564,13 @@ namespace MP3JoinerExpert
 
 
         /// <summary>
-        /// Environment.Exit ends the process without raising FormClosing or FormClosed. Window
-        /// position and the When Finished choice are not saved, child processes are not killed and
-        /// temp files stay on disk.
+        /// Closing the main window ends the program through FormClosing and FormClosed, so window
+        /// position and the When Finished choice are saved, child processes are killed and temp
+        /// files are deleted.
         /// </summary>
         private void menuItem2_Click(object sender, EventArgs e)
         {
-            Environment.Exit(0);
+            this.Close();
         }
 
 

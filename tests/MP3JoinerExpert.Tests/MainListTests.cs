@@ -58,6 +58,26 @@ namespace MP3JoinerExpert.Tests
         }
 
         [Fact]
+        public void ExitSavesTheChoiceStopsTheChildAndDeletesTempFiles()
+        {
+            string temp = Path.Combine(Media.Folder(), "temp.wav");
+            File.WriteAllText(temp, "");
+            GLB.TempFiles.Add(temp);
+            frmMain frm = new frmMain();
+            frm.Show();
+            Forms.Field<ToolStripMenuItem>(frm, "whenFinishedToolStripMenuItem").DropDownItems[8].PerformClick();
+            frm.psFFMpeg = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("sleep", "30") { UseShellExecute = false });
+
+            Forms.Field<ToolStripMenuItem>(frm, "mnuExit").PerformClick();
+
+            Assert.True(frm.IsDisposed);
+            Assert.True(frm.psFFMpeg.WaitForExit(5000));
+            Assert.False(File.Exists(temp));
+            Assert.Equal(8, Properties.Settings.Default.WhenFinishedIndex);
+            Properties.Settings.Default.Reset();
+        }
+
+        [Fact]
         public void TheSortMenuReordersTheList()
         {
             string folder = Media.Folder();
