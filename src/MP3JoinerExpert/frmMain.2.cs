@@ -444,13 +444,29 @@ namespace MP3JoinerExpert
             cb456eae5aa8e27c2fbec7ccd20d9f3db.Filter = "Text Files (*.txt)|*.txt";
             if (cb456eae5aa8e27c2fbec7ccd20d9f3db.ShowDialog() == DialogResult.OK)
             {
-                using (StreamWriter outfile = new StreamWriter(cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName, false, System.Text.Encoding.Default))
+                // The join is built as the Join button builds it, in the output format chosen here.
+                using (frmOutputFormat f = new frmOutputFormat())
                 {
-                    JoinArgsHelper jHelper = new JoinArgsHelper(dt);
-                    string strExpandedFilepaths = "";
-                    JoinArgs jArgs = null;
-                    outfile.WriteLine();
-                    outfile.WriteLine(jArgs.Args + strExpandedFilepaths + "\"" + jArgs.JoinFile + "\"");
+                    if (f.ShowDialog() == DialogResult.Cancel)
+                    {
+                        return;
+                    }
+                    using (StreamWriter outfile = new StreamWriter(cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName, false, System.Text.Encoding.UTF8))
+                    {
+                        JoinArgsHelper jHelper = new JoinArgsHelper(dt);
+                        string strExpandedFilepaths = "";
+                        Properties.Settings s = Properties.Settings.Default;
+                        JoinArgs jArgs = jHelper.GetJoinArgs(f.Extension, f.FFMpegParameters + " " + s.OFAdditionalParameters, s.OF1stPassParameters, s.OF2ndPassParameters,
+                            s.OFVideoBitrate, s.OFFrameRate, s.OFVideoSize, s.OFAspectRatio, s.OFTwoPass, s.OFDeinterlace, s.OFAudioBitrate,
+                            s.OFVBR, s.OFVBRQuality, s.OFSampleRate, s.OFAudioChannels, s.OFVolume, s.OFAudioNormalize, s.OFMute, s.CopyMetadataFromAudio,
+                            s.FadeIn, s.FadeOut, s.OFCrossFade, s.OFCrossFadeFirstLastFade, s.FadeInSecondsVal, s.FadeOutSecondsVal, s.OFCrossFadeSecondsVal,
+                            s.OFReplaceAudio, s.OFMixAudio, s.OFMixVolume, s.OFMixAudioFIle, null, null, s.OFQuickJoin, s.OFAudioEffectsArgs, s.CopyMetadataFromAudioIndex,
+                            frmMetadata.dtMetadata, s.CopyMetadataFromAudioFile, s.CopyMetadataAudioFile, s.MetadataID3v2, s.MetadataID3v2_3,
+                            s.OFAddSilence, s.OFAddSilenceBeginning, s.OFAddSilenceSeconds);
+                        outfile.WriteLine();
+                        // Each ffmpeg step is one line of arguments that already ends with its output file.
+                        outfile.WriteLine(string.Join(Environment.NewLine, jArgs.Args) + strExpandedFilepaths);
+                    }
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -33,10 +34,10 @@ namespace MP3JoinerExpert.Tests
         const string Cover = "-f lavfi -i color=c=red:s=32x32:d=1 -map 0 -map 1 -frames:v 1 -c:v mjpeg -disposition:v attached_pic";
 
         /// <summary>
-        /// Clicks Join with the first profile of the extension chosen; answer sets the output-format
-        /// dialog before its OK.
+        /// Clicks Join (or click) with the first profile of the extension chosen; answer sets the
+        /// output-format dialog before its OK.
         /// </summary>
-        static void Join(frmMain m, string ext, Action<frmOutputFormat> answer)
+        static void Join(frmMain m, string ext, Action<frmOutputFormat> answer, Action click = null)
         {
             Settings.Default.Reset();
             XmlDocument profiles = new XmlDocument();
@@ -48,7 +49,29 @@ namespace MP3JoinerExpert.Tests
             Settings.Default.ShowMsgOnSuccess = false;
             WhenShown<frmOutputFormat>(f => { answer(f); Call(f, "btnOK2_Click"); });
             m.Show();
-            m.tsbJoinAudios_Click(null, EventArgs.Empty);
+            (click ?? (() => m.tsbJoinAudios_Click(null, EventArgs.Empty)))();
+        }
+
+        [Fact]
+        public void TheInstantJoinExportWritesTheJoinForFfmpeg()
+        {
+            string folder = Media.Folder();
+            frmMain m = ThreeFiles(folder);
+            string output = m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
+            string txt = Path.Combine(folder, "join.txt");
+            SaveFileDialog save = Field<SaveFileDialog>(m, "cb456eae5aa8e27c2fbec7ccd20d9f3db");
+            Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(save);
+
+            Join(m, "mp3", f => { }, () =>
+            {
+                WhenShown<Form>(d => { ((ComboBox)part("fileNameComboBox")).Text = txt; ((Button)part("openSaveButton")).PerformClick(); });
+                Call(m, "mnuMnuExportSelectedinstantJoinAndExit_Click");
+            });
+
+            ProcessHelper.RunFFMpeg(File.ReadAllText(txt).Trim());
+            Assert.InRange(new FFMPEGInfo(output).DurationMsecs, 5950, 6250);
+            m.Dispose();
+            Settings.Default.Reset();
         }
 
         [Fact]
