@@ -65,11 +65,12 @@ namespace MP3JoinerExpert {
                 // an earlier join's file.
                 FirstOutputFile = "";
 
-                frmOutputFormat f = new frmOutputFormat();
-                if(f.ShowDialog() == DialogResult.Cancel) return;
+                using(frmOutputFormat f = new frmOutputFormat()) {
+                    if(f.ShowDialog() == DialogResult.Cancel) return;
 
-                ext = f.Extension;
-                FFMpegOutputArgs = f.FFMpegParameters + " " + Settings.Default.OFAdditionalParameters;
+                    ext = f.Extension;
+                    FFMpegOutputArgs = f.FFMpegParameters + " " + Settings.Default.OFAdditionalParameters;
+                }
 
                 JoinArgsHelper jah = new JoinArgsHelper(dt);
 
@@ -107,7 +108,7 @@ namespace MP3JoinerExpert {
                         Directory.CreateDirectory(Path.GetDirectoryName(joinArgs.JoinFile));
 
                     } catch {
-                        Module.MsgSuccess("Error. Could not create Output Join File Directory !");
+                        errstr = TranslateHelper.Translate("Error. Could not create Output Join File Directory !");
                         return;
                     }
                 }
@@ -260,8 +261,8 @@ namespace MP3JoinerExpert {
                     }
                     Module.NormalizeTempFiles.Clear();
 
-                    // Results are reported only when the run was not stopped.
-                    if(!ConversionStopped) {
+                    // Results are reported only when the run was not stopped or skipped.
+                    if(!ConversionStopped && joinArgs.JoinFile != "-1") {
 
                         if(errstr == string.Empty) {
                             // The sound plays only on a run with no errors.

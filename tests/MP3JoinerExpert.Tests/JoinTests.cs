@@ -158,6 +158,7 @@ namespace MP3JoinerExpert.Tests
                 }
 
                 Assert.False(File.Exists(log));
+                Assert.Equal("Error. Could not create Output Join File Directory !", m.errstr);
                 m.Dispose();
             }
             finally
