@@ -419,9 +419,9 @@ namespace MP3JoinerExpert
             cb456eae5aa8e27c2fbec7ccd20d9f3db.Filter = "Text Files (*.txt)|*.txt";
             if (cb456eae5aa8e27c2fbec7ccd20d9f3db.ShowDialog() == DialogResult.OK)
             {
-                // Encoding.Default is the system ANSI code page, so path characters outside it are
-                // not written as they appear in the list.
-                using (StreamWriter outfile = new StreamWriter(cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName, false, System.Text.Encoding.Default))
+                // UTF-8 with its byte order mark keeps every path character, and Open Playlist
+                // reads the mark back.
+                using (StreamWriter outfile = new StreamWriter(cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName, false, System.Text.Encoding.UTF8))
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
