@@ -195,7 +195,7 @@ namespace MP3JoinerExpert
 		/// <summary>
 		/// Local Metadata Tags
 		/// </summary>
-		public static DataTable dtMetadata = new DataTable("metadata");
+		public static DataTable dtMetadata = null;
 
 		/// <summary>
 		/// Fills lstGenres from the per-user Genres.txt, one genre per line, with blank lines kept

@@ -125,5 +125,23 @@ namespace MP3JoinerExpert.Tests
             Assert.Equal(new[] { "genre=Rock", "album=An Album" },
                 frmMetadata.dtMetadata.Rows.Cast<DataRow>().Select(r => r["tagname"] + "=" + r["tagvalue"]));
         }
+
+        [Fact]
+        public void MetadataEditorFirstOpenedInARunTakesTheInputFileTags()
+        {
+            // The tags as the program starts: as the field's initializer, if any, leaves them.
+            frmMetadata.dtMetadata = null;
+            typeof(frmMetadata).TypeInitializer?.Invoke(null, null);
+            Media.ShipDataFiles();
+            Settings.Default.AlbumAudioFile = Media.Sine(Media.Folder(), "a.mp3", 1, 440, "-metadata title=First");
+            Settings.Default.SameAsInputAlbumArtImageFile = FFMpegAlbumArtHelper.None;
+
+            frmMetadata f = new frmMetadata();
+            f.Show();
+            Call(f, "tsbAdd_Click");
+            Call(f, "btnOK_Click");
+            Assert.Contains("title=First", frmMetadata.dtMetadata.Rows.Cast<DataRow>().Select(r => r["tagname"] + "=" + r["tagvalue"]));
+            Settings.Default.Reset();
+        }
     }
 }
