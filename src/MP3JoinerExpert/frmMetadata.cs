@@ -284,7 +284,7 @@ namespace MP3JoinerExpert
 			else
 			{
 				// Write to Settings file
-				Properties.Settings.Default.KeepAlbumArt = grpAlbumArt.Enabled;
+				Properties.Settings.Default.KeepAlbumArt = chkAlbumArt.Checked;
 				Properties.Settings.Default.MetadataID3v2 = chkID3v2.Checked;
 				Properties.Settings.Default.MetadataID3v2_3 = chkID3v2_3.Checked;
 				Properties.Settings.Default.CopyMetadataFromAudio = false;	// Note: We manually supply metadata to override it
@@ -304,8 +304,8 @@ namespace MP3JoinerExpert
 				dtMetadata = dt;
 
 
-				// KeepAlbumArt above records whether album art is on, since the group follows
-				// chkAlbumArt. With it off, the image setting is stored as SameAsInputFile.
+				// KeepAlbumArt above records whether album art is on. With it off, or with no
+				// image file chosen, the image setting is stored as SameAsInputFile.
 				if (!chkAlbumArt.Checked)
 				{
 					// Without Album Art Image
@@ -313,10 +313,14 @@ namespace MP3JoinerExpert
 				}
 				else
 				{
-					if (cmbImageFile.SelectedIndex != 0)
+					if (cmbImageFile.SelectedIndex > 1)
 					{
 						// With Album Art Image
 						Properties.Settings.Default.AlbumArtImageFile = cmbImageFile.SelectedItem.ToString();
+					}
+					else
+					{
+						Properties.Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
 					}
 				}
 
@@ -745,7 +749,7 @@ namespace MP3JoinerExpert
 					string strFile = ffmpegArt.GetAlbumArtImage(Properties.Settings.Default.AlbumAudioFile);
 					Properties.Settings.Default.SameAsInputAlbumArtImageFile = strFile;
 					if (strFile != null)
-						picAlbumArt.Image = Image.FromFile(strFile);
+						picAlbumArt.Image = LoadImage(strFile);
 					else
 						Properties.Settings.Default.SameAsInputAlbumArtImageFile = FFMpegAlbumArtHelper.None;
 				}
@@ -753,7 +757,7 @@ namespace MP3JoinerExpert
 				{
 					if (Properties.Settings.Default.SameAsInputAlbumArtImageFile != FFMpegAlbumArtHelper.None)
 					{
-                        picAlbumArt.Image = Image.FromFile(Properties.Settings.Default.SameAsInputAlbumArtImageFile);
+                        picAlbumArt.Image = LoadImage(Properties.Settings.Default.SameAsInputAlbumArtImageFile);
 					}
 				}
 			}
@@ -764,7 +768,26 @@ namespace MP3JoinerExpert
 			}
 			else if (cmbImageFile.Text != Localization.Translate("<Custom Image File>"))
 			{
-				picAlbumArt.Image = Image.FromFile(cmbImageFile.Items[cmbImageFile.SelectedIndex].ToString());
+				picAlbumArt.Image = LoadImage(cmbImageFile.Items[cmbImageFile.SelectedIndex].ToString());
+			}
+		}
+
+		/// <summary>
+		/// A copy of the image in file, so that the file is not kept open; null, and no picture,
+		/// when the file is gone or holds no image.
+		/// </summary>
+		private static Image LoadImage(string file)
+		{
+			try
+			{
+				using (Image image = Image.FromFile(file))
+				{
+					return new Bitmap(image);
+				}
+			}
+			catch (Exception)
+			{
+				return null;
 			}
 		}
 		

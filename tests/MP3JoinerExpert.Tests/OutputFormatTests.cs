@@ -143,5 +143,38 @@ namespace MP3JoinerExpert.Tests
             Assert.Contains("title=First", frmMetadata.dtMetadata.Rows.Cast<DataRow>().Select(r => r["tagname"] + "=" + r["tagvalue"]));
             Settings.Default.Reset();
         }
+
+        [Fact]
+        public void MetadataEditorOKStoresTheAlbumArtChoiceShownAndOpensWithAnUnreadableImage()
+        {
+            string cover = Path.Combine(Media.Folder(), "cover.png");
+            new System.Drawing.Bitmap(8, 8).Save(cover);
+            frmMetadata.dtMetadata = new DataTable();
+            frmMetadata.dtMetadata.Columns.Add("tagname");
+            frmMetadata.dtMetadata.Columns.Add("tagvalue");
+            Media.ShipDataFiles();
+            Settings.Default.SameAsInputAlbumArtImageFile = FFMpegAlbumArtHelper.None;
+            Settings.Default.KeepAlbumArt = false;
+            frmMetadata f = new frmMetadata();
+            f.Show();
+            Call(f, "btnOK_Click");
+            Assert.False(Settings.Default.KeepAlbumArt);
+
+            Settings.Default.KeepAlbumArt = true;
+            Settings.Default.AlbumArtImageFile = cover;
+            f = new frmMetadata();
+            f.Show();
+            f.cmbImageFile.SelectedIndex = 0;
+            Call(f, "btnOK_Click");
+            Assert.Equal(FFMpegAlbumArtHelper.SameAsInputFile, Settings.Default.AlbumArtImageFile);
+
+            Settings.Default.AlbumArtImageFile = cover + ".gone";
+            f = new frmMetadata();
+            f.Show();
+            f.cmbImageFile.Items.Add(Path.Combine(Application.StartupPath, "Genres.txt"));
+            f.cmbImageFile.SelectedIndex = 3;
+            Assert.Null(Field<PictureBox>(f, "picAlbumArt").Image);
+            Settings.Default.Reset();
+        }
     }
 }
