@@ -444,7 +444,8 @@ namespace MP3JoinerExpert
                 }
 
                 // Lowering Maximum to the number of files clamps a restored index that exceeds it.
-                nudMetadata.Maximum = frmMain.Instance.dt.Rows.Count;
+                // It stays at least the Minimum of 1, so an empty list keeps a valid 1-based index.
+                nudMetadata.Maximum = Math.Max(1, frmMain.Instance.dt.Rows.Count);
 
                 // The Parameters tab is built from these lines. The file must exist next to the
                 // executable, or Load ends with an exception.
@@ -838,15 +839,15 @@ namespace MP3JoinerExpert
                 try
                 {
                     // nudMetadata is 1-based. An index outside the main list falls back to the
-                    // first file.
+                    // first file; with no files loaded, the earlier value stays.
                     finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[(int)nudMetadata.Value - 1]["videoinfo"];
                 }
                 catch
                 {
-                    finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
+                    finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
                 }
 
-                Properties.Settings.Default.AlbumAudioFile = finfo.Filepath;
+                Properties.Settings.Default.AlbumAudioFile = finfo?.Filepath ?? Properties.Settings.Default.AlbumAudioFile;
                 Properties.Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
                 Properties.Settings.Default.CopyMetadataFromAudio = true;
                 Properties.Settings.Default.CopyMetadataFromAudioFile = false;
@@ -874,9 +875,9 @@ namespace MP3JoinerExpert
                         }
                         catch
                         {
-                            finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
+                            finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
                         }
-                        Properties.Settings.Default.AlbumAudioFile = finfo.Filepath;
+                        Properties.Settings.Default.AlbumAudioFile = finfo?.Filepath ?? Properties.Settings.Default.AlbumAudioFile;
 
                         // Keeps a chosen album-art file only while it still exists; otherwise the
                         // art comes from the input.
@@ -1966,10 +1967,10 @@ namespace MP3JoinerExpert
 
             if (chkAudioEffects.Checked)
             {
-                // The effect dialog previews the first file in the main list, so at least one file
-                // must be loaded.
-                FFMPEGInfo finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
-                frmEffect f=new frmEffect(frmEffect.EffectType.FadeIn,finfo.Filepath);
+                // The effect dialog previews the first file in the main list; with no files loaded
+                // it has nothing to preview.
+                FFMPEGInfo finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
+                frmEffect f=new frmEffect(frmEffect.EffectType.FadeIn,finfo?.Filepath ?? "");
                 // Cancelling keeps the box checked with the previous arguments.
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -2006,14 +2007,14 @@ namespace MP3JoinerExpert
                         try
                         {
                             // nudMetadata is 1-based. An index outside the main list falls back to
-                            // the first file.
+                            // the first file; with no files loaded, the earlier value stays.
                             finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[(int)nudMetadata.Value - 1]["videoinfo"];
                         }
                         catch
                         {
-                            finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
+                            finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
                         }
-                        Properties.Settings.Default.AlbumAudioFile = finfo.Filepath;
+                        Properties.Settings.Default.AlbumAudioFile = finfo?.Filepath ?? Properties.Settings.Default.AlbumAudioFile;
                         Properties.Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
                         Properties.Settings.Default.CopyMetadataFromAudio = true;
                         Properties.Settings.Default.CopyMetadataFromAudioFile = false;
@@ -2032,7 +2033,9 @@ namespace MP3JoinerExpert
                 }
                 else
                 {
-                    if (batchmode)
+                    // A batch dialog opened without a result keeps what the metadata dialog left
+                    // in Settings.
+                    if (batchmode && OutputFormatResult != null)
                     {
                         Properties.Settings.Default.AlbumArtImageFile = OutputFormatResult.albumArtImageFile;
                         Properties.Settings.Default.AlbumAudioFile = OutputFormatResult.copyMetadataAudioFile;

@@ -38,7 +38,7 @@ namespace MP3JoinerExpert.Tests
             frmBatchJoin.dt.Rows.Add(a, one);
             frmBatchJoin.dt.Rows.Add(a + "\n" + Path.Combine(folder, "missing.mp3"), two);
             frmBatchJoin.dt.Rows.Add(b, "bare.ogg");
-            // The tags of the first file, with the index the dialog gives while the main list is empty.
+            // The tags of the first file, with an index below the first row.
             frmBatchJoin.OutputFormatResult = new OutputFormatResult { extension = ".ogg", ffmpegParameters = "-c:a libvorbis", copyMetadata = true, copyAudioIndex = 0 };
             frmBatchJoin bj = new frmBatchJoin();
             bj.Show();
