@@ -183,8 +183,9 @@ namespace MP3JoinerExpert
 
         /// <summary>
         /// Fills the categories with every distinct cat in the profiles file, sorted, after the
-        /// "Recent Profiles" entry at row 0. An empty CategoryName selects row 0. A name that is
-        /// not in the file selects no category, and the profile list then stays empty.
+        /// "Recent Profiles" entry at row 0. An empty CategoryName, or that entry's text, selects
+        /// row 0. A name that is not in the file selects no category, and the profile list then
+        /// stays empty.
         /// </summary>
         private void LoadProfiles(string ProfileName, string CategoryName)
         {
@@ -229,7 +230,7 @@ namespace MP3JoinerExpert
 
             if (lvCategory.Items.Count > 0)
             {
-                if (CategoryName == string.Empty)
+                if (CategoryName == string.Empty || CategoryName == litem.Text)
                 {
                     lvCategory.Items[0].Selected = true;
                     CategoryName = lvCategory.Items[0].Text;
@@ -745,6 +746,7 @@ namespace MP3JoinerExpert
             chkNormalize.Checked = Properties.Settings.Default.OFAudioNormalize;
             chkMute.Checked = Properties.Settings.Default.OFMute;
             chkCopyMetadata.Checked = Properties.Settings.Default.CopyMetadataFromAudio;
+            nudMetadata.Value = Properties.Settings.Default.CopyMetadataFromAudioIndex;
             chkFadeIn.Checked = Properties.Settings.Default.FadeIn;
             nudFadeIn.Value = Properties.Settings.Default.FadeInSecondsVal;
             chkFadeOut.Checked = Properties.Settings.Default.FadeOut;

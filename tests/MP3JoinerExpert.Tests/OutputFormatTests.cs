@@ -70,6 +70,13 @@ namespace MP3JoinerExpert.Tests
             Assert.Equal(new[] { "A WAV of mine", "MP3 - 192 kbps" }, Texts(Field<ListView>(f, "lvProfile")));
             Assert.Equal(new[] { "mp3_192", "mywav" },
                 Field<List<SelectedCategoryProfile>>(f, "listtmpSelectedCategoryProfiles").Select(s => s.Name).OrderBy(s => s));
+
+            // A profile confirmed from the recent list is selected there again on the next opening.
+            Pick(f, "lvProfile", "A WAV of mine");
+            Call(f, "btnOK2_Click");
+            f = new frmOutputFormat();
+            f.Show();
+            Assert.Equal("A WAV of mine", Field<ListView>(f, "lvProfile").SelectedItems[0].Text);
         }
 
         [Fact]
@@ -95,6 +102,40 @@ namespace MP3JoinerExpert.Tests
             string output = Path.Combine(Media.Folder(), "out.mp3");
             ProcessHelper.RunFFMpeg("-y -f lavfi -i sine=duration=1 " + f.FFMpegParameters + "\"" + output + "\"");
             Assert.True(new FileInfo(output).Length > 1000);
+        }
+
+        [Fact]
+        public void CopyMetadataKeepsTheChosenInputAndTheEditorWorksWithAnEmptyList()
+        {
+            frmMetadata.dtMetadata = null;
+            string a = Media.Sine(Media.Folder(), "a.mp3", 1);
+            new frmMain().AddFile(a);
+            frmMain.Instance.AddFile(a);
+            frmOutputFormat f = new frmOutputFormat();
+            f.Show();
+            Pick(f, "lvCategory", "MP3");
+            Field<CheckBox>(f, "chkCopyMetadata").Checked = true;
+            Field<NumericUpDown>(f, "nudMetadata").Value = 2;
+            Call(f, "btnOK2_Click");
+            f = new frmOutputFormat();
+            f.Show();
+            Assert.Equal(2, Field<NumericUpDown>(f, "nudMetadata").Value);
+
+            // With the main list empty, OK and the batch dialog's metadata editor, opened twice.
+            new frmMain();
+            f = new frmOutputFormat();
+            f.Show();
+            Pick(f, "lvCategory", "MP3");
+            Call(f, "btnOK2_Click");
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            f = new frmOutputFormat(true);
+            f.Show();
+            for (int i = 0; i < 2; i++)
+            {
+                WhenShown<frmMetadata>(m => Call(m, "btnOK_Click"));
+                Call(f, "btnMetadata_Click");
+                Assert.True(Field<CheckBox>(f, "chkMetadataEdit").Checked);
+            }
         }
 
         [Fact]
