@@ -132,7 +132,8 @@ namespace MP3JoinerExpert
         /// </summary>
         public List<EncoderMuxerParameter> parameters = new List<EncoderMuxerParameter>();
         /// <summary>
-        /// Filled only by LoadEncoderMuxerParameters and cleared at its start.
+        /// Filled only by LoadEncoderMuxerParameters, and cleared at its start and when another
+        /// profile is selected.
         /// </summary>
         private List<Control> parametersControls = new List<Control>();
         private IContainer components = null;
@@ -1068,6 +1069,11 @@ namespace MP3JoinerExpert
                 if (tabControl1.SelectedTab == tabPageParameters)
                 {
 
+                    // The old controls are disposed, which frees their handles and their fonts.
+                    for (int i = fplEncoderParameters.Controls.Count - 1; i >= 0; i--)
+                    {
+                        fplEncoderParameters.Controls[i].Dispose();
+                    }
                     fplEncoderParameters.Controls.Clear();
 
                     XmlDocument doc = new XmlDocument();
@@ -1164,10 +1170,13 @@ namespace MP3JoinerExpert
         private void lvProfile_SelectedIndexChanged(object sender, EventArgs e)
         {
             
-            // A different profile invalidates the old codec and extension. The panel is rebuilt
-            // now only if the Parameters tab is showing, otherwise when that tab is next opened.
+            // A different profile invalidates the old codec, its options and the extension. The
+            // panel is rebuilt now only if the Parameters tab is showing, otherwise when that tab
+            // is next opened.
             selectedParameters = "";
             fileExtension = "";
+            parametersControls.Clear();
+            parameters.Clear();
             if (tabControl1.SelectedTab == tabPageParameters)
             {
                 try
@@ -2442,8 +2451,8 @@ namespace MP3JoinerExpert
                                 {
                                     ComboBox cmb = new ComboBox();
 
-                                    int fvalue = int.Parse(from);
-                                    int tvalue = int.Parse(to);
+                                    int fvalue = fromValue;
+                                    int tvalue = intTo;
 
                                     int dvalue = 0;
                                     try
@@ -2993,22 +3002,22 @@ namespace MP3JoinerExpert
         }
 
         /// <summary>
-        /// Same rules for decimal. Symbolic float limits are replaced by finite values because
-        /// decimal tops out near 7.9e28 and cannot hold the float range. Any other text containing
-        /// FLT yields 0.
+        /// Same rules for decimal, with the double limits DBL_MAX and -DBL_MAX read as the float
+        /// ones. Symbolic limits are replaced by finite values because decimal tops out near 7.9e28
+        /// and cannot hold the float range. Any other text containing FLT or DBL yields 0.
         /// </summary>
         public decimal FFMpegStringToDecimal(string str)
         {
             decimal result = 0;
-            if (!str.Contains("FLT"))
+            if (!str.Contains("FLT") && !str.Contains("DBL"))
             {
                 result = decimal.Parse(str, new System.Globalization.CultureInfo("en-US"));
             }
-            else if (str.StartsWith("FLT_MAX"))
+            else if (str.StartsWith("FLT_MAX") || str.StartsWith("DBL_MAX"))
             {
                 result = decimal.Parse("9999999999999", System.Globalization.CultureInfo.InvariantCulture);
             }
-            else if (str.StartsWith("-FLT_MAX"))
+            else if (str.StartsWith("-FLT_MAX") || str.StartsWith("-DBL_MAX"))
             {
                 result = decimal.Parse("-99999999999999999999", System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -3358,7 +3367,8 @@ namespace MP3JoinerExpert
                     {
 
 
-                        stringParams += "-" + parameters[i].parameter + " " + ((NumericUpDown)parametersControls[i]).Value;
+                        // "." as the decimal mark whatever the user's culture, since ffmpeg reads it.
+                        stringParams += "-" + parameters[i].parameter + " " + ((NumericUpDown)parametersControls[i]).Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         stringParams += " ";
                     }
                 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MP3JoinerExpert;
 using MP3JoinerExpert.Properties;
@@ -102,6 +104,30 @@ namespace MP3JoinerExpert.Tests
             string output = Path.Combine(Media.Folder(), "out.mp3");
             ProcessHelper.RunFFMpeg("-y -f lavfi -i sine=duration=1 " + f.FFMpegParameters + "\"" + output + "\"");
             Assert.True(new FileInfo(output).Length > 1000);
+
+            // Options edited for one codec do not follow another profile picked from another tab.
+            tabs.SelectedTab = Field<TabPage>(f, "tabPage2");
+            Pick(f, "lvCategory", "WAV");
+            Pick(f, "lvProfile", "WAV - PCM 16 bit");
+            Call(f, "btnOK2_Click");
+            Assert.Equal("-c:a pcm_s16le", f.FFMpegParameters);
+
+            // A decimal option is written with a point in a culture with a decimal comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                f = Open("Opus");
+                Pick(f, "lvProfile", "Opus - 128 kbps");
+                Field<TabControl>(f, "tabControl1").SelectedTab = Field<TabPage>(f, "tabPageParameters");
+                ((NumericUpDown)Field<List<Control>>(f, "parametersControls")[f.parameters.FindIndex(p => p.parameter == "frame_duration")]).Value = 2.5m;
+                Call(f, "btnOK2_Click");
+                Assert.Equal("-c:a libopus -b:a 128k -frame_duration 2.5  ", f.FFMpegParameters);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
