@@ -1069,10 +1069,17 @@ namespace MP3JoinerExpert
                 if (tabControl1.SelectedTab == tabPageParameters)
                 {
 
-                    // The old controls are disposed, which frees their handles and their fonts.
+                    // The old controls are disposed, with the fonts they were given (the others
+                    // share the panel's), so their handles are freed.
                     for (int i = fplEncoderParameters.Controls.Count - 1; i >= 0; i--)
                     {
-                        fplEncoderParameters.Controls[i].Dispose();
+                        Control old = fplEncoderParameters.Controls[i];
+                        Font oldFont = old.Font;
+                        old.Dispose();
+                        if (oldFont != fplEncoderParameters.Font)
+                        {
+                            oldFont.Dispose();
+                        }
                     }
                     fplEncoderParameters.Controls.Clear();
 
