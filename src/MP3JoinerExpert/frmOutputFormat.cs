@@ -132,7 +132,8 @@ namespace MP3JoinerExpert
         /// </summary>
         public List<EncoderMuxerParameter> parameters = new List<EncoderMuxerParameter>();
         /// <summary>
-        /// Filled only by LoadEncoderMuxerParameters and cleared at its start.
+        /// Filled only by LoadEncoderMuxerParameters, and cleared at its start and when another
+        /// profile is selected.
         /// </summary>
         private List<Control> parametersControls = new List<Control>();
         private IContainer components = null;
@@ -183,8 +184,9 @@ namespace MP3JoinerExpert
 
         /// <summary>
         /// Fills the categories with every distinct cat in the profiles file, sorted, after the
-        /// "Recent Profiles" entry at row 0. An empty CategoryName selects row 0. A name that is
-        /// not in the file selects no category, and the profile list then stays empty.
+        /// "Recent Profiles" entry at row 0. An empty CategoryName, or that entry's text, selects
+        /// row 0. A name that is not in the file selects no category, and the profile list then
+        /// stays empty.
         /// </summary>
         private void LoadProfiles(string ProfileName, string CategoryName)
         {
@@ -229,7 +231,7 @@ namespace MP3JoinerExpert
 
             if (lvCategory.Items.Count > 0)
             {
-                if (CategoryName == string.Empty)
+                if (CategoryName == string.Empty || CategoryName == litem.Text)
                 {
                     lvCategory.Items[0].Selected = true;
                     CategoryName = lvCategory.Items[0].Text;
@@ -444,7 +446,8 @@ namespace MP3JoinerExpert
                 }
 
                 // Lowering Maximum to the number of files clamps a restored index that exceeds it.
-                nudMetadata.Maximum = frmMain.Instance.dt.Rows.Count;
+                // It stays at least the Minimum of 1, so an empty list keeps a valid 1-based index.
+                nudMetadata.Maximum = Math.Max(1, frmMain.Instance.dt.Rows.Count);
 
                 // The Parameters tab is built from these lines. The file must exist next to the
                 // executable, or Load ends with an exception.
@@ -744,6 +747,7 @@ namespace MP3JoinerExpert
             chkNormalize.Checked = Properties.Settings.Default.OFAudioNormalize;
             chkMute.Checked = Properties.Settings.Default.OFMute;
             chkCopyMetadata.Checked = Properties.Settings.Default.CopyMetadataFromAudio;
+            nudMetadata.Value = Properties.Settings.Default.CopyMetadataFromAudioIndex;
             chkFadeIn.Checked = Properties.Settings.Default.FadeIn;
             nudFadeIn.Value = Properties.Settings.Default.FadeInSecondsVal;
             chkFadeOut.Checked = Properties.Settings.Default.FadeOut;
@@ -838,15 +842,15 @@ namespace MP3JoinerExpert
                 try
                 {
                     // nudMetadata is 1-based. An index outside the main list falls back to the
-                    // first file.
+                    // first file; with no files loaded, the earlier value stays.
                     finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[(int)nudMetadata.Value - 1]["videoinfo"];
                 }
                 catch
                 {
-                    finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
+                    finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
                 }
 
-                Properties.Settings.Default.AlbumAudioFile = finfo.Filepath;
+                Properties.Settings.Default.AlbumAudioFile = finfo?.Filepath ?? Properties.Settings.Default.AlbumAudioFile;
                 Properties.Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
                 Properties.Settings.Default.CopyMetadataFromAudio = true;
                 Properties.Settings.Default.CopyMetadataFromAudioFile = false;
@@ -874,9 +878,9 @@ namespace MP3JoinerExpert
                         }
                         catch
                         {
-                            finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
+                            finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
                         }
-                        Properties.Settings.Default.AlbumAudioFile = finfo.Filepath;
+                        Properties.Settings.Default.AlbumAudioFile = finfo?.Filepath ?? Properties.Settings.Default.AlbumAudioFile;
 
                         // Keeps a chosen album-art file only while it still exists; otherwise the
                         // art comes from the input.
@@ -1065,6 +1069,18 @@ namespace MP3JoinerExpert
                 if (tabControl1.SelectedTab == tabPageParameters)
                 {
 
+                    // The old controls are disposed, with the fonts they were given (the others
+                    // share the panel's), so their handles are freed.
+                    for (int i = fplEncoderParameters.Controls.Count - 1; i >= 0; i--)
+                    {
+                        Control old = fplEncoderParameters.Controls[i];
+                        Font oldFont = old.Font;
+                        old.Dispose();
+                        if (oldFont != fplEncoderParameters.Font)
+                        {
+                            oldFont.Dispose();
+                        }
+                    }
                     fplEncoderParameters.Controls.Clear();
 
                     XmlDocument doc = new XmlDocument();
@@ -1161,10 +1177,13 @@ namespace MP3JoinerExpert
         private void lvProfile_SelectedIndexChanged(object sender, EventArgs e)
         {
             
-            // A different profile invalidates the old codec and extension. The panel is rebuilt
-            // now only if the Parameters tab is showing, otherwise when that tab is next opened.
+            // A different profile invalidates the old codec, its options and the extension. The
+            // panel is rebuilt now only if the Parameters tab is showing, otherwise when that tab
+            // is next opened.
             selectedParameters = "";
             fileExtension = "";
+            parametersControls.Clear();
+            parameters.Clear();
             if (tabControl1.SelectedTab == tabPageParameters)
             {
                 try
@@ -1966,10 +1985,10 @@ namespace MP3JoinerExpert
 
             if (chkAudioEffects.Checked)
             {
-                // The effect dialog previews the first file in the main list, so at least one file
-                // must be loaded.
-                FFMPEGInfo finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
-                frmEffect f=new frmEffect(frmEffect.EffectType.FadeIn,finfo.Filepath);
+                // The effect dialog previews the first file in the main list; with no files loaded
+                // it has nothing to preview.
+                FFMPEGInfo finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
+                frmEffect f=new frmEffect(frmEffect.EffectType.FadeIn,finfo?.Filepath ?? "");
                 // Cancelling keeps the box checked with the previous arguments.
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -2006,14 +2025,14 @@ namespace MP3JoinerExpert
                         try
                         {
                             // nudMetadata is 1-based. An index outside the main list falls back to
-                            // the first file.
+                            // the first file; with no files loaded, the earlier value stays.
                             finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[(int)nudMetadata.Value - 1]["videoinfo"];
                         }
                         catch
                         {
-                            finfo = (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"];
+                            finfo = frmMain.Instance.dt.Rows.Count > 0 ? (FFMPEGInfo)frmMain.Instance.dt.Rows[0]["videoinfo"] : null;
                         }
-                        Properties.Settings.Default.AlbumAudioFile = finfo.Filepath;
+                        Properties.Settings.Default.AlbumAudioFile = finfo?.Filepath ?? Properties.Settings.Default.AlbumAudioFile;
                         Properties.Settings.Default.AlbumArtImageFile = FFMpegAlbumArtHelper.SameAsInputFile;
                         Properties.Settings.Default.CopyMetadataFromAudio = true;
                         Properties.Settings.Default.CopyMetadataFromAudioFile = false;
@@ -2032,7 +2051,9 @@ namespace MP3JoinerExpert
                 }
                 else
                 {
-                    if (batchmode)
+                    // A batch dialog opened without a result keeps what the metadata dialog left
+                    // in Settings.
+                    if (batchmode && OutputFormatResult != null)
                     {
                         Properties.Settings.Default.AlbumArtImageFile = OutputFormatResult.albumArtImageFile;
                         Properties.Settings.Default.AlbumAudioFile = OutputFormatResult.copyMetadataAudioFile;
@@ -2437,8 +2458,8 @@ namespace MP3JoinerExpert
                                 {
                                     ComboBox cmb = new ComboBox();
 
-                                    int fvalue = int.Parse(from);
-                                    int tvalue = int.Parse(to);
+                                    int fvalue = fromValue;
+                                    int tvalue = intTo;
 
                                     int dvalue = 0;
                                     try
@@ -2988,22 +3009,22 @@ namespace MP3JoinerExpert
         }
 
         /// <summary>
-        /// Same rules for decimal. Symbolic float limits are replaced by finite values because
-        /// decimal tops out near 7.9e28 and cannot hold the float range. Any other text containing
-        /// FLT yields 0.
+        /// Same rules for decimal, with the double limits DBL_MAX and -DBL_MAX read as the float
+        /// ones. Symbolic limits are replaced by finite values because decimal tops out near 7.9e28
+        /// and cannot hold the float range. Any other text containing FLT or DBL yields 0.
         /// </summary>
         public decimal FFMpegStringToDecimal(string str)
         {
             decimal result = 0;
-            if (!str.Contains("FLT"))
+            if (!str.Contains("FLT") && !str.Contains("DBL"))
             {
                 result = decimal.Parse(str, new System.Globalization.CultureInfo("en-US"));
             }
-            else if (str.StartsWith("FLT_MAX"))
+            else if (str.StartsWith("FLT_MAX") || str.StartsWith("DBL_MAX"))
             {
                 result = decimal.Parse("9999999999999", System.Globalization.CultureInfo.InvariantCulture);
             }
-            else if (str.StartsWith("-FLT_MAX"))
+            else if (str.StartsWith("-FLT_MAX") || str.StartsWith("-DBL_MAX"))
             {
                 result = decimal.Parse("-99999999999999999999", System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -3353,7 +3374,8 @@ namespace MP3JoinerExpert
                     {
 
 
-                        stringParams += "-" + parameters[i].parameter + " " + ((NumericUpDown)parametersControls[i]).Value;
+                        // "." as the decimal mark whatever the user's culture, since ffmpeg reads it.
+                        stringParams += "-" + parameters[i].parameter + " " + ((NumericUpDown)parametersControls[i]).Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         stringParams += " ";
                     }
                 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using MP3JoinerExpert;
 using MP3JoinerExpert.Properties;
@@ -70,6 +72,13 @@ namespace MP3JoinerExpert.Tests
             Assert.Equal(new[] { "A WAV of mine", "MP3 - 192 kbps" }, Texts(Field<ListView>(f, "lvProfile")));
             Assert.Equal(new[] { "mp3_192", "mywav" },
                 Field<List<SelectedCategoryProfile>>(f, "listtmpSelectedCategoryProfiles").Select(s => s.Name).OrderBy(s => s));
+
+            // A profile confirmed from the recent list is selected there again on the next opening.
+            Pick(f, "lvProfile", "A WAV of mine");
+            Call(f, "btnOK2_Click");
+            f = new frmOutputFormat();
+            f.Show();
+            Assert.Equal("A WAV of mine", Field<ListView>(f, "lvProfile").SelectedItems[0].Text);
         }
 
         [Fact]
@@ -95,6 +104,64 @@ namespace MP3JoinerExpert.Tests
             string output = Path.Combine(Media.Folder(), "out.mp3");
             ProcessHelper.RunFFMpeg("-y -f lavfi -i sine=duration=1 " + f.FFMpegParameters + "\"" + output + "\"");
             Assert.True(new FileInfo(output).Length > 1000);
+
+            // Options edited for one codec do not follow another profile picked from another tab.
+            tabs.SelectedTab = Field<TabPage>(f, "tabPage2");
+            Pick(f, "lvCategory", "WAV");
+            Pick(f, "lvProfile", "WAV - PCM 16 bit");
+            Call(f, "btnOK2_Click");
+            Assert.Equal("-c:a pcm_s16le", f.FFMpegParameters);
+
+            // A decimal option is written with a point in a culture with a decimal comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                f = Open("Opus");
+                Pick(f, "lvProfile", "Opus - 128 kbps");
+                Field<TabControl>(f, "tabControl1").SelectedTab = Field<TabPage>(f, "tabPageParameters");
+                ((NumericUpDown)Field<List<Control>>(f, "parametersControls")[f.parameters.FindIndex(p => p.parameter == "frame_duration")]).Value = 2.5m;
+                Call(f, "btnOK2_Click");
+                Assert.Equal("-c:a libopus -b:a 128k -frame_duration 2.5  ", f.FFMpegParameters);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void CopyMetadataKeepsTheChosenInputAndTheEditorWorksWithAnEmptyList()
+        {
+            frmMetadata.dtMetadata = null;
+            string a = Media.Sine(Media.Folder(), "a.mp3", 1);
+            new frmMain().AddFile(a);
+            frmMain.Instance.AddFile(a);
+            frmOutputFormat f = new frmOutputFormat();
+            f.Show();
+            Pick(f, "lvCategory", "MP3");
+            Field<CheckBox>(f, "chkCopyMetadata").Checked = true;
+            Field<NumericUpDown>(f, "nudMetadata").Value = 2;
+            Call(f, "btnOK2_Click");
+            f = new frmOutputFormat();
+            f.Show();
+            Assert.Equal(2, Field<NumericUpDown>(f, "nudMetadata").Value);
+
+            // With the main list empty, OK and the batch dialog's metadata editor, opened twice.
+            new frmMain();
+            f = new frmOutputFormat();
+            f.Show();
+            Pick(f, "lvCategory", "MP3");
+            Call(f, "btnOK2_Click");
+            Assert.Equal(DialogResult.OK, f.DialogResult);
+            f = new frmOutputFormat(true);
+            f.Show();
+            for (int i = 0; i < 2; i++)
+            {
+                WhenShown<frmMetadata>(m => Call(m, "btnOK_Click"));
+                Call(f, "btnMetadata_Click");
+                Assert.True(Field<CheckBox>(f, "chkMetadataEdit").Checked);
+            }
         }
 
         [Fact]
