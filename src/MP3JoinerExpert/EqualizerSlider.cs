@@ -43,7 +43,8 @@ namespace MP3JoinerExpert
             get { return tbGain.Value - ZeroPos; }
             set
             {
-                tbGain.Value = value + ZeroPos;
+                // A gain beyond the slider's range is set to the range's end.
+                tbGain.Value = Math.Max(tbGain.Minimum, Math.Min(tbGain.Maximum, value + ZeroPos));
                 tbGain_Scroll(null, null);
             }
         }

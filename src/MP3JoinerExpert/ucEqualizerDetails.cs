@@ -486,15 +486,14 @@ namespace MP3JoinerExpert
                     {
                         EqualizerSlider es = new EqualizerSlider(Hz, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
                         ucEqualizerOwner.Controls.Add(es);
-                        // A gain beyond the owner's range is set to the range's end.
-                        es.GainValue = Math.Max(-ucEqualizerOwner.ZeroGainPos, Math.Min(ucEqualizerOwner.GainWidth - ucEqualizerOwner.ZeroGainPos, lsteq[i].Value));
+                        es.GainValue = lsteq[i].Value;
                         es.Left = CurrentLeft;
                         es.Top = Top;
                         CurrentLeft += es.Width;
                     }
                     else
                     {
-                        es2.GainValue = Math.Max(-ucEqualizerOwner.ZeroGainPos, Math.Min(ucEqualizerOwner.GainWidth - ucEqualizerOwner.ZeroGainPos, lsteq[i].Value));
+                        es2.GainValue = lsteq[i].Value;
                     }
                 }
                 // This leaves a 12 px gap between the last slider and the max/min boxes.
