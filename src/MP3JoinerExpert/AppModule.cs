@@ -3,7 +3,7 @@ namespace MP3JoinerExpert
     /// <summary>
     /// The command line as A.ArgsHelper leaves it.
     /// </summary>
-    public class AppModule : Module
+    public class AppModule
     {
         public static string[] args = new string[0];
         public static bool IsFromWindowsExplorer = false;

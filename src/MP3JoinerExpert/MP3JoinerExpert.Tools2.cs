@@ -99,7 +99,7 @@ namespace MP3JoinerExpert
 				int newMax = int.Parse(txtMax.Text);
 				if (newMax <= newMin)
 				{
-                    Utils.Message("Error. Invalid minimum and maximum Gain values !");
+                    Module.MsgSuccess("Error. Invalid minimum and maximum Gain values !");
 					txtMin.Text = this.minGain.ToString();
 					txtMax.Text = this.maxGain.ToString();
 					return;
@@ -117,7 +117,7 @@ namespace MP3JoinerExpert
 					int newValue = slider == null ? 0 : slider.tbGain.Value - zeroPos + this.ZeroGainPos;
 					if (newValue < 0 || newValue > this.GainWidth)
 					{
-						Utils.Message("Minimum Gain and Maximum Gain is less or greater than Slider Value !");
+						Module.MsgSuccess("Minimum Gain and Maximum Gain is less or greater than Slider Value !");
 						this.minGain = oldMin;
 						this.maxGain = oldMax;
 						txtMin.Text = oldMin.ToString();
@@ -143,7 +143,7 @@ namespace MP3JoinerExpert
 						// The loop above has made sure that every slider's gain fits.
 						if (newValue < slider.tbGain.Minimum || newValue > slider.tbGain.Maximum)
 						{
-                            Utils.Message("Minimum Gain and Maximum Gain is less or greater than Slider Value !");
+                            Module.MsgSuccess("Minimum Gain and Maximum Gain is less or greater than Slider Value !");
 							return;
 						}
                         slider.tbGain.Value = offset + this.ZeroGainPos;
@@ -154,7 +154,7 @@ namespace MP3JoinerExpert
 			}
 			catch
 			{
-                Utils.Message("Error. Invalid minimum and maximum Gain values !");
+                Module.MsgSuccess("Error. Invalid minimum and maximum Gain values !");
 				if (txtMin != null)
 				{
 					txtMin.Text = this.minGain.ToString();
@@ -207,7 +207,7 @@ namespace MP3JoinerExpert
 			// This returns null before Load has added the details panel, so the next line would
 			// throw.
 			ucEqualizerDetails details = (ucEqualizerDetails)this.Controls["ucEqualizerDetails"];
-			string width = Utils.Convert(details.nudWidth.Value);
+			string width = Globals.DecimalToString(details.nudWidth.Value);
 			string widthType = details.GetWidthType();
 			string args = "";
 			foreach (System.Windows.Forms.Control control in this.Controls)

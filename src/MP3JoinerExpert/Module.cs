@@ -7,12 +7,10 @@ namespace MP3JoinerExpert
 {
     /// <summary>
     /// The program's name, its folders and data files, its file filters and its message boxes.
-    /// GLB, Globals, AppModule, Strings, ProductInfo, Utils and Tools reach the same members.
     /// </summary>
     public class Module
     {
         public static string AppName = "MP3JoinerExpert";
-        public static string ApplicationName = AppName;
 
         public static string InputFilesFilter = "*.mp3;*.wav;*.ogg;*.oga;*.flac;*.m4a;*.m4b;*.aac;*.wma;*.opus;*.ac3;*.aif;*.aiff;*.amr;*.ape;*.au;*.mka;*.mp2;*.mpc;*.wv";
         public static string VideoFiles = "Audio Files (" + InputFilesFilter + ")|" + InputFilesFilter + "|All Files (*.*)|*.*";
@@ -82,14 +80,9 @@ namespace MP3JoinerExpert
             MessageBox.Show(TranslateHelper.Translate(text), AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public static DialogResult ShowMsg(string text, string caption)
-        {
-            return MessageBox.Show(TranslateHelper.Translate(text), caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-        }
-
         public static DialogResult ShowQuestionDialog(string text, string caption)
         {
-            return ShowMsg(text, caption);
+            return MessageBox.Show(TranslateHelper.Translate(text), caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
     }
 }

@@ -2,7 +2,7 @@ namespace MP3JoinerExpert
 {
     /// <summary>
     /// The one translation of the program. No language files ship, so every text passes through
-    /// unchanged. TRL, Localizer, LocalizationManager, Util, Localization and STRINGS reach it.
+    /// unchanged.
     /// </summary>
     public class TranslateHelper
     {

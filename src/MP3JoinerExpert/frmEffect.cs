@@ -52,35 +52,35 @@ namespace MP3JoinerExpert
 
             // A GUID makes the preview file unique to this dialog. It is overwritten by each
             // preview and deleted when the form closes.
-            PreviewFilepath = Path.Combine(Globals.TempPath, Guid.NewGuid().ToString() + ".wav");
+            PreviewFilepath = Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + ".wav");
             InputFilepath = firstinput;
         }
 
         MPlayerHelper mp=new MPlayerHelper();
         private void frmEffect_Load(object sender, EventArgs e)
         {
-            lstEffect.Items.Add(Localizer.GetString("Fade In"));
-            lstEffect.Items.Add(Localizer.GetString("Fade Out"));
-            lstEffect.Items.Add(Localizer.GetString("Echo"));
-            lstEffect.Items.Add(Localizer.GetString("All-Pass Filter"));
-            lstEffect.Items.Add(Localizer.GetString("Phaser"));
-            lstEffect.Items.Add(Localizer.GetString("Tempo"));
-            lstEffect.Items.Add(Localizer.GetString("Bandpass Filter"));
-            lstEffect.Items.Add(Localizer.GetString("Bandreject Filter"));
-            lstEffect.Items.Add(Localizer.GetString("Bass"));
-            lstEffect.Items.Add(Localizer.GetString("Bauer stereo to binaural transf."));
-            lstEffect.Items.Add(Localizer.GetString("Chorus"));
-            lstEffect.Items.Add(Localizer.GetString("Earwax"));
-            lstEffect.Items.Add(Localizer.GetString("Equalizer"));
-            lstEffect.Items.Add(Localizer.GetString("Flanger"));
-            lstEffect.Items.Add(Localizer.GetString("Highpass"));
-            lstEffect.Items.Add(Localizer.GetString("Lowpass"));
-            lstEffect.Items.Add(Localizer.GetString("Silence Remove"));
-            lstEffect.Items.Add(Localizer.GetString("Treble"));
-            lstEffect.Items.Add(Localizer.GetString("Volume"));
-            lstEffect.Items.Add(Localizer.GetString("Reverse"));
-            lstEffect.Items.Add(Localizer.GetString("Stereo to Mono"));
-            lstEffect.Items.Add(Localizer.GetString("Noise Reduction"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Fade In"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Fade Out"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Echo"));
+            lstEffect.Items.Add(TranslateHelper.Translate("All-Pass Filter"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Phaser"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Tempo"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Bandpass Filter"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Bandreject Filter"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Bass"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Bauer stereo to binaural transf."));
+            lstEffect.Items.Add(TranslateHelper.Translate("Chorus"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Earwax"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Equalizer"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Flanger"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Highpass"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Lowpass"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Silence Remove"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Treble"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Volume"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Reverse"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Stereo to Mono"));
+            lstEffect.Items.Add(TranslateHelper.Translate("Noise Reduction"));
 
             for (int i = 0; i < lstEffect.Items.Count; i++)
             {
@@ -463,8 +463,8 @@ namespace MP3JoinerExpert
             string af_file = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
          
 
-            Globals.TempFiles.Add(input_file);
-            Globals.TempFiles.Add(af_file);
+            Module.TempFiles.Add(input_file);
+            Module.TempFiles.Add(af_file);
 
             int num = 0;
 
@@ -490,11 +490,11 @@ namespace MP3JoinerExpert
 
             string out_file = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
 
-            Globals.TempFiles.Add(txt1);
-            Globals.TempFiles.Add(txt1fade);
-            Globals.TempFiles.Add(txt2);
-            Globals.TempFiles.Add(txt2fade);
-            Globals.TempFiles.Add(out_file);
+            Module.TempFiles.Add(txt1);
+            Module.TempFiles.Add(txt1fade);
+            Module.TempFiles.Add(txt2);
+            Module.TempFiles.Add(txt2fade);
+            Module.TempFiles.Add(out_file);
 
 
             int num = 0;
@@ -527,7 +527,7 @@ namespace MP3JoinerExpert
             bool b = lstEffect.GetItemChecked(lstEffect.SelectedIndex);
             if (b == false)
             {
-                DialogResult result = Globals.ShowQuestion(Localizer.GetString("Would you like to Add Audio Effect") + " : " + lstEffect.Text + " ?", Localizer.GetString("Add Audio Effect"));
+                DialogResult result = Module.ShowQuestionDialog(TranslateHelper.Translate("Would you like to Add Audio Effect") + " : " + lstEffect.Text + " ?", TranslateHelper.Translate("Add Audio Effect"));
                 if (result == DialogResult.Yes)
                 {
                     lstEffect.SetItemChecked(lstEffect.SelectedIndex, true);
@@ -844,7 +844,7 @@ namespace MP3JoinerExpert
             }
             catch (Exception)
             {
-                Globals.ShowError("Error could not Play Preview !");
+                Module.ShowErrorMsg("Error could not Play Preview !");
             }
         }
 
@@ -962,8 +962,8 @@ namespace MP3JoinerExpert
         {
             string txt = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
             string ouput_file = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
-            Globals.TempFiles.Add(txt);
-            Globals.TempFiles.Add(ouput_file);
+            Module.TempFiles.Add(txt);
+            Module.TempFiles.Add(ouput_file);
 
           
 

@@ -25,7 +25,7 @@ namespace MP3JoinerExpert
 
             IntPtr intPtrWHandle = (IntPtr)this.Handle;
 
-            Text = GLB.AppTitle;
+            Text = Module.AppName;
 
             InitLanguageConstantHelper langHelper = new InitLanguageConstantHelper();
             langHelper.InitLanguageHelper(c65ed314a5526a664432c2809fb63d160);
@@ -33,15 +33,15 @@ namespace MP3JoinerExpert
             // These items are added in a fixed order, and their position is what gets persisted as
             // WhenFinishedIndex. Inserting or reordering items changes which action a saved index
             // selects.
-            ToolStripItem mnuItem1 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Shutdown"));
-            ToolStripItem mnuItem2 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Sleep"));
-            ToolStripItem mnuItem3 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Hibernate"));
-            ToolStripItem mnuItem4 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Logoff"));
-            ToolStripItem mnuItem5 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Lock Workstation"));
-            ToolStripItem mnuItem6 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Restart"));
-            whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Exit Application"));
-            ToolStripItem mnuItem8 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Explore Output Video"));
-            ToolStripItem mnuItem9 = whenFinishedToolStripMenuItem.DropDownItems.Add(TRL.StraightTrl("Do Nothing"));
+            ToolStripItem mnuItem1 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Shutdown"));
+            ToolStripItem mnuItem2 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Sleep"));
+            ToolStripItem mnuItem3 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Hibernate"));
+            ToolStripItem mnuItem4 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Logoff"));
+            ToolStripItem mnuItem5 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Lock Workstation"));
+            ToolStripItem mnuItem6 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Restart"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Exit Application"));
+            ToolStripItem mnuItem8 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Explore Output Video"));
+            ToolStripItem mnuItem9 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Do Nothing"));
 
             // The foreach casts every drop-down item to ToolStripMenuItem, so adding a separator
             // or any other item type here would throw.
@@ -97,10 +97,10 @@ namespace MP3JoinerExpert
             cc2dbb9ce879277a3c8778f9558f29701.ColumnCount = 2;
             cc2dbb9ce879277a3c8778f9558f29701.Columns[0].Name = "colTagName";
             cc2dbb9ce879277a3c8778f9558f29701.Columns[0].DataPropertyName = "tagname";
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[0].HeaderText = TRL.StraightTrl("Tag Name");
+            cc2dbb9ce879277a3c8778f9558f29701.Columns[0].HeaderText = TranslateHelper.Translate("Tag Name");
             cc2dbb9ce879277a3c8778f9558f29701.Columns[0].ReadOnly = true;
             cc2dbb9ce879277a3c8778f9558f29701.Columns[1].Name = "colTagValue";
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[1].HeaderText = TRL.StraightTrl("Tag Value");
+            cc2dbb9ce879277a3c8778f9558f29701.Columns[1].HeaderText = TranslateHelper.Translate("Tag Value");
             cc2dbb9ce879277a3c8778f9558f29701.Columns[1].DataPropertyName = "tagvalue";
             cc2dbb9ce879277a3c8778f9558f29701.Columns[1].ReadOnly = true;
             cc2dbb9ce879277a3c8778f9558f29701.AutoGenerateColumns = false;
@@ -111,7 +111,7 @@ namespace MP3JoinerExpert
             // value searches for no build at all.
             if (Properties.Settings.Default.FFMPEG64Bit == 0)
             {
-                if (GLB.Is64BitOperatingSystem)
+                if (Environment.Is64BitOperatingSystem)
                 {
                     FindFFMpeg64Builds(null, null);
 
@@ -293,13 +293,13 @@ namespace MP3JoinerExpert
             // Each delete has its own try, so a locked or vanished file is skipped and the
             // remaining temp files are still attempted. The processes are stopped before this
             // loop.
-            for (int i = 0; i < GLB.TempFiles.Count; i++)
+            for (int i = 0; i < Module.TempFiles.Count; i++)
             {
                 try
                 {
-                    if (File.Exists(GLB.TempFiles[i]))
+                    if (File.Exists(Module.TempFiles[i]))
                     {
-                        File.Delete(GLB.TempFiles[i]);
+                        File.Delete(Module.TempFiles[i]);
                     }
                 }
                 catch
@@ -323,7 +323,7 @@ namespace MP3JoinerExpert
                 PlaylistHelper.InitOpenPlayList(c1591b7fe70949482061e9c6819641f87.FileName);
                 if (SilentAddErr != "")
                 {
-                    frmError frm = new frmError(TRL.StraightTrl("Error while opening Playlist !"), SilentAddErr);
+                    frmError frm = new frmError(TranslateHelper.Translate("Error while opening Playlist !"), SilentAddErr);
                     DialogResult drslt = frm.ShowDialog();
                 }
             }
@@ -411,7 +411,7 @@ namespace MP3JoinerExpert
             // An empty list is refused before the save dialog opens, so no empty file is created.
             if (dt.Rows.Count == 0)
             {
-                GLB.ShowMessageBox("Current Selection is Empty !");
+                Module.MsgSuccess("Current Selection is Empty !");
                 return;
             }
             c1591b7fe70949482061e9c6819641f87.FileName = "";
@@ -437,7 +437,7 @@ namespace MP3JoinerExpert
         {
             if (dt.Rows.Count == 0)
             {
-                GLB.ShowMessageBox("Current Selection is Empty !");
+                Module.MsgSuccess("Current Selection is Empty !");
                 return;
             }
             cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName = "";

@@ -61,7 +61,7 @@ namespace MP3JoinerExpert
                 "Genre", "m:genre", "Year", "m:date" };
             for (int i = 0; i < sortModes.Length; i += 2)
             {
-                ToolStripMenuItem mnu = new ToolStripMenuItem(TRL.StraightTrl(sortModes[i]), null, mnuSortMode_Click);
+                ToolStripMenuItem mnu = new ToolStripMenuItem(TranslateHelper.Translate(sortModes[i]), null, mnuSortMode_Click);
                 mnu.Tag = sortModes[i + 1];
                 mnuSort.DropDownItems.Insert(i / 2, mnu);
             }

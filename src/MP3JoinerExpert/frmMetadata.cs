@@ -106,10 +106,10 @@ namespace MP3JoinerExpert
 			// them breaks those lookups.
 			dgMetadata.ColumnCount = 2;
 			dgMetadata.Columns[0].Name = "colTagName";
-			dgMetadata.Columns[0].HeaderText = Localization.Translate("Tag Name");
+			dgMetadata.Columns[0].HeaderText = TranslateHelper.Translate("Tag Name");
 
 			dgMetadata.Columns[1].Name = "colTagValue";
-			dgMetadata.Columns[1].HeaderText = Localization.Translate("Tag Value");
+			dgMetadata.Columns[1].HeaderText = TranslateHelper.Translate("Tag Value");
 
 			// Tag names
 			for (int i = 0; i < str_tagnames.Length; i++)
@@ -356,7 +356,7 @@ namespace MP3JoinerExpert
 
 			frmTextBox frm = new frmTextBox();
 			frm.txtBox.Text = txt;
-			frm.Text = Localization.Translate("Edit Genres");
+			frm.Text = TranslateHelper.Translate("Edit Genres");
 			if (frm.ShowDialog() == DialogResult.OK)
 			{
 				using (StreamWriter sw = new StreamWriter(strPathGenresFile))
@@ -695,8 +695,8 @@ namespace MP3JoinerExpert
 			chkAlbumArt.Checked = Properties.Settings.Default.KeepAlbumArt;
 			// The order of these two items fixes indexes 0 and 1, which btnOK_Click and
 			// cmbImageFile_SelectedIndexChanged rely on.
-			cmbImageFile.Items.Add(Localization.Translate("Same as Input File"));
-            cmbImageFile.Items.Add(Localization.Translate("<Custom Image File>"));
+			cmbImageFile.Items.Add(TranslateHelper.Translate("Same as Input File"));
+            cmbImageFile.Items.Add(TranslateHelper.Translate("<Custom Image File>"));
 
 
 			// A stored custom path is appended as index 2 and selected. None means no album art,
@@ -761,12 +761,12 @@ namespace MP3JoinerExpert
 					}
 				}
 			}
-			else if (cmbImageFile.Text == Localization.Translate("<Custom Image File>"))
+			else if (cmbImageFile.Text == TranslateHelper.Translate("<Custom Image File>"))
 			{
 				// <Custom Image File> option
 				picAlbumArt.Image = null;
 			}
-			else if (cmbImageFile.Text != Localization.Translate("<Custom Image File>"))
+			else if (cmbImageFile.Text != TranslateHelper.Translate("<Custom Image File>"))
 			{
 				picAlbumArt.Image = LoadImage(cmbImageFile.Items[cmbImageFile.SelectedIndex].ToString());
 			}

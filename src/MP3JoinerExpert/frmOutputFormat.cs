@@ -149,7 +149,7 @@ namespace MP3JoinerExpert
 
             if (batchmode)
             {
-                this.Text = Util.T("Please specify Default Output Format for Batch Joins");
+                this.Text = TranslateHelper.Translate("Please specify Default Output Format for Batch Joins");
 
             }
         }
@@ -217,7 +217,7 @@ namespace MP3JoinerExpert
             lvCategory.Items.Clear();
             lvProfile.Items.Clear();
 
-            ListViewItem litem = lvCategory.Items.Add(Util.T("Recent Profiles"));
+            ListViewItem litem = lvCategory.Items.Add(TranslateHelper.Translate("Recent Profiles"));
 
             for(int i=0;i<cats.Count;i++)
             {
@@ -2244,7 +2244,7 @@ namespace MP3JoinerExpert
                     if (paramLine.ToLower().Contains("encoder"))
                     {
                         Label lblTitle = new Label();
-                        lblTitle.Text = Util.T("Encoder Parameters");
+                        lblTitle.Text = TranslateHelper.Translate("Encoder Parameters");
                         lblTitle.Font = new Font(lblTitle.Font.FontFamily, txtSize, FontStyle.Regular);
                         lblTitle.ForeColor = Color.DarkBlue;
                         lblTitle.AutoSize = true;
@@ -2254,7 +2254,7 @@ namespace MP3JoinerExpert
                     else if (paramLine.ToLower().Contains("muxer"))
                     {
                         Label lblTitle = new Label();
-                        lblTitle.Text = Util.T("Muxer Parameters");
+                        lblTitle.Text = TranslateHelper.Translate("Muxer Parameters");
                         lblTitle.Font = new Font(lblTitle.Font.FontFamily, txtSize, FontStyle.Regular);
                         lblTitle.AutoSize = true;
                         lblTitle.Height = lblTitle.Font.Height;
@@ -2264,7 +2264,7 @@ namespace MP3JoinerExpert
                     else 
                     {
                         Label lblTitle = new Label();
-                        lblTitle.Text = Util.T("Extra Parameters");
+                        lblTitle.Text = TranslateHelper.Translate("Extra Parameters");
                         lblTitle.AutoSize = true;
                         lblTitle.Font = new Font(lblTitle.Font.FontFamily, txtSize, FontStyle.Regular);
                         lblTitle.Height = lblTitle.Font.Height;
@@ -2979,8 +2979,8 @@ namespace MP3JoinerExpert
         {
             Control ctrl = (Control)sender;
             int Index = parametersControls.IndexOf(ctrl);
-            txtParameterDesc.Text = Util.T("Parameter") + " : "+parameters[Index].parameter + " - " +Util.T("From")+" : " + parameters[Index].from + " " + Util.T("To") + " : " + parameters[Index].to 
-                +" - "+ Util.T("Default") + " : " + parameters[Index].sdefault;
+            txtParameterDesc.Text = TranslateHelper.Translate("Parameter") + " : "+parameters[Index].parameter + " - " +TranslateHelper.Translate("From")+" : " + parameters[Index].from + " " + TranslateHelper.Translate("To") + " : " + parameters[Index].to 
+                +" - "+ TranslateHelper.Translate("Default") + " : " + parameters[Index].sdefault;
 
         }
 
@@ -3406,7 +3406,7 @@ namespace MP3JoinerExpert
                 return;
             }
 
-            if (Module.ShowMsg("Are you sure that you want to Delete this Profile ?", Util.T("Delete Profile ?")) == DialogResult.Yes)
+            if (Module.ShowQuestionDialog("Are you sure that you want to Delete this Profile ?", TranslateHelper.Translate("Delete Profile ?")) == DialogResult.Yes)
             {
                 XmlDocument doc = new XmlDocument();
                 try

@@ -43,7 +43,7 @@ namespace MP3JoinerExpert
         {
             // Presets live in the user's application data folder. On first run the file is seeded
             // from the copy next to the executable.
-            string file = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Module.ApplicationName + "\\equalizer-presets.txt";            
+            string file = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Module.AppName + "\\equalizer-presets.txt";            
             if (!File.Exists(file))
             {
                 if (!Directory.Exists(Path.GetDirectoryName(file)))
@@ -272,7 +272,7 @@ namespace MP3JoinerExpert
         }
         public void SaveEqualizerPresets()
         {
-            string file = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Module.ApplicationName + "\\equalizer-presets.txt";
+            string file = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Module.AppName + "\\equalizer-presets.txt";
             using (StreamWriter writer = new StreamWriter(file))
             {
                 for (int i=0;i<dtPresets.Rows.Count;i++)
@@ -374,14 +374,14 @@ namespace MP3JoinerExpert
             // A preset needs a name: the loader skips an empty "[]" header.
             if (cmbPreset.Text.Trim() == "")
             {
-                Module.ShowErrorMsg(LocalizationManager.GetString("Please enter a Preset Name !"));
+                Module.ShowErrorMsg(TranslateHelper.Translate("Please enter a Preset Name !"));
                 return;
             }
             SavePreset(cmbPreset.Text);          
         }
         private void btnDeletePreset_Click(object sender, EventArgs e)
         {
-            if (Module.ShowQuestionDialog(LocalizationManager.GetString("Delete Preset. Are you sure ?"), LocalizationManager.GetString("Delete Preset ?")) == DialogResult.Yes)
+            if (Module.ShowQuestionDialog(TranslateHelper.Translate("Delete Preset. Are you sure ?"), TranslateHelper.Translate("Delete Preset ?")) == DialogResult.Yes)
             {
                 for (int i = 0; i < dtPresets.Rows.Count; i++)
                 {
@@ -399,10 +399,10 @@ namespace MP3JoinerExpert
 
         private void ucEqualizerDetails_Load(object sender, EventArgs e)
         {
-            int hzIndex = cmbWidthType.Items.Add(LocalizationManager.GetString("Hz"));
-            int factorIndex = cmbWidthType.Items.Add(LocalizationManager.GetString("Q-Factor"));
-            int octaveIndex = cmbWidthType.Items.Add(LocalizationManager.GetString("Octave"));
-            int slopIndex = cmbWidthType.Items.Add(LocalizationManager.GetString("Slope"));
+            int hzIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Hz"));
+            int factorIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Q-Factor"));
+            int octaveIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Octave"));
+            int slopIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Slope"));
 
             // These codes must stay in the same order as the combo items added above, because
             // GetWidthType picks one by SelectedIndex.
@@ -472,7 +472,7 @@ namespace MP3JoinerExpert
                 }
                 int CurrentLeft = 0;
                 int Top = 0;
-                EqualizerSlider es2 = new EqualizerSlider(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos, LocalizationManager.GetString("Preamp"), LocalizationManager.GetString("Preamplify"));
+                EqualizerSlider es2 = new EqualizerSlider(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos, TranslateHelper.Translate("Preamp"), TranslateHelper.Translate("Preamplify"));
                 ucEqualizerOwner.Controls.Add(es2);
                 es2.Left = CurrentLeft;
                 es2.Top = Top;
@@ -535,13 +535,13 @@ namespace MP3JoinerExpert
             {
                 IsMoreFrequencies = true;
                 strsteps = moresteps;
-                btnMoreLessFrequencies.Text = LocalizationManager.GetString("Less Frequencies");
+                btnMoreLessFrequencies.Text = TranslateHelper.Translate("Less Frequencies");
             }
             else
             {
                 IsMoreFrequencies = false;
                 strsteps = lesssteps;
-                btnMoreLessFrequencies.Text = LocalizationManager.GetString("More Frequencies");
+                btnMoreLessFrequencies.Text = TranslateHelper.Translate("More Frequencies");
             }
             
             Steps = strsteps.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);

@@ -20,10 +20,10 @@ namespace MP3JoinerExpert
         {
             // Index 0 is the amplitude ratio and index 1 is dB; the getters below test for index
             // 1.
-            int iAmplitude = this.cmbStartThreshold.Items.Add(STRINGS.Get("Amplitude Ratio"));
+            int iAmplitude = this.cmbStartThreshold.Items.Add(TranslateHelper.Translate("Amplitude Ratio"));
             int iDb = this.cmbStartThreshold.Items.Add("dB");
 
-            int iStopAmplitude = this.cmbStopThreshold.Items.Add(STRINGS.Get("Amplitude Ratio"));
+            int iStopAmplitude = this.cmbStopThreshold.Items.Add(TranslateHelper.Translate("Amplitude Ratio"));
             int iStopDb = this.cmbStopThreshold.Items.Add("dB");
             
             cmbStartThreshold.SelectedIndex = 0;
@@ -32,7 +32,7 @@ namespace MP3JoinerExpert
 
         public string GetStartThreshold()
         {
-            string strReturn = Tools.FormatDecimal(nudStartThreshold.Value,2);
+            string strReturn = Globals.DecimalToString(nudStartThreshold.Value,2);
             // Until Load fills the list, SelectedIndex is -1 and no unit is appended.
             if (cmbStartThreshold.SelectedIndex == 1)
             {//db
@@ -43,7 +43,7 @@ namespace MP3JoinerExpert
 
         public string GetStopThreshold()
         {
-            string strReturn = Tools.FormatDecimal(nudStopThreshold.Value,2);
+            string strReturn = Globals.DecimalToString(nudStopThreshold.Value,2);
             if (cmbStopThreshold.SelectedIndex == 1)
             {//db
                 strReturn = strReturn + "dB";

@@ -49,7 +49,7 @@ namespace MP3JoinerExpert
             string strReturn = "";
             if (chkDb.Checked)
             {//db
-                strReturn = Tools.FormatDecimal(nudDb.Value,2) + "dB";
+                strReturn = Globals.DecimalToString(nudDb.Value,2) + "dB";
             }
             else
             {//percent
@@ -58,7 +58,7 @@ namespace MP3JoinerExpert
                 decimal decValue = nudPercentage.Value;
                 decimal decRatio = 100;
                 decimal decFinal = decValue / decRatio;
-                strReturn = Tools.FormatDecimal(decFinal,2);
+                strReturn = Globals.DecimalToString(decFinal,2);
             }
             return strReturn;
         }

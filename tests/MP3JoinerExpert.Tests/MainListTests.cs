@@ -62,7 +62,7 @@ namespace MP3JoinerExpert.Tests
         {
             string temp = Path.Combine(Media.Folder(), "temp.wav");
             File.WriteAllText(temp, "");
-            GLB.TempFiles.Add(temp);
+            Module.TempFiles.Add(temp);
             frmMain frm = new frmMain();
             frm.Show();
             Forms.Field<ToolStripMenuItem>(frm, "whenFinishedToolStripMenuItem").DropDownItems[8].PerformClick();
