@@ -21,20 +21,20 @@ namespace MP3JoinerExpert
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.timer3 = new System.Windows.Forms.Timer(this.components);
             this.bwConvert = new System.ComponentModel.BackgroundWorker();
-            this.cf32f6c988bfbb82dcf5abe75ed0f5b33 = new System.Windows.Forms.Panel();
-            this.c06393cb875fcf2d300fb4287948dcde9 = new System.Windows.Forms.TrackBar();
-            this.ca29e4315f2a036b7ee7b3384c9bba00a = new System.Windows.Forms.Button();
-            this.c73bc65739b59bb097961827c652bf8fe = new System.Windows.Forms.Button();
-            this.cf01ff27f1f291aefc17b93f98eb8b7ea = new System.Windows.Forms.Button();
-            this.c96313cab18e2fe8a475be6c1730d585c = new System.Windows.Forms.Label();
-            this.c81c669601c853d2ccc99ac992ad29e55 = new System.Windows.Forms.Button();
-            this.c2290273dc551314bb4e5be37b9ea8d2b = new System.Windows.Forms.Button();
-            this.c6d9fb25e3d8990df492fd6230365f317 = new System.Windows.Forms.Timer(this.components);
-            this.cd2d5a714f7dc614403f48a3d76222826 = new System.Windows.Forms.ToolStripProgressBar();
-            this.cc2dbb9ce879277a3c8778f9558f29701 = new System.Windows.Forms.DataGridView();
-            this.c6cfa62804c774f79ab6ab10d40cbfeab = new System.Windows.Forms.Panel();
-            this.c1591b7fe70949482061e9c6819641f87 = new System.Windows.Forms.OpenFileDialog();
-            this.cb456eae5aa8e27c2fbec7ccd20d9f3db = new System.Windows.Forms.SaveFileDialog();
+            this.pnlDisplay = new System.Windows.Forms.Panel();
+            this.trkPosition = new System.Windows.Forms.TrackBar();
+            this.btnPlay = new System.Windows.Forms.Button();
+            this.btnPause = new System.Windows.Forms.Button();
+            this.btnStop = new System.Windows.Forms.Button();
+            this.lblTime = new System.Windows.Forms.Label();
+            this.btnForward = new System.Windows.Forms.Button();
+            this.btnBackward = new System.Windows.Forms.Button();
+            this.timProgress = new System.Windows.Forms.Timer(this.components);
+            this.tsProgress = new System.Windows.Forms.ToolStripProgressBar();
+            this.dgMetadata = new System.Windows.Forms.DataGridView();
+            this.pnlPlayer = new System.Windows.Forms.Panel();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.mnuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOpenPlaylist = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuImportCSV = new System.Windows.Forms.ToolStripMenuItem();
@@ -47,7 +47,7 @@ namespace MP3JoinerExpert
             this.mnuSelectNone = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuInvertSelection = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSort = new System.Windows.Forms.ToolStripMenuItem();
-            this.c9a7d280efc37e7fe3e1d76124521a0bf = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSortDescending = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuJoin = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuJoinAudios = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOutputFilepath = new System.Windows.Forms.ToolStripMenuItem();
@@ -57,7 +57,7 @@ namespace MP3JoinerExpert
             this.whenFinishedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOptionsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOptions = new System.Windows.Forms.ToolStripMenuItem();
-            this.c65ed314a5526a664432c2809fb63d160 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuLanguage = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAbout = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbJoin = new System.Windows.Forms.ToolStripButton();
@@ -66,8 +66,8 @@ namespace MP3JoinerExpert
             this.tsbBatchJoin = new System.Windows.Forms.ToolStripButton();
             this.tsbAddToBatch = new System.Windows.Forms.ToolStripButton();
             this.tsbOptions = new System.Windows.Forms.ToolStripButton();
-            this.cc94ca644bb8b5c638f5bc19f392920bf = new System.Windows.Forms.ToolStripButton();
-            this.c8f048b1a8d3f4c980797379420fbe102 = new System.Windows.Forms.ToolStripButton();
+            this.tsbEnterLicenseKey = new System.Windows.Forms.ToolStripButton();
+            this.tsbBuyNow = new System.Windows.Forms.ToolStripButton();
             this.colFilename = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDuration = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -84,13 +84,13 @@ namespace MP3JoinerExpert
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             ((System.ComponentModel.ISupportInitialize)(this.dgVideo)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cc2dbb9ce879277a3c8778f9558f29701)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.c06393cb875fcf2d300fb4287948dcde9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMetadata)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trkPosition)).BeginInit();
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.pnlRight.SuspendLayout();
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.SuspendLayout();
+            this.pnlPlayer.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -121,37 +121,37 @@ namespace MP3JoinerExpert
             // 
             this.mnuOpenPlaylist.Name = "mnuOpenPlaylist";
             this.mnuOpenPlaylist.Text = "Open Playlist...";
-            this.mnuOpenPlaylist.Click += new System.EventHandler(this.mnuMnuOpenPlaylist_Click_1);
+            this.mnuOpenPlaylist.Click += new System.EventHandler(this.mnuOpenPlaylist_Click);
             // 
             // mnuImportCSV
             // 
             this.mnuImportCSV.Name = "mnuImportCSV";
             this.mnuImportCSV.Text = "Import CSV...";
-            this.mnuImportCSV.Click += new System.EventHandler(this.mnuMnuOpenCSV_Click);
+            this.mnuImportCSV.Click += new System.EventHandler(this.mnuImportCSV_Click);
             // 
             // mnuImportExcel
             // 
             this.mnuImportExcel.Name = "mnuImportExcel";
             this.mnuImportExcel.Text = "Import Excel...";
-            this.mnuImportExcel.Click += new System.EventHandler(this.mnuMnuOpenExcel_Click);
+            this.mnuImportExcel.Click += new System.EventHandler(this.mnuImportExcel_Click);
             // 
             // mnuEditList
             // 
             this.mnuEditList.Name = "mnuEditList";
             this.mnuEditList.Text = "Edit List...";
-            this.mnuEditList.Click += new System.EventHandler(this.mnuMnuClearList_Click);
+            this.mnuEditList.Click += new System.EventHandler(this.mnuEditList_Click);
             // 
             // mnuExportList
             // 
             this.mnuExportList.Name = "mnuExportList";
             this.mnuExportList.Text = "Export List...";
-            this.mnuExportList.Click += new System.EventHandler(this.mnuMnuExportSelectedPlaylist_Click);
+            this.mnuExportList.Click += new System.EventHandler(this.mnuExportList_Click);
             // 
             // mnuExit
             // 
             this.mnuExit.Name = "mnuExit";
             this.mnuExit.Text = "E&xit";
-            this.mnuExit.Click += new System.EventHandler(this.menuItem2_Click);
+            this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
             // 
             // mnuEdit
             // 
@@ -167,34 +167,34 @@ namespace MP3JoinerExpert
             // 
             this.mnuSelectAll.Name = "mnuSelectAll";
             this.mnuSelectAll.Text = "Select All";
-            this.mnuSelectAll.Click += new System.EventHandler(this.menuItem18_Click);
+            this.mnuSelectAll.Click += new System.EventHandler(this.mnuSelectAll_Click);
             // 
             // mnuSelectNone
             // 
             this.mnuSelectNone.Name = "mnuSelectNone";
             this.mnuSelectNone.Text = "Select None";
-            this.mnuSelectNone.Click += new System.EventHandler(this.menuItem19_Click);
+            this.mnuSelectNone.Click += new System.EventHandler(this.mnuSelectNone_Click);
             // 
             // mnuInvertSelection
             // 
             this.mnuInvertSelection.Name = "mnuInvertSelection";
             this.mnuInvertSelection.Text = "Invert Selection";
-            this.mnuInvertSelection.Click += new System.EventHandler(this.menuItem20_Click);
+            this.mnuInvertSelection.Click += new System.EventHandler(this.mnuInvertSelection_Click);
             // 
             // mnuSort
             // 
             this.mnuSort.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.toolStripSeparator2,
-                this.c9a7d280efc37e7fe3e1d76124521a0bf});
+                this.mnuSortDescending});
             this.mnuSort.Name = "mnuSort";
             this.mnuSort.Text = "Sort";
             // 
-            // c9a7d280efc37e7fe3e1d76124521a0bf
+            // mnuSortDescending
             // 
-            this.c9a7d280efc37e7fe3e1d76124521a0bf.CheckOnClick = true;
-            this.c9a7d280efc37e7fe3e1d76124521a0bf.Name = "c9a7d280efc37e7fe3e1d76124521a0bf";
-            this.c9a7d280efc37e7fe3e1d76124521a0bf.Text = "Sort Descending";
-            this.c9a7d280efc37e7fe3e1d76124521a0bf.Click += new System.EventHandler(this.mnuSortDescending_Click);
+            this.mnuSortDescending.CheckOnClick = true;
+            this.mnuSortDescending.Name = "mnuSortDescending";
+            this.mnuSortDescending.Text = "Sort Descending";
+            this.mnuSortDescending.Click += new System.EventHandler(this.mnuSortDescending_Click);
             // 
             // mnuJoin
             // 
@@ -219,25 +219,25 @@ namespace MP3JoinerExpert
             // 
             this.mnuOutputFilepath.Name = "mnuOutputFilepath";
             this.mnuOutputFilepath.Text = "Output File Path...";
-            this.mnuOutputFilepath.Click += new System.EventHandler(this.mnuMnuPageSetup_Click);
+            this.mnuOutputFilepath.Click += new System.EventHandler(this.mnuOutputFilepath_Click);
             // 
             // mnuFileSizeEncoderSettings
             // 
             this.mnuFileSizeEncoderSettings.Name = "mnuFileSizeEncoderSettings";
             this.mnuFileSizeEncoderSettings.Text = "File Size Encoder Settings...";
-            this.mnuFileSizeEncoderSettings.Click += new System.EventHandler(this.mnuMnuFileSizeEncoderSettings_Click);
+            this.mnuFileSizeEncoderSettings.Click += new System.EventHandler(this.mnuFileSizeEncoderSettings_Click);
             // 
             // mnuBatchJoin
             // 
             this.mnuBatchJoin.Name = "mnuBatchJoin";
             this.mnuBatchJoin.Text = "Batch Join...";
-            this.mnuBatchJoin.Click += new System.EventHandler(this.mnuMnuBatchJoin_Click);
+            this.mnuBatchJoin.Click += new System.EventHandler(this.mnuBatchJoin_Click);
             // 
             // mnuAddToBatch
             // 
             this.mnuAddToBatch.Name = "mnuAddToBatch";
             this.mnuAddToBatch.Text = "Add to Batch Join";
-            this.mnuAddToBatch.Click += new System.EventHandler(this.btnPurchaseFlag_Click);
+            this.mnuAddToBatch.Click += new System.EventHandler(this.mnuAddToBatch_Click);
             // 
             // whenFinishedToolStripMenuItem
             // 
@@ -248,7 +248,7 @@ namespace MP3JoinerExpert
             // 
             this.mnuOptionsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.mnuOptions,
-                this.c65ed314a5526a664432c2809fb63d160});
+                this.mnuLanguage});
             this.mnuOptionsMenu.Name = "mnuOptionsMenu";
             this.mnuOptionsMenu.Text = "&Options";
             // 
@@ -258,10 +258,10 @@ namespace MP3JoinerExpert
             this.mnuOptions.Text = "Options...";
             this.mnuOptions.Click += new System.EventHandler(this.mnuOptions_Click);
             // 
-            // c65ed314a5526a664432c2809fb63d160
+            // mnuLanguage
             // 
-            this.c65ed314a5526a664432c2809fb63d160.Name = "c65ed314a5526a664432c2809fb63d160";
-            this.c65ed314a5526a664432c2809fb63d160.Text = "Language";
+            this.mnuLanguage.Name = "mnuLanguage";
+            this.mnuLanguage.Text = "Language";
             // 
             // mnuHelp
             // 
@@ -274,7 +274,7 @@ namespace MP3JoinerExpert
             // 
             this.mnuAbout.Name = "mnuAbout";
             this.mnuAbout.Text = "About...";
-            this.mnuAbout.Click += new System.EventHandler(this.mnuMnuAboutToolStripMenuItem_Click);
+            this.mnuAbout.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
             // tsbJoin
             // 
@@ -286,25 +286,25 @@ namespace MP3JoinerExpert
             // 
             this.tsbOpenPlaylist.Name = "tsbOpenPlaylist";
             this.tsbOpenPlaylist.Text = "Open Playlist";
-            this.tsbOpenPlaylist.Click += new System.EventHandler(this.mnuMnuOpenPlaylist_Click_1);
+            this.tsbOpenPlaylist.Click += new System.EventHandler(this.mnuOpenPlaylist_Click);
             // 
             // tsbEditList
             // 
             this.tsbEditList.Name = "tsbEditList";
             this.tsbEditList.Text = "Edit List";
-            this.tsbEditList.Click += new System.EventHandler(this.mnuMnuClearList_Click);
+            this.tsbEditList.Click += new System.EventHandler(this.mnuEditList_Click);
             // 
             // tsbBatchJoin
             // 
             this.tsbBatchJoin.Name = "tsbBatchJoin";
             this.tsbBatchJoin.Text = "Batch Join";
-            this.tsbBatchJoin.Click += new System.EventHandler(this.mnuMnuBatchJoin_Click);
+            this.tsbBatchJoin.Click += new System.EventHandler(this.mnuBatchJoin_Click);
             // 
             // tsbAddToBatch
             // 
             this.tsbAddToBatch.Name = "tsbAddToBatch";
             this.tsbAddToBatch.Text = "Add to Batch";
-            this.tsbAddToBatch.Click += new System.EventHandler(this.btnPurchaseFlag_Click);
+            this.tsbAddToBatch.Click += new System.EventHandler(this.mnuAddToBatch_Click);
             // 
             // tsbOptions
             // 
@@ -312,19 +312,19 @@ namespace MP3JoinerExpert
             this.tsbOptions.Text = "Options";
             this.tsbOptions.Click += new System.EventHandler(this.mnuOptions_Click);
             // 
-            // cc94ca644bb8b5c638f5bc19f392920bf
+            // tsbEnterLicenseKey
             // 
-            this.cc94ca644bb8b5c638f5bc19f392920bf.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.cc94ca644bb8b5c638f5bc19f392920bf.Name = "cc94ca644bb8b5c638f5bc19f392920bf";
-            this.cc94ca644bb8b5c638f5bc19f392920bf.Text = "Enter License Key";
-            this.cc94ca644bb8b5c638f5bc19f392920bf.Click += new System.EventHandler(this.mnuMnuAboutToolStripMenuItem_Click);
+            this.tsbEnterLicenseKey.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbEnterLicenseKey.Name = "tsbEnterLicenseKey";
+            this.tsbEnterLicenseKey.Text = "Enter License Key";
+            this.tsbEnterLicenseKey.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
-            // c8f048b1a8d3f4c980797379420fbe102
+            // tsbBuyNow
             // 
-            this.c8f048b1a8d3f4c980797379420fbe102.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.c8f048b1a8d3f4c980797379420fbe102.Name = "c8f048b1a8d3f4c980797379420fbe102";
-            this.c8f048b1a8d3f4c980797379420fbe102.Text = "Buy Now";
-            this.c8f048b1a8d3f4c980797379420fbe102.Click += new System.EventHandler(this.lnkPurchase_Click);
+            this.tsbBuyNow.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbBuyNow.Name = "tsbBuyNow";
+            this.tsbBuyNow.Text = "Buy Now";
+            this.tsbBuyNow.Click += new System.EventHandler(this.lnkPurchase_Click);
             // 
             // toolStrip1
             // 
@@ -336,23 +336,23 @@ namespace MP3JoinerExpert
                 this.tsbBatchJoin,
                 this.tsbAddToBatch,
                 this.tsbOptions,
-                this.c8f048b1a8d3f4c980797379420fbe102,
-                this.cc94ca644bb8b5c638f5bc19f392920bf});
+                this.tsbBuyNow,
+                this.tsbEnterLicenseKey});
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(1000, 25);
             // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.cd2d5a714f7dc614403f48a3d76222826});
+                this.tsProgress});
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(1000, 22);
             // 
-            // cd2d5a714f7dc614403f48a3d76222826
+            // tsProgress
             // 
-            this.cd2d5a714f7dc614403f48a3d76222826.Name = "cd2d5a714f7dc614403f48a3d76222826";
-            this.cd2d5a714f7dc614403f48a3d76222826.Size = new System.Drawing.Size(200, 16);
-            this.cd2d5a714f7dc614403f48a3d76222826.Visible = false;
+            this.tsProgress.Name = "tsProgress";
+            this.tsProgress.Size = new System.Drawing.Size(200, 16);
+            this.tsProgress.Visible = false;
             // 
             // dgVideo
             // 
@@ -435,96 +435,96 @@ namespace MP3JoinerExpert
             // 
             // pnlRight
             // 
-            this.pnlRight.Controls.Add(this.cc2dbb9ce879277a3c8778f9558f29701);
-            this.pnlRight.Controls.Add(this.c6cfa62804c774f79ab6ab10d40cbfeab);
+            this.pnlRight.Controls.Add(this.dgMetadata);
+            this.pnlRight.Controls.Add(this.pnlPlayer);
             this.pnlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.pnlRight.Name = "pnlRight";
             this.pnlRight.Size = new System.Drawing.Size(360, 549);
             // 
-            // c6cfa62804c774f79ab6ab10d40cbfeab
+            // pnlPlayer
             // 
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.cf32f6c988bfbb82dcf5abe75ed0f5b33);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.c06393cb875fcf2d300fb4287948dcde9);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.c2290273dc551314bb4e5be37b9ea8d2b);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.ca29e4315f2a036b7ee7b3384c9bba00a);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.c73bc65739b59bb097961827c652bf8fe);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.cf01ff27f1f291aefc17b93f98eb8b7ea);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.c81c669601c853d2ccc99ac992ad29e55);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Controls.Add(this.c96313cab18e2fe8a475be6c1730d585c);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Dock = System.Windows.Forms.DockStyle.Top;
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Name = "c6cfa62804c774f79ab6ab10d40cbfeab";
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.Size = new System.Drawing.Size(360, 215);
+            this.pnlPlayer.Controls.Add(this.pnlDisplay);
+            this.pnlPlayer.Controls.Add(this.trkPosition);
+            this.pnlPlayer.Controls.Add(this.btnBackward);
+            this.pnlPlayer.Controls.Add(this.btnPlay);
+            this.pnlPlayer.Controls.Add(this.btnPause);
+            this.pnlPlayer.Controls.Add(this.btnStop);
+            this.pnlPlayer.Controls.Add(this.btnForward);
+            this.pnlPlayer.Controls.Add(this.lblTime);
+            this.pnlPlayer.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlPlayer.Name = "pnlPlayer";
+            this.pnlPlayer.Size = new System.Drawing.Size(360, 215);
             // 
-            // cf32f6c988bfbb82dcf5abe75ed0f5b33
+            // pnlDisplay
             // 
-            this.cf32f6c988bfbb82dcf5abe75ed0f5b33.BackColor = System.Drawing.Color.Black;
-            this.cf32f6c988bfbb82dcf5abe75ed0f5b33.Location = new System.Drawing.Point(6, 6);
-            this.cf32f6c988bfbb82dcf5abe75ed0f5b33.Name = "cf32f6c988bfbb82dcf5abe75ed0f5b33";
-            this.cf32f6c988bfbb82dcf5abe75ed0f5b33.Size = new System.Drawing.Size(348, 110);
+            this.pnlDisplay.BackColor = System.Drawing.Color.Black;
+            this.pnlDisplay.Location = new System.Drawing.Point(6, 6);
+            this.pnlDisplay.Name = "pnlDisplay";
+            this.pnlDisplay.Size = new System.Drawing.Size(348, 110);
             // 
-            // c06393cb875fcf2d300fb4287948dcde9
+            // trkPosition
             // 
-            this.c06393cb875fcf2d300fb4287948dcde9.Location = new System.Drawing.Point(0, 120);
-            this.c06393cb875fcf2d300fb4287948dcde9.Name = "c06393cb875fcf2d300fb4287948dcde9";
-            this.c06393cb875fcf2d300fb4287948dcde9.Size = new System.Drawing.Size(360, 36);
-            this.c06393cb875fcf2d300fb4287948dcde9.TickStyle = System.Windows.Forms.TickStyle.None;
+            this.trkPosition.Location = new System.Drawing.Point(0, 120);
+            this.trkPosition.Name = "trkPosition";
+            this.trkPosition.Size = new System.Drawing.Size(360, 36);
+            this.trkPosition.TickStyle = System.Windows.Forms.TickStyle.None;
             // 
-            // c2290273dc551314bb4e5be37b9ea8d2b
+            // btnBackward
             // 
-            this.c2290273dc551314bb4e5be37b9ea8d2b.Location = new System.Drawing.Point(6, 160);
-            this.c2290273dc551314bb4e5be37b9ea8d2b.Name = "c2290273dc551314bb4e5be37b9ea8d2b";
-            this.c2290273dc551314bb4e5be37b9ea8d2b.Size = new System.Drawing.Size(50, 28);
-            this.c2290273dc551314bb4e5be37b9ea8d2b.Text = "<<";
-            this.c2290273dc551314bb4e5be37b9ea8d2b.UseVisualStyleBackColor = true;
+            this.btnBackward.Location = new System.Drawing.Point(6, 160);
+            this.btnBackward.Name = "btnBackward";
+            this.btnBackward.Size = new System.Drawing.Size(50, 28);
+            this.btnBackward.Text = "<<";
+            this.btnBackward.UseVisualStyleBackColor = true;
             // 
-            // ca29e4315f2a036b7ee7b3384c9bba00a
+            // btnPlay
             // 
-            this.ca29e4315f2a036b7ee7b3384c9bba00a.Location = new System.Drawing.Point(60, 160);
-            this.ca29e4315f2a036b7ee7b3384c9bba00a.Name = "ca29e4315f2a036b7ee7b3384c9bba00a";
-            this.ca29e4315f2a036b7ee7b3384c9bba00a.Size = new System.Drawing.Size(60, 28);
-            this.ca29e4315f2a036b7ee7b3384c9bba00a.Text = "Play";
-            this.ca29e4315f2a036b7ee7b3384c9bba00a.UseVisualStyleBackColor = true;
+            this.btnPlay.Location = new System.Drawing.Point(60, 160);
+            this.btnPlay.Name = "btnPlay";
+            this.btnPlay.Size = new System.Drawing.Size(60, 28);
+            this.btnPlay.Text = "Play";
+            this.btnPlay.UseVisualStyleBackColor = true;
             // 
-            // c73bc65739b59bb097961827c652bf8fe
+            // btnPause
             // 
-            this.c73bc65739b59bb097961827c652bf8fe.Location = new System.Drawing.Point(124, 160);
-            this.c73bc65739b59bb097961827c652bf8fe.Name = "c73bc65739b59bb097961827c652bf8fe";
-            this.c73bc65739b59bb097961827c652bf8fe.Size = new System.Drawing.Size(60, 28);
-            this.c73bc65739b59bb097961827c652bf8fe.Text = "Pause";
-            this.c73bc65739b59bb097961827c652bf8fe.UseVisualStyleBackColor = true;
+            this.btnPause.Location = new System.Drawing.Point(124, 160);
+            this.btnPause.Name = "btnPause";
+            this.btnPause.Size = new System.Drawing.Size(60, 28);
+            this.btnPause.Text = "Pause";
+            this.btnPause.UseVisualStyleBackColor = true;
             // 
-            // cf01ff27f1f291aefc17b93f98eb8b7ea
+            // btnStop
             // 
-            this.cf01ff27f1f291aefc17b93f98eb8b7ea.Location = new System.Drawing.Point(188, 160);
-            this.cf01ff27f1f291aefc17b93f98eb8b7ea.Name = "cf01ff27f1f291aefc17b93f98eb8b7ea";
-            this.cf01ff27f1f291aefc17b93f98eb8b7ea.Size = new System.Drawing.Size(60, 28);
-            this.cf01ff27f1f291aefc17b93f98eb8b7ea.Text = "Stop";
-            this.cf01ff27f1f291aefc17b93f98eb8b7ea.UseVisualStyleBackColor = true;
+            this.btnStop.Location = new System.Drawing.Point(188, 160);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(60, 28);
+            this.btnStop.Text = "Stop";
+            this.btnStop.UseVisualStyleBackColor = true;
             // 
-            // c81c669601c853d2ccc99ac992ad29e55
+            // btnForward
             // 
-            this.c81c669601c853d2ccc99ac992ad29e55.Location = new System.Drawing.Point(252, 160);
-            this.c81c669601c853d2ccc99ac992ad29e55.Name = "c81c669601c853d2ccc99ac992ad29e55";
-            this.c81c669601c853d2ccc99ac992ad29e55.Size = new System.Drawing.Size(50, 28);
-            this.c81c669601c853d2ccc99ac992ad29e55.Text = ">>";
-            this.c81c669601c853d2ccc99ac992ad29e55.UseVisualStyleBackColor = true;
+            this.btnForward.Location = new System.Drawing.Point(252, 160);
+            this.btnForward.Name = "btnForward";
+            this.btnForward.Size = new System.Drawing.Size(50, 28);
+            this.btnForward.Text = ">>";
+            this.btnForward.UseVisualStyleBackColor = true;
             // 
-            // c96313cab18e2fe8a475be6c1730d585c
+            // lblTime
             // 
-            this.c96313cab18e2fe8a475be6c1730d585c.Location = new System.Drawing.Point(6, 194);
-            this.c96313cab18e2fe8a475be6c1730d585c.Name = "c96313cab18e2fe8a475be6c1730d585c";
-            this.c96313cab18e2fe8a475be6c1730d585c.Size = new System.Drawing.Size(200, 16);
-            this.c96313cab18e2fe8a475be6c1730d585c.Text = "00:00:00 / 00:00:00";
+            this.lblTime.Location = new System.Drawing.Point(6, 194);
+            this.lblTime.Name = "lblTime";
+            this.lblTime.Size = new System.Drawing.Size(200, 16);
+            this.lblTime.Text = "00:00:00 / 00:00:00";
             // 
-            // cc2dbb9ce879277a3c8778f9558f29701
+            // dgMetadata
             // 
-            this.cc2dbb9ce879277a3c8778f9558f29701.AllowUserToAddRows = false;
-            this.cc2dbb9ce879277a3c8778f9558f29701.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.cc2dbb9ce879277a3c8778f9558f29701.BackgroundColor = System.Drawing.SystemColors.Window;
-            this.cc2dbb9ce879277a3c8778f9558f29701.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cc2dbb9ce879277a3c8778f9558f29701.Name = "cc2dbb9ce879277a3c8778f9558f29701";
-            this.cc2dbb9ce879277a3c8778f9558f29701.ReadOnly = true;
-            this.cc2dbb9ce879277a3c8778f9558f29701.RowHeadersVisible = false;
+            this.dgMetadata.AllowUserToAddRows = false;
+            this.dgMetadata.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgMetadata.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgMetadata.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgMetadata.Name = "dgMetadata";
+            this.dgMetadata.ReadOnly = true;
+            this.dgMetadata.RowHeadersVisible = false;
             // 
             // timer1
             // 
@@ -546,10 +546,10 @@ namespace MP3JoinerExpert
             // 
             this.bwConvert.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwConvert_DoWork);
             // 
-            // c6d9fb25e3d8990df492fd6230365f317
+            // timProgress
             // 
-            this.c6d9fb25e3d8990df492fd6230365f317.Interval = 1000;
-            this.c6d9fb25e3d8990df492fd6230365f317.Tick += new System.EventHandler(this.c6d9fb25e3d8990df492fd6230365f317_Tick);
+            this.timProgress.Interval = 1000;
+            this.timProgress.Tick += new System.EventHandler(this.timProgress_Tick);
             // 
             // frmMain
             // 
@@ -568,8 +568,8 @@ namespace MP3JoinerExpert
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dgVideo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.cc2dbb9ce879277a3c8778f9558f29701)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.c06393cb875fcf2d300fb4287948dcde9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMetadata)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.trkPosition)).EndInit();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.toolStrip1.ResumeLayout(false);
@@ -577,8 +577,8 @@ namespace MP3JoinerExpert
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.pnlRight.ResumeLayout(false);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.ResumeLayout(false);
-            this.c6cfa62804c774f79ab6ab10d40cbfeab.PerformLayout();
+            this.pnlPlayer.ResumeLayout(false);
+            this.pnlPlayer.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -588,20 +588,20 @@ namespace MP3JoinerExpert
         internal System.Windows.Forms.Timer timer2;
         internal System.Windows.Forms.Timer timer3;
         internal System.ComponentModel.BackgroundWorker bwConvert;
-        private System.Windows.Forms.Panel cf32f6c988bfbb82dcf5abe75ed0f5b33;
-        private System.Windows.Forms.TrackBar c06393cb875fcf2d300fb4287948dcde9;
-        private System.Windows.Forms.Button ca29e4315f2a036b7ee7b3384c9bba00a;
-        private System.Windows.Forms.Button c73bc65739b59bb097961827c652bf8fe;
-        private System.Windows.Forms.Button cf01ff27f1f291aefc17b93f98eb8b7ea;
-        private System.Windows.Forms.Label c96313cab18e2fe8a475be6c1730d585c;
-        private System.Windows.Forms.Button c81c669601c853d2ccc99ac992ad29e55;
-        private System.Windows.Forms.Button c2290273dc551314bb4e5be37b9ea8d2b;
-        private System.Windows.Forms.Timer c6d9fb25e3d8990df492fd6230365f317;
-        private System.Windows.Forms.ToolStripProgressBar cd2d5a714f7dc614403f48a3d76222826;
-        private System.Windows.Forms.DataGridView cc2dbb9ce879277a3c8778f9558f29701;
-        private System.Windows.Forms.Panel c6cfa62804c774f79ab6ab10d40cbfeab;
-        private System.Windows.Forms.OpenFileDialog c1591b7fe70949482061e9c6819641f87;
-        private System.Windows.Forms.SaveFileDialog cb456eae5aa8e27c2fbec7ccd20d9f3db;
+        private System.Windows.Forms.Panel pnlDisplay;
+        private System.Windows.Forms.TrackBar trkPosition;
+        private System.Windows.Forms.Button btnPlay;
+        private System.Windows.Forms.Button btnPause;
+        private System.Windows.Forms.Button btnStop;
+        private System.Windows.Forms.Label lblTime;
+        private System.Windows.Forms.Button btnForward;
+        private System.Windows.Forms.Button btnBackward;
+        private System.Windows.Forms.Timer timProgress;
+        private System.Windows.Forms.ToolStripProgressBar tsProgress;
+        private System.Windows.Forms.DataGridView dgMetadata;
+        private System.Windows.Forms.Panel pnlPlayer;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.ToolStripMenuItem mnuFile;
         private System.Windows.Forms.ToolStripMenuItem mnuOpenPlaylist;
         private System.Windows.Forms.ToolStripMenuItem mnuImportCSV;
@@ -614,7 +614,7 @@ namespace MP3JoinerExpert
         private System.Windows.Forms.ToolStripMenuItem mnuSelectNone;
         private System.Windows.Forms.ToolStripMenuItem mnuInvertSelection;
         internal System.Windows.Forms.ToolStripMenuItem mnuSort;
-        private System.Windows.Forms.ToolStripMenuItem c9a7d280efc37e7fe3e1d76124521a0bf;
+        private System.Windows.Forms.ToolStripMenuItem mnuSortDescending;
         private System.Windows.Forms.ToolStripMenuItem mnuJoin;
         private System.Windows.Forms.ToolStripMenuItem mnuJoinAudios;
         private System.Windows.Forms.ToolStripMenuItem mnuOutputFilepath;
@@ -624,7 +624,7 @@ namespace MP3JoinerExpert
         internal System.Windows.Forms.ToolStripMenuItem whenFinishedToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnuOptionsMenu;
         private System.Windows.Forms.ToolStripMenuItem mnuOptions;
-        private System.Windows.Forms.ToolStripMenuItem c65ed314a5526a664432c2809fb63d160;
+        private System.Windows.Forms.ToolStripMenuItem mnuLanguage;
         private System.Windows.Forms.ToolStripMenuItem mnuHelp;
         private System.Windows.Forms.ToolStripMenuItem mnuAbout;
         private System.Windows.Forms.ToolStripButton tsbJoin;
@@ -633,8 +633,8 @@ namespace MP3JoinerExpert
         private System.Windows.Forms.ToolStripButton tsbBatchJoin;
         private System.Windows.Forms.ToolStripButton tsbAddToBatch;
         private System.Windows.Forms.ToolStripButton tsbOptions;
-        private System.Windows.Forms.ToolStripButton cc94ca644bb8b5c638f5bc19f392920bf;
-        private System.Windows.Forms.ToolStripButton c8f048b1a8d3f4c980797379420fbe102;
+        private System.Windows.Forms.ToolStripButton tsbEnterLicenseKey;
+        private System.Windows.Forms.ToolStripButton tsbBuyNow;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFilename;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDuration;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSize;

@@ -32,8 +32,8 @@ namespace MP3JoinerExpert
         internal string FirstOutputFile = "";
         private bool WasInFormClosing = false;
 
-        private string c9f5ca7725ccf4c892279f1592231abb7 = "";
-        private VideoPlayer c7d54fe361b7a849236a0ce0730b1fe75;
+        private string MPlayerOptions = "";
+        private VideoPlayer Player;
         private bool ca5e09447cb901b5323146f133c4c5c85 = false;
 
         public frmMain()
@@ -72,13 +72,13 @@ namespace MP3JoinerExpert
         /// </summary>
         private void mnuSortMode_Click(object sender, EventArgs e)
         {
-            dt = AudioSorter.SortAudioDataTable(dt, (string)((ToolStripItem)sender).Tag, c9a7d280efc37e7fe3e1d76124521a0bf.Checked);
+            dt = AudioSorter.SortAudioDataTable(dt, (string)((ToolStripItem)sender).Tag, mnuSortDescending.Checked);
             dgVideo.DataSource = dt;
         }
 
         private void mnuSortDescending_Click(object sender, EventArgs e)
         {
-            Properties.Settings.Default.SortDescendingOrder = c9a7d280efc37e7fe3e1d76124521a0bf.Checked;
+            Properties.Settings.Default.SortDescendingOrder = mnuSortDescending.Checked;
             Properties.Settings.Default.Save();
         }
 
@@ -90,13 +90,13 @@ namespace MP3JoinerExpert
             DataRow row = dgVideo.CurrentRow == null ? null : ((DataRowView)dgVideo.CurrentRow.DataBoundItem).Row;
             // Before InitSetup_Impl (the player is made there) the metadata grid has no columns
             // yet; Shown then calls this once more.
-            if (c7d54fe361b7a849236a0ce0730b1fe75 != null)
+            if (Player != null)
             {
-                cc2dbb9ce879277a3c8778f9558f29701.DataSource = row == null ? null : row["metadata"];
+                dgMetadata.DataSource = row == null ? null : row["metadata"];
                 SetControlsEnabled(row != null);
                 if (row != null)
                 {
-                    c7d54fe361b7a849236a0ce0730b1fe75.Open(((FFMPEGInfo)row["videoinfo"]).Filepath, (int)row["durationmsecs"], c9f5ca7725ccf4c892279f1592231abb7);
+                    Player.Open(((FFMPEGInfo)row["videoinfo"]).Filepath, (int)row["durationmsecs"], MPlayerOptions);
                 }
             }
         }

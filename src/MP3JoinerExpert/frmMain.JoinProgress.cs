@@ -75,14 +75,14 @@ namespace MP3JoinerExpert
             fp.lblOutputFile.Text = Path.GetFileName(joinArgs.JoinFile);
             fp.Show();
             fp.timTime.Enabled = true;
-            c6d9fb25e3d8990df492fd6230365f317.Enabled = true;
+            timProgress.Enabled = true;
             try
             {
                 RunJoinSteps(joinArgs);
             }
             finally
             {
-                c6d9fb25e3d8990df492fd6230365f317.Enabled = false;
+                timProgress.Enabled = false;
                 ConversionStarted = false;
                 fp.Close();
                 foreach (string temp in joinArgs.TempFiles)
@@ -96,14 +96,14 @@ namespace MP3JoinerExpert
         /// <summary>
         /// While a step runs, the progress bars follow ffmpeg's time= against the output's length.
         /// </summary>
-        private void c6d9fb25e3d8990df492fd6230365f317_Tick(object sender, EventArgs e)
+        private void timProgress_Tick(object sender, EventArgs e)
         {
             if (frmProgress.Instance != null && !frmProgress.Instance.IsDisposed)
             {
                 ProgressBar pb = frmProgress.Instance.progressBar1;
                 pb.Value = Math.Min(ConversionProgressTime, pb.Maximum);
-                cd2d5a714f7dc614403f48a3d76222826.Maximum = pb.Maximum;
-                cd2d5a714f7dc614403f48a3d76222826.Value = pb.Value;
+                tsProgress.Maximum = pb.Maximum;
+                tsProgress.Value = pb.Value;
             }
         }
 

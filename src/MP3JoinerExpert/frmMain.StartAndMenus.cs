@@ -17,31 +17,29 @@ namespace MP3JoinerExpert
         {
             // Every fragment starts or ends with a space, so the options stay separated after
             // concatenation. The string ends with -ss at time code 0.
-            c9f5ca7725ccf4c892279f1592231abb7 = " -nofs  -noquiet " +
+            MPlayerOptions = " -nofs  -noquiet " +
                                 " -osdlevel 0 -identify -slave -volume 0 ";
-            c9f5ca7725ccf4c892279f1592231abb7 += "-nomouseinput -sub-fuzziness 1 ";
-            c9f5ca7725ccf4c892279f1592231abb7 += " -vo direct3d -ao dsound ";
-            c9f5ca7725ccf4c892279f1592231abb7 = c9f5ca7725ccf4c892279f1592231abb7 + " -ss " + VideoPlayerHelper.TimeCode(0);
-
-            IntPtr intPtrWHandle = (IntPtr)this.Handle;
+            MPlayerOptions += "-nomouseinput -sub-fuzziness 1 ";
+            MPlayerOptions += " -vo direct3d -ao dsound ";
+            MPlayerOptions = MPlayerOptions + " -ss " + VideoPlayerHelper.TimeCode(0);
 
             Text = Module.AppName;
 
             InitLanguageConstantHelper langHelper = new InitLanguageConstantHelper();
-            langHelper.InitLanguageHelper(c65ed314a5526a664432c2809fb63d160);
+            langHelper.InitLanguageHelper(mnuLanguage);
 
             // These items are added in a fixed order, and their position is what gets persisted as
             // WhenFinishedIndex. Inserting or reordering items changes which action a saved index
             // selects.
-            ToolStripItem mnuItem1 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Shutdown"));
-            ToolStripItem mnuItem2 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Sleep"));
-            ToolStripItem mnuItem3 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Hibernate"));
-            ToolStripItem mnuItem4 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Logoff"));
-            ToolStripItem mnuItem5 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Lock Workstation"));
-            ToolStripItem mnuItem6 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Restart"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Shutdown"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Sleep"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Hibernate"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Logoff"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Lock Workstation"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Restart"));
             whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Exit Application"));
-            ToolStripItem mnuItem8 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Explore Output Video"));
-            ToolStripItem mnuItem9 = whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Do Nothing"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Explore Output Video"));
+            whenFinishedToolStripMenuItem.DropDownItems.Add(TranslateHelper.Translate("Do Nothing"));
 
             // The foreach casts every drop-down item to ToolStripMenuItem, so adding a separator
             // or any other item type here would throw.
@@ -68,44 +66,44 @@ namespace MP3JoinerExpert
             VideoHelper.Init_X64CodecConstants();
             VideoHelper.Init_CodecConstants();
 
-            c7d54fe361b7a849236a0ce0730b1fe75 = new VideoPlayer(cf32f6c988bfbb82dcf5abe75ed0f5b33,
-                                      c06393cb875fcf2d300fb4287948dcde9,
-                                      ca29e4315f2a036b7ee7b3384c9bba00a,
-                                      c73bc65739b59bb097961827c652bf8fe,
-                                      cf01ff27f1f291aefc17b93f98eb8b7ea,
-                                      c96313cab18e2fe8a475be6c1730d585c,
-                                      c81c669601c853d2ccc99ac992ad29e55,
-                                      c2290273dc551314bb4e5be37b9ea8d2b, null);
+            Player = new VideoPlayer(pnlDisplay,
+                                      trkPosition,
+                                      btnPlay,
+                                      btnPause,
+                                      btnStop,
+                                      lblTime,
+                                      btnForward,
+                                      btnBackward, null);
 
             this.AllowDrop = true; //super important when you run the app by drag/drop your videos.
             this.DragDrop += new DragEventHandler(Form_DragDrop);
             this.DragOver += new DragEventHandler(Form_DragOver);
             this.DragEnter += new DragEventHandler(Form_DragEnter);
             
-            cc94ca644bb8b5c638f5bc19f392920bf.Visible = frmPurchase.RenMove;
+            tsbEnterLicenseKey.Visible = frmPurchase.RenMove;
 
             // The EndsWith check keeps the price from being appended twice. An empty Price leaves
             // the text unchanged.
-            if ((Properties.Settings.Default.Price != "") && (!c8f048b1a8d3f4c980797379420fbe102.Text.EndsWith(Properties.Settings.Default.Price)))
+            if ((Properties.Settings.Default.Price != "") && (!tsbBuyNow.Text.EndsWith(Properties.Settings.Default.Price)))
             {
-                c8f048b1a8d3f4c980797379420fbe102.Text = c8f048b1a8d3f4c980797379420fbe102.Text + " " + Properties.Settings.Default.Price;
+                tsbBuyNow.Text = tsbBuyNow.Text + " " + Properties.Settings.Default.Price;
             }
 
             // AutoGenerateColumns is false, so only these two columns appear. Their
             // DataPropertyName values must match the tagname and tagvalue columns of the bound
             // data.
-            cc2dbb9ce879277a3c8778f9558f29701.ColumnCount = 2;
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[0].Name = "colTagName";
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[0].DataPropertyName = "tagname";
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[0].HeaderText = TranslateHelper.Translate("Tag Name");
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[0].ReadOnly = true;
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[1].Name = "colTagValue";
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[1].HeaderText = TranslateHelper.Translate("Tag Value");
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[1].DataPropertyName = "tagvalue";
-            cc2dbb9ce879277a3c8778f9558f29701.Columns[1].ReadOnly = true;
-            cc2dbb9ce879277a3c8778f9558f29701.AutoGenerateColumns = false;
+            dgMetadata.ColumnCount = 2;
+            dgMetadata.Columns[0].Name = "colTagName";
+            dgMetadata.Columns[0].DataPropertyName = "tagname";
+            dgMetadata.Columns[0].HeaderText = TranslateHelper.Translate("Tag Name");
+            dgMetadata.Columns[0].ReadOnly = true;
+            dgMetadata.Columns[1].Name = "colTagValue";
+            dgMetadata.Columns[1].HeaderText = TranslateHelper.Translate("Tag Value");
+            dgMetadata.Columns[1].DataPropertyName = "tagvalue";
+            dgMetadata.Columns[1].ReadOnly = true;
+            dgMetadata.AutoGenerateColumns = false;
 
-            c9a7d280efc37e7fe3e1d76124521a0bf.Checked = Properties.Settings.Default.SortDescendingOrder;
+            mnuSortDescending.Checked = Properties.Settings.Default.SortDescendingOrder;
 
             // 0 picks the build by OS bitness, 1 forces 64-bit and 2 forces 32-bit. Any other
             // value searches for no build at all.
@@ -220,8 +218,8 @@ namespace MP3JoinerExpert
 
         private void SetControlsEnabled(bool enabled)
         {
-            c6cfa62804c774f79ab6ab10d40cbfeab.Enabled = enabled;
-            ca29e4315f2a036b7ee7b3384c9bba00a.Enabled = enabled;
+            pnlPlayer.Enabled = enabled;
+            btnPlay.Enabled = enabled;
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -284,7 +282,7 @@ namespace MP3JoinerExpert
 
             try
             {
-                c7d54fe361b7a849236a0ce0730b1fe75.ps.Kill();
+                Player.ps.Kill();
             }
             catch
             {
@@ -309,18 +307,18 @@ namespace MP3JoinerExpert
         }
 
 
-        private void mnuMnuOpenPlaylist_Click_1(object sender, EventArgs e)
+        private void mnuOpenPlaylist_Click(object sender, EventArgs e)
         {
             // This must be cleared before opening, so that errors collected by InitOpenPlayList
             // are only those from this playlist. Any error text found afterwards is shown in one
             // dialog.
             SilentAddErr = "";
-            c1591b7fe70949482061e9c6819641f87.Filter = "Playlist Files (*.m3u;*.m3u8;*.pls;*.xspf;*.asx;*.txt;*.csv)|*.m3u;*.m3u8;*.pls;*.xspf;*.asx;*.txt;*.csv|All Files (*.*)|*.*";
-            c1591b7fe70949482061e9c6819641f87.FilterIndex = 0;
-            c1591b7fe70949482061e9c6819641f87.FileName = "";
-            if (c1591b7fe70949482061e9c6819641f87.ShowDialog() == DialogResult.OK)
+            openFileDialog.Filter = "Playlist Files (*.m3u;*.m3u8;*.pls;*.xspf;*.asx;*.txt;*.csv)|*.m3u;*.m3u8;*.pls;*.xspf;*.asx;*.txt;*.csv|All Files (*.*)|*.*";
+            openFileDialog.FilterIndex = 0;
+            openFileDialog.FileName = "";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                PlaylistHelper.InitOpenPlayList(c1591b7fe70949482061e9c6819641f87.FileName);
+                PlaylistHelper.InitOpenPlayList(openFileDialog.FileName);
                 if (SilentAddErr != "")
                 {
                     frmError frm = new frmError(TranslateHelper.Translate("Error while opening Playlist !"), SilentAddErr);
@@ -329,16 +327,16 @@ namespace MP3JoinerExpert
             }
         }
 
-        private void mnuMnuOpenCSV_Click(object sender, EventArgs e)
+        private void mnuImportCSV_Click(object sender, EventArgs e)
         {
             frmImportCSV frm = new frmImportCSV();
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                bool retVal = frm.ImportCSV(frm.txtFilepath.Text);
+                frm.ImportCSV(frm.txtFilepath.Text);
             }
         }
 
-        private void mnuMnuOpenExcel_Click(object sender, EventArgs e)
+        private void mnuImportExcel_Click(object sender, EventArgs e)
         {
             frmImportExcel frm = new frmImportExcel();
             if (frm.ShowDialog() == DialogResult.OK)
@@ -347,7 +345,7 @@ namespace MP3JoinerExpert
             }
         }
 
-        private void mnuMnuClearList_Click(object sender, EventArgs e)
+        private void mnuEditList_Click(object sender, EventArgs e)
         {
             // Each path is followed by CRLF, so the text handed to the dialog ends with a line
             // break.
@@ -406,7 +404,7 @@ namespace MP3JoinerExpert
 
 
 
-        private void mnuMnuExportSelectedPlaylist_Click(object sender, EventArgs e)
+        private void mnuExportList_Click(object sender, EventArgs e)
         {
             // An empty list is refused before the save dialog opens, so no empty file is created.
             if (dt.Rows.Count == 0)
@@ -414,14 +412,14 @@ namespace MP3JoinerExpert
                 Module.MsgSuccess("Current Selection is Empty !");
                 return;
             }
-            c1591b7fe70949482061e9c6819641f87.FileName = "";
-            cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName = "";
-            cb456eae5aa8e27c2fbec7ccd20d9f3db.Filter = "Text Files (*.txt)|*.txt";
-            if (cb456eae5aa8e27c2fbec7ccd20d9f3db.ShowDialog() == DialogResult.OK)
+            openFileDialog.FileName = "";
+            saveFileDialog.FileName = "";
+            saveFileDialog.Filter = "Text Files (*.txt)|*.txt";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // UTF-8 with its byte order mark keeps every path character, and Open Playlist
                 // reads the mark back.
-                using (StreamWriter outfile = new StreamWriter(cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName, false, System.Text.Encoding.UTF8))
+                using (StreamWriter outfile = new StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.UTF8))
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
@@ -433,16 +431,16 @@ namespace MP3JoinerExpert
         }
 
 
-        private void mnuMnuExportSelectedinstantJoinAndExit_Click(object sender, EventArgs e)
+        private void mnuExportInstantJoin_Click(object sender, EventArgs e)
         {
             if (dt.Rows.Count == 0)
             {
                 Module.MsgSuccess("Current Selection is Empty !");
                 return;
             }
-            cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName = "";
-            cb456eae5aa8e27c2fbec7ccd20d9f3db.Filter = "Text Files (*.txt)|*.txt";
-            if (cb456eae5aa8e27c2fbec7ccd20d9f3db.ShowDialog() == DialogResult.OK)
+            saveFileDialog.FileName = "";
+            saveFileDialog.Filter = "Text Files (*.txt)|*.txt";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The join is built as the Join button builds it, in the output format chosen here.
                 using (frmOutputFormat f = new frmOutputFormat())
@@ -451,10 +449,9 @@ namespace MP3JoinerExpert
                     {
                         return;
                     }
-                    using (StreamWriter outfile = new StreamWriter(cb456eae5aa8e27c2fbec7ccd20d9f3db.FileName, false, System.Text.Encoding.UTF8))
+                    using (StreamWriter outfile = new StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.UTF8))
                     {
                         JoinArgsHelper jHelper = new JoinArgsHelper(dt);
-                        string strExpandedFilepaths = "";
                         Properties.Settings s = Properties.Settings.Default;
                         JoinArgs jArgs = jHelper.GetJoinArgs(f.Extension, f.FFMpegParameters + " " + s.OFAdditionalParameters, s.OF1stPassParameters, s.OF2ndPassParameters,
                             s.OFVideoBitrate, s.OFFrameRate, s.OFVideoSize, s.OFAspectRatio, s.OFTwoPass, s.OFDeinterlace, s.OFAudioBitrate,
@@ -465,16 +462,16 @@ namespace MP3JoinerExpert
                             s.OFAddSilence, s.OFAddSilenceBeginning, s.OFAddSilenceSeconds);
                         outfile.WriteLine();
                         // Each ffmpeg step is one line of arguments that already ends with its output file.
-                        outfile.WriteLine(string.Join(Environment.NewLine, jArgs.Args) + strExpandedFilepaths);
+                        outfile.WriteLine(string.Join(Environment.NewLine, jArgs.Args));
                     }
                 }
             }
         }
 
-        private void mnuMnuPageSetup_Click(object sender, EventArgs e)
+        private void mnuOutputFilepath_Click(object sender, EventArgs e)
         {
             frmOutputFilepath frm = new frmOutputFilepath();
-            DialogResult drslt = frm.ShowDialog();
+            frm.ShowDialog();
         }
 
         /// <summary>
@@ -511,10 +508,10 @@ namespace MP3JoinerExpert
             }
         }
 
-        private void mnuMnuFileSizeEncoderSettings_Click(object sender, EventArgs e)
+        private void mnuFileSizeEncoderSettings_Click(object sender, EventArgs e)
         {
             frmFileSizeBitrates frm = new frmFileSizeBitrates();
-            DialogResult drslt = frm.ShowDialog();
+            frm.ShowDialog();
         }
 
         private void mnuOptions_Click(object sender, EventArgs e)
@@ -523,14 +520,14 @@ namespace MP3JoinerExpert
             frm.ShowDialog();
         }
 
-        private void mnuMnuBatchJoin_Click(object sender, EventArgs e)
+        private void mnuBatchJoin_Click(object sender, EventArgs e)
         {
             frmBatchJoin frm = new frmBatchJoin();
             frm.ShowDialog();
             this.Enabled = true; //grab focus
         }
 
-        private void btnPurchaseFlag_Click(object sender, EventArgs e)
+        private void mnuAddToBatch_Click(object sender, EventArgs e)
         {
             // The new batch row takes the current list's paths, each followed by
             // Environment.NewLine, plus the explicit output path. The current list itself is left
@@ -547,12 +544,12 @@ namespace MP3JoinerExpert
             frmBatchJoin.dt.Rows.Add(dr);
         }
 
-        private void menuItem18_Click(object sender, EventArgs e)
+        private void mnuSelectAll_Click(object sender, EventArgs e)
         {
             dgVideo.SelectAll();
         }
 
-        private void menuItem19_Click(object sender, EventArgs e)
+        private void mnuSelectNone_Click(object sender, EventArgs e)
         {
             dgVideo.ClearSelection();
         }
@@ -561,7 +558,7 @@ namespace MP3JoinerExpert
         /// This inverts the selection of every row, so selected rows become unselected and the rest
         /// become selected.
         /// </summary>
-        private void menuItem20_Click(object sender, EventArgs e)
+        private void mnuInvertSelection_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < dgVideo.Rows.Count; i++)
             {
@@ -584,7 +581,7 @@ namespace MP3JoinerExpert
         /// position and the When Finished choice are saved, child processes are killed and temp
         /// files are deleted.
         /// </summary>
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void mnuExit_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -606,10 +603,10 @@ namespace MP3JoinerExpert
             Process p = Process.Start(GLB.URLPurchaseHome);
         }
 
-        private void mnuMnuAboutToolStripMenuItem_Click(object sender, EventArgs e)
+        private void mnuAbout_Click(object sender, EventArgs e)
         {
             frmAdeia frm = new frmAdeia();
-            DialogResult drslt = frm.ShowDialog();
+            frm.ShowDialog();
         }
     } //end class
 } //end namespace

@@ -29,7 +29,7 @@ namespace MP3JoinerExpert {
 
                     ConversionPaused = true;
                     ConversionStarted = false;
-                    c6d9fb25e3d8990df492fd6230365f317.Enabled = false;
+                    timProgress.Enabled = false;
 
                     if(frmProgress.Instance != null) {
                         frmProgress.Instance.btnPause.Image = Resources.merge_24;
@@ -43,7 +43,7 @@ namespace MP3JoinerExpert {
             } else if(ConversionPaused) {
                 ConversionStarted = true;
                 ConversionPaused = false;
-                c6d9fb25e3d8990df492fd6230365f317.Enabled = true;
+                timProgress.Enabled = true;
                 ProcessHelper.ResumeProcess(psFFMpeg.Id);
                 if(frmProgress.Instance != null) {
                     frmProgress.Instance.btnPause.Image = Resources.media_pause;
@@ -124,8 +124,8 @@ namespace MP3JoinerExpert {
                     File.Delete(FirstOutputFile);
                 }
 
-                c6d9fb25e3d8990df492fd6230365f317.Enabled = true;
-                cd2d5a714f7dc614403f48a3d76222826.Visible = true;
+                timProgress.Enabled = true;
+                tsProgress.Visible = true;
 
 
                 frmProgress fp = new frmProgress();
@@ -153,35 +153,35 @@ namespace MP3JoinerExpert {
                         // CopyMetadataFromAudioIndex is 1-based, so 1 selects the first row.
                         FFMPEGInfo fi = (FFMPEGInfo)dt.Rows[Settings.Default.CopyMetadataFromAudioIndex - 1]["videoinfo"];
 
-                        var art2 = new FFMpegAlbumArtHelper();
-                        bool bOkay2 = art2.WriteAlbumArt(fi.Filepath, joinArgs.JoinFile);
-                        if(!bOkay2) {
+                        var art = new FFMpegAlbumArtHelper();
+                        bool bOkay = art.WriteAlbumArt(fi.Filepath, joinArgs.JoinFile);
+                        if(!bOkay) {
                             errstr = errstr + TranslateHelper.Translate("Error could not write Album Art for Audio File") + " : " + joinArgs.JoinFile;
                         }
                     } else if(Settings.Default.CopyMetadataFromAudioFile) { 
                         
-                        var art2 = new FFMpegAlbumArtHelper();
-                        bool bOkay2 = art2.WriteAlbumArt(Settings.Default.CopyMetadataAudioFile, joinArgs.JoinFile);
-                        if(!bOkay2) {
+                        var art = new FFMpegAlbumArtHelper();
+                        bool bOkay = art.WriteAlbumArt(Settings.Default.CopyMetadataAudioFile, joinArgs.JoinFile);
+                        if(!bOkay) {
                             errstr = errstr + TranslateHelper.Translate("Error could not write Album Art for Audio File") + " : " + joinArgs.JoinFile;
                         }
 
                     } else if(Settings.Default.OFEditMetadata) {
 
                         if(Settings.Default.AlbumArtImageFile == FFMpegAlbumArtHelper.SameAsInputFile) {
-                            var art2 = new FFMpegAlbumArtHelper();
-                            bool bOkay2 = art2.WriteAlbumArt(Settings.Default.AlbumAudioFile, joinArgs.JoinFile);
-                            if(!bOkay2) {
+                            var art = new FFMpegAlbumArtHelper();
+                            bool bOkay = art.WriteAlbumArt(Settings.Default.AlbumAudioFile, joinArgs.JoinFile);
+                            if(!bOkay) {
                                 errstr = errstr + TranslateHelper.Translate("Error could not write Album Art for Audio File") + " : " + joinArgs.JoinFile;
                             }
                         } else {
                             //custom image
                             
-                            var art2 = new FFMpegAlbumArtHelper();
+                            var art = new FFMpegAlbumArtHelper();
                             // A custom image needs no source audio, so an empty path is passed
                             // together with the image file.
-                            bool bOkay2 = art2.WriteAlbumArt("", joinArgs.JoinFile, true, Settings.Default.AlbumArtImageFile);
-                            if(!bOkay2) {
+                            bool bOkay = art.WriteAlbumArt("", joinArgs.JoinFile, true, Settings.Default.AlbumArtImageFile);
+                            if(!bOkay) {
                                 errstr = errstr + TranslateHelper.Translate("Error could not write Album Art for Audio File") + " : " + joinArgs.JoinFile;
                             }
                         }
@@ -192,7 +192,7 @@ namespace MP3JoinerExpert {
 
             } finally {
                 //remove temporary files
-                c6d9fb25e3d8990df492fd6230365f317.Enabled = false;
+                timProgress.Enabled = false;
 
                 // This block runs on every exit, including a cancelled dialog, a skip and an
                 // exception, so the form is always re-enabled.
@@ -280,7 +280,7 @@ namespace MP3JoinerExpert {
                             } else {
 
                                 frmError fview = new frmError(TranslateHelper.Translate("Operation completed with Errors !"), errstr);
-                                DialogResult dr = fview.ShowDialog(this);
+                                fview.ShowDialog(this);
                             }
                         } else {
 

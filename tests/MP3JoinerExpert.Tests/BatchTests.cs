@@ -19,7 +19,7 @@ namespace MP3JoinerExpert.Tests
             m.ExplicitOutputFilepath = Path.Combine(folder, "out.mp3");
             frmBatchJoin.dt.Rows.Clear();
 
-            Call(m, "btnPurchaseFlag_Click");
+            Call(m, "mnuAddToBatch_Click");
 
             Assert.Single(frmBatchJoin.dt.Rows);
             string nl = Environment.NewLine;

@@ -60,7 +60,7 @@ namespace MP3JoinerExpert.Tests
             File.WriteAllText(csv, "Title,File\r\nFirst,\"" + Path.Combine(folder, "one, two.mp3") + "\"\r\nSecond,b.wav\r\n");
             frmMain frm = new frmMain();
 
-            Menu<frmImportCSV>(frm, "mnuMnuOpenCSV_Click", dlg => dlg.txtFilepath.Text = csv);
+            Menu<frmImportCSV>(frm, "mnuImportCSV_Click", dlg => dlg.txtFilepath.Text = csv);
 
             Assert.Equal(new[] { "one, two.mp3", "b.wav" }, Listed(frm));
         }
@@ -83,7 +83,7 @@ namespace MP3JoinerExpert.Tests
             }
             frmMain frm = new frmMain();
 
-            Menu<frmImportExcel>(frm, "mnuMnuOpenExcel_Click", dlg => dlg.txtFilepath.Text = xlsx);
+            Menu<frmImportExcel>(frm, "mnuImportExcel_Click", dlg => dlg.txtFilepath.Text = xlsx);
 
             Assert.Equal(new[] { "b.wav", "a.mp3" }, Listed(frm));
         }
@@ -111,7 +111,7 @@ namespace MP3JoinerExpert.Tests
             frm.AddFile(Media.Sine(folder, "c.mp3", 1));
             string shown = null;
 
-            Menu<frmMultipleFiles>(frm, "mnuMnuClearList_Click", dlg =>
+            Menu<frmMultipleFiles>(frm, "mnuEditList_Click", dlg =>
             {
                 shown = dlg.txtFiles.Text;
                 dlg.txtFiles.Lines = dlg.txtFiles.Lines.Where(l => !l.EndsWith("b.wav")).ToArray();

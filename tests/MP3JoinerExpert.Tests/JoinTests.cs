@@ -59,13 +59,13 @@ namespace MP3JoinerExpert.Tests
             frmMain m = ThreeFiles(folder);
             string output = m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
             string txt = Path.Combine(folder, "join.txt");
-            SaveFileDialog save = Field<SaveFileDialog>(m, "cb456eae5aa8e27c2fbec7ccd20d9f3db");
+            SaveFileDialog save = Field<SaveFileDialog>(m, "saveFileDialog");
             Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(save);
 
             Join(m, "mp3", f => { }, () =>
             {
                 WhenShown<Form>(d => { ((ComboBox)part("fileNameComboBox")).Text = txt; ((Button)part("openSaveButton")).PerformClick(); });
-                Call(m, "mnuMnuExportSelectedinstantJoinAndExit_Click");
+                Call(m, "mnuExportInstantJoin_Click");
             });
 
             ProcessHelper.RunFFMpeg(File.ReadAllText(txt).Trim());
