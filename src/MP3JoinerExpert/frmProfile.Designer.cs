@@ -15,27 +15,27 @@ namespace MP3JoinerExpert
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblProfileName = new System.Windows.Forms.Label();
             this.txtProfileName = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblLabel = new System.Windows.Forms.Label();
             this.txtLabel = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblCategory = new System.Windows.Forms.Label();
             this.cmbCategory = new System.Windows.Forms.ComboBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.lblExtension = new System.Windows.Forms.Label();
             this.cmbExtension = new System.Windows.Forms.ComboBox();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblParameters = new System.Windows.Forms.Label();
             this.txtParameters = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // label1
+            // lblProfileName
             // 
-            this.label1.ForeColor = System.Drawing.Color.DarkBlue;
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(115, 20);
-            this.label1.Text = "Profile Name :";
+            this.lblProfileName.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblProfileName.Location = new System.Drawing.Point(12, 15);
+            this.lblProfileName.Name = "lblProfileName";
+            this.lblProfileName.Size = new System.Drawing.Size(115, 20);
+            this.lblProfileName.Text = "Profile Name :";
             // 
             // txtProfileName
             // 
@@ -43,13 +43,13 @@ namespace MP3JoinerExpert
             this.txtProfileName.Name = "txtProfileName";
             this.txtProfileName.Size = new System.Drawing.Size(318, 20);
             // 
-            // label2
+            // lblLabel
             // 
-            this.label2.ForeColor = System.Drawing.Color.DarkBlue;
-            this.label2.Location = new System.Drawing.Point(12, 45);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(115, 20);
-            this.label2.Text = "Label :";
+            this.lblLabel.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblLabel.Location = new System.Drawing.Point(12, 45);
+            this.lblLabel.Name = "lblLabel";
+            this.lblLabel.Size = new System.Drawing.Size(115, 20);
+            this.lblLabel.Text = "Label :";
             // 
             // txtLabel
             // 
@@ -57,13 +57,13 @@ namespace MP3JoinerExpert
             this.txtLabel.Name = "txtLabel";
             this.txtLabel.Size = new System.Drawing.Size(318, 20);
             // 
-            // label3
+            // lblCategory
             // 
-            this.label3.ForeColor = System.Drawing.Color.DarkBlue;
-            this.label3.Location = new System.Drawing.Point(12, 75);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(115, 20);
-            this.label3.Text = "Category :";
+            this.lblCategory.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblCategory.Location = new System.Drawing.Point(12, 75);
+            this.lblCategory.Name = "lblCategory";
+            this.lblCategory.Size = new System.Drawing.Size(115, 20);
+            this.lblCategory.Text = "Category :";
             // 
             // cmbCategory
             // 
@@ -71,13 +71,13 @@ namespace MP3JoinerExpert
             this.cmbCategory.Name = "cmbCategory";
             this.cmbCategory.Size = new System.Drawing.Size(318, 21);
             // 
-            // label4
+            // lblExtension
             // 
-            this.label4.ForeColor = System.Drawing.Color.DarkBlue;
-            this.label4.Location = new System.Drawing.Point(12, 105);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(115, 20);
-            this.label4.Text = "File Extension :";
+            this.lblExtension.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblExtension.Location = new System.Drawing.Point(12, 105);
+            this.lblExtension.Name = "lblExtension";
+            this.lblExtension.Size = new System.Drawing.Size(115, 20);
+            this.lblExtension.Text = "File Extension :";
             // 
             // cmbExtension
             // 
@@ -85,13 +85,13 @@ namespace MP3JoinerExpert
             this.cmbExtension.Name = "cmbExtension";
             this.cmbExtension.Size = new System.Drawing.Size(120, 21);
             // 
-            // label5
+            // lblParameters
             // 
-            this.label5.ForeColor = System.Drawing.Color.DarkBlue;
-            this.label5.Location = new System.Drawing.Point(12, 135);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(436, 20);
-            this.label5.Text = "FFmpeg Parameters (for example -c:a libmp3lame -b:a 192k) :";
+            this.lblParameters.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblParameters.Location = new System.Drawing.Point(12, 135);
+            this.lblParameters.Name = "lblParameters";
+            this.lblParameters.Size = new System.Drawing.Size(436, 20);
+            this.lblParameters.Text = "FFmpeg Parameters (for example -c:a libmp3lame -b:a 192k) :";
             // 
             // txtParameters
             // 
@@ -125,15 +125,15 @@ namespace MP3JoinerExpert
             // frmProfile
             // 
             this.ClientSize = new System.Drawing.Size(460, 324);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblProfileName);
             this.Controls.Add(this.txtProfileName);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblLabel);
             this.Controls.Add(this.txtLabel);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lblCategory);
             this.Controls.Add(this.cmbCategory);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.lblExtension);
             this.Controls.Add(this.cmbExtension);
-            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lblParameters);
             this.Controls.Add(this.txtParameters);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
@@ -146,15 +146,15 @@ namespace MP3JoinerExpert
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblProfileName;
         public System.Windows.Forms.TextBox txtProfileName;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblLabel;
         private System.Windows.Forms.TextBox txtLabel;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblCategory;
         public System.Windows.Forms.ComboBox cmbCategory;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label lblExtension;
         private System.Windows.Forms.ComboBox cmbExtension;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lblParameters;
         private System.Windows.Forms.TextBox txtParameters;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
