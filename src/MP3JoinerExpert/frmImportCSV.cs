@@ -12,7 +12,7 @@ namespace MP3JoinerExpert
         public frmImportCSV()
         {
             this.Text = TranslateHelper.Translate("Import CSV");
-            this.label1.Text = TranslateHelper.Translate("CSV File :");
+            this.lblFilepath.Text = TranslateHelper.Translate("CSV File :");
             this.Filter = "CSV Files (*.csv)|*.csv|All Files (*.*)|*.*";
         }
 

@@ -12,7 +12,7 @@ namespace MP3JoinerExpert
         public frmImportExcel()
         {
             this.Text = TranslateHelper.Translate("Import Excel");
-            this.label1.Text = TranslateHelper.Translate("Excel File :");
+            this.lblFilepath.Text = TranslateHelper.Translate("Excel File :");
             this.Filter = "Excel Files (*.xls;*.xlsx)|*.xls;*.xlsx|All Files (*.*)|*.*";
         }
 

@@ -31,7 +31,7 @@ namespace MP3JoinerExpert
         /// </summary>
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblFilepath = new System.Windows.Forms.Label();
             this.txtFilepath = new System.Windows.Forms.TextBox();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
@@ -39,13 +39,13 @@ namespace MP3JoinerExpert
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.SuspendLayout();
             // 
-            // label1
+            // lblFilepath
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 15);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(60, 13);
-            this.label1.Text = "List File :";
+            this.lblFilepath.AutoSize = true;
+            this.lblFilepath.Location = new System.Drawing.Point(12, 15);
+            this.lblFilepath.Name = "lblFilepath";
+            this.lblFilepath.Size = new System.Drawing.Size(60, 13);
+            this.lblFilepath.Text = "List File :";
             // 
             // txtFilepath
             // 
@@ -86,7 +86,7 @@ namespace MP3JoinerExpert
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(440, 107);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblFilepath);
             this.Controls.Add(this.txtFilepath);
             this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.btnOK);
@@ -105,7 +105,7 @@ namespace MP3JoinerExpert
 
         #endregion
 
-        protected System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.Label lblFilepath;
         public System.Windows.Forms.TextBox txtFilepath;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.Button btnOK;

@@ -31,19 +31,19 @@ namespace MP3JoinerExpert
         /// </summary>
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblFiles = new System.Windows.Forms.Label();
             this.txtFiles = new System.Windows.Forms.TextBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // label1
+            // lblFiles
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 12);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(160, 13);
-            this.label1.Text = "Files (one file path per line) :";
+            this.lblFiles.AutoSize = true;
+            this.lblFiles.Location = new System.Drawing.Point(12, 12);
+            this.lblFiles.Name = "lblFiles";
+            this.lblFiles.Size = new System.Drawing.Size(160, 13);
+            this.lblFiles.Text = "Files (one file path per line) :";
             // 
             // txtFiles
             // 
@@ -82,7 +82,7 @@ namespace MP3JoinerExpert
             // 
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(600, 377);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblFiles);
             this.Controls.Add(this.txtFiles);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
@@ -98,7 +98,7 @@ namespace MP3JoinerExpert
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblFiles;
         public System.Windows.Forms.TextBox txtFiles;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;

@@ -17,7 +17,7 @@ namespace MP3JoinerExpert
             {
                 // ffmpeg's equalizer takes a frequency from 0 to 999999 Hz.
                 Text = TranslateHelper.Translate("Add Frequency");
-                label1.Text = TranslateHelper.Translate("Frequency (Hz):");
+                lblValue.Text = TranslateHelper.Translate("Frequency (Hz):");
                 nudValue.Maximum = 999999;
                 nudValue.Value = 1000;
             }
@@ -27,18 +27,18 @@ namespace MP3JoinerExpert
 
         private void InitializeComponent()
         {
-            this.label1 = new Label();
+            this.lblValue = new Label();
             this.nudValue = new NumericUpDown();
             this.btnOK = new Button();
             this.btnCancel = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.nudValue)).BeginInit();
             this.SuspendLayout();
             // 
-            // label1
+            // lblValue
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(12, 16);
-            this.label1.Name = "label1";
+            this.lblValue.AutoSize = true;
+            this.lblValue.Location = new Point(12, 16);
+            this.lblValue.Name = "lblValue";
             // 
             // nudValue
             // 
@@ -67,7 +67,7 @@ namespace MP3JoinerExpert
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new Size(244, 88);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblValue);
             this.Controls.Add(this.nudValue);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
@@ -84,7 +84,7 @@ namespace MP3JoinerExpert
 
         #endregion
 
-        private Label label1;
+        private Label lblValue;
         public NumericUpDown nudValue;
         private Button btnOK;
         private Button btnCancel;

@@ -6,16 +6,16 @@ namespace MP3JoinerExpert
     {
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblOutputFilepath = new System.Windows.Forms.Label();
             this.txtOutputFilepath = new System.Windows.Forms.TextBox();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.label1.Location = new System.Drawing.Point(12, 12);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(456, 20);
-            this.label1.Text = "Output File (leave empty to be asked at each join):";
+            this.lblOutputFilepath.Location = new System.Drawing.Point(12, 12);
+            this.lblOutputFilepath.Name = "lblOutputFilepath";
+            this.lblOutputFilepath.Size = new System.Drawing.Size(456, 20);
+            this.lblOutputFilepath.Text = "Output File (leave empty to be asked at each join):";
             this.txtOutputFilepath.Location = new System.Drawing.Point(12, 36);
             this.txtOutputFilepath.Name = "txtOutputFilepath";
             this.txtOutputFilepath.Size = new System.Drawing.Size(390, 23);
@@ -37,7 +37,7 @@ namespace MP3JoinerExpert
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(480, 114);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblOutputFilepath);
             this.Controls.Add(this.txtOutputFilepath);
             this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.btnOK);
@@ -52,7 +52,7 @@ namespace MP3JoinerExpert
             this.PerformLayout();
         }
 
-        private Label label1;
+        private Label lblOutputFilepath;
         private TextBox txtOutputFilepath;
         private Button btnBrowse;
         private Button btnOK;
