@@ -8,7 +8,7 @@ namespace MP3JoinerExpert
         {
             this.lblOutputFormat = new System.Windows.Forms.Label();
             this.dgBatch = new System.Windows.Forms.DataGridView();
-            this.colJoinVideos = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colJoinFiles = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colOutputFile = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnRemove = new System.Windows.Forms.Button();
@@ -23,17 +23,17 @@ namespace MP3JoinerExpert
             this.lblOutputFormat.Size = new System.Drawing.Size(560, 20);
             this.dgBatch.AllowUserToAddRows = false;
             this.dgBatch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.dgBatch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colJoinVideos, this.colOutputFile });
+            this.dgBatch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colJoinFiles, this.colOutputFile });
             this.dgBatch.Location = new System.Drawing.Point(12, 36);
             this.dgBatch.Name = "dgBatch";
             this.dgBatch.Size = new System.Drawing.Size(760, 330);
             this.dgBatch.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.FitRows);
-            this.colJoinVideos.CellTemplate = new CustomDataGridViewTextBoxCell();
-            this.colJoinVideos.DataPropertyName = "joinvideos";
-            this.colJoinVideos.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.colJoinVideos.HeaderText = "Files to Join (one a line, Enter for a new line)";
-            this.colJoinVideos.Name = "colJoinVideos";
-            this.colJoinVideos.Width = 420;
+            this.colJoinFiles.CellTemplate = new CustomDataGridViewTextBoxCell();
+            this.colJoinFiles.DataPropertyName = "joinvideos";
+            this.colJoinFiles.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.colJoinFiles.HeaderText = "Files to Join (one a line, Enter for a new line)";
+            this.colJoinFiles.Name = "colJoinFiles";
+            this.colJoinFiles.Width = 420;
             this.colOutputFile.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.colOutputFile.DataPropertyName = "outputfile";
             this.colOutputFile.HeaderText = "Output File";
@@ -93,7 +93,7 @@ namespace MP3JoinerExpert
 
         private Label lblOutputFormat;
         internal DataGridView dgBatch;
-        private DataGridViewTextBoxColumn colJoinVideos;
+        private DataGridViewTextBoxColumn colJoinFiles;
         private DataGridViewTextBoxColumn colOutputFile;
         private Button btnAdd;
         private Button btnRemove;
