@@ -13,7 +13,7 @@ namespace MP3JoinerExpert
     {
         /// <summary>
         /// The numeric values must match the order of the items added to lstEffect in
-        /// frmEffect_Load and of the entries in effectsname. lstEffect_SelectedIndexChanged casts
+        /// frmEffect_Load and of the entries in filterNames. lstEffect_SelectedIndexChanged casts
         /// the list index straight to this enum, so inserting or reordering an effect means
         /// changing all three together.
         /// </summary>
@@ -37,7 +37,7 @@ namespace MP3JoinerExpert
         /// Filter names used to find each effect's documentation section, one entry per list item
         /// in list order.
         /// </summary>
-        List<string> effectsname = new List<string>();
+        List<string> filterNames = new List<string>();
 
         /// <summary>
         /// The last built filter text for each list item, indexed by list position. An item's slot
@@ -56,7 +56,7 @@ namespace MP3JoinerExpert
             InputFilepath = firstinput;
         }
 
-        MPlayerHelper mp=new MPlayerHelper();
+        MPlayerHelper player=new MPlayerHelper();
         private void frmEffect_Load(object sender, EventArgs e)
         {
             lstEffect.Items.Add(TranslateHelper.Translate("Fade In"));
@@ -87,29 +87,29 @@ namespace MP3JoinerExpert
                 
                 argslist.Add("");
             }
-            effectsname.Add("afade");
-            effectsname.Add("afade");
-            effectsname.Add("aecho");
-            effectsname.Add("allpass");
-            effectsname.Add("aphaser");
-            effectsname.Add("atempo");
-            effectsname.Add("bandpass");
-            effectsname.Add("bandreject");
-            effectsname.Add("bass");
-            effectsname.Add("bs2b");
-            effectsname.Add("chorus");
-            effectsname.Add("earwax");
-            effectsname.Add("equalizer");
-            effectsname.Add("flanger");
-            effectsname.Add("highpass");
-            effectsname.Add("lowpass");
-            effectsname.Add("silenceremove");
-            effectsname.Add("treble");
-            effectsname.Add("volume");
-            effectsname.Add("");
-            effectsname.Add("");
-            effectsname.Add("");
-            effectsname.Add("");
+            filterNames.Add("afade");
+            filterNames.Add("afade");
+            filterNames.Add("aecho");
+            filterNames.Add("allpass");
+            filterNames.Add("aphaser");
+            filterNames.Add("atempo");
+            filterNames.Add("bandpass");
+            filterNames.Add("bandreject");
+            filterNames.Add("bass");
+            filterNames.Add("bs2b");
+            filterNames.Add("chorus");
+            filterNames.Add("earwax");
+            filterNames.Add("equalizer");
+            filterNames.Add("flanger");
+            filterNames.Add("highpass");
+            filterNames.Add("lowpass");
+            filterNames.Add("silenceremove");
+            filterNames.Add("treble");
+            filterNames.Add("volume");
+            filterNames.Add("");
+            filterNames.Add("");
+            filterNames.Add("");
+            filterNames.Add("");
 
 
             // Setting SelectedIndex raises lstEffect_SelectedIndexChanged, which builds the editor
@@ -269,8 +269,8 @@ namespace MP3JoinerExpert
             {
                 if (ucChorus.Instance == null)
                 {
-                    ucChorus echo = new ucChorus();
-                    fplEffect.Controls.Add(echo);
+                    ucChorus chorus = new ucChorus();
+                    fplEffect.Controls.Add(chorus);
                 }
                 else
                 {
@@ -360,8 +360,8 @@ namespace MP3JoinerExpert
             {
                 if (ucSilenceRemove.Instance == null)
                 {
-                    ucSilenceRemove  vol = new ucSilenceRemove();
-                    fplEffect.Controls.Add(vol);
+                    ucSilenceRemove silenceRemove = new ucSilenceRemove();
+                    fplEffect.Controls.Add(silenceRemove);
                 }
                 else
                 {
@@ -385,11 +385,11 @@ namespace MP3JoinerExpert
 
                     if (c is ComboBox)
                     {
-                        ((ComboBox)c).SelectedIndexChanged += (selectedindexchanged_event);
+                        ((ComboBox)c).SelectedIndexChanged += (valuechanged_event);
                     }
                     else if (c is NumericUpDown)
                     {
-                        ((NumericUpDown)c).ValueChanged += (selectedindexchanged_event);
+                        ((NumericUpDown)c).ValueChanged += (valuechanged_event);
                     }
                     else if (c is EqualizerSlider)
                     {
@@ -404,7 +404,7 @@ namespace MP3JoinerExpert
 
                             if (c2 is ComboBox)
                             {
-                                ((ComboBox)c2).SelectedIndexChanged += (selectedindexchanged_event);
+                                ((ComboBox)c2).SelectedIndexChanged += (valuechanged_event);
                             }
                         }
                     }
@@ -416,7 +416,7 @@ namespace MP3JoinerExpert
         {
             UpdateTextArg();
         }
-        void selectedindexchanged_event(object sender, EventArgs e)
+        void valuechanged_event(object sender, EventArgs e)
         {
             UpdateTextArg();
         }
@@ -524,8 +524,7 @@ namespace MP3JoinerExpert
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            bool b = lstEffect.GetItemChecked(lstEffect.SelectedIndex);
-            if (b == false)
+            if (!lstEffect.GetItemChecked(lstEffect.SelectedIndex))
             {
                 DialogResult result = Module.ShowQuestionDialog(TranslateHelper.Translate("Would you like to Add Audio Effect") + " : " + lstEffect.Text + " ?", TranslateHelper.Translate("Add Audio Effect"));
                 if (result == DialogResult.Yes)
@@ -644,14 +643,14 @@ namespace MP3JoinerExpert
             }
             else if (CurrentEffectType == EffectType.Chorus)
             {
-                ucChorus echo = (ucChorus)fplEffect.Controls[0];
-                str += "chorus=" + Globals.DecimalToString(echo.nudInputGain.Value, 2) + ":" + Globals.DecimalToString(echo.nudOutputGain.Value, 2) + ":";
+                ucChorus chorus = (ucChorus)fplEffect.Controls[0];
+                str += "chorus=" + Globals.DecimalToString(chorus.nudInputGain.Value, 2) + ":" + Globals.DecimalToString(chorus.nudOutputGain.Value, 2) + ":";
 
                 // Delays, decays, speeds and depths are each '|'-separated lists in panel order.
                 // The converter pairs them by position, so all four panels need the same count.
-                for (int i = 0; i < echo.fplDelays.Controls.Count; i++)
+                for (int i = 0; i < chorus.fplDelays.Controls.Count; i++)
                 {
-                    NumericUpDown nud = (NumericUpDown)echo.fplDelays.Controls[i];
+                    NumericUpDown nud = (NumericUpDown)chorus.fplDelays.Controls[i];
                     if (i != 0)
                     {
                         str += "|";
@@ -659,9 +658,9 @@ namespace MP3JoinerExpert
                     str += Globals.DecimalToString(nud.Value, 1);
                 }
                 str += ":";
-                for (int i = 0; i < echo.fplDecays.Controls.Count; i++)
+                for (int i = 0; i < chorus.fplDecays.Controls.Count; i++)
                 {
-                    NumericUpDown nud = (NumericUpDown)echo.fplDecays.Controls[i];
+                    NumericUpDown nud = (NumericUpDown)chorus.fplDecays.Controls[i];
                     if (i != 0)
                     {
                         str += "|";
@@ -669,9 +668,9 @@ namespace MP3JoinerExpert
                     str += Globals.DecimalToString(nud.Value, 1);
                 }
                 str += ":";
-                for (int i = 0; i < echo.fplSpeeds.Controls.Count; i++)
+                for (int i = 0; i < chorus.fplSpeeds.Controls.Count; i++)
                 {
-                    NumericUpDown nud = (NumericUpDown)echo.fplSpeeds.Controls[i];
+                    NumericUpDown nud = (NumericUpDown)chorus.fplSpeeds.Controls[i];
                     if (i != 0)
                     {
                         str += "|";
@@ -679,9 +678,9 @@ namespace MP3JoinerExpert
                     str += Globals.DecimalToString(nud.Value, 1);
                 }
                 str += ":";
-                for (int i = 0; i < echo.fplDepths.Controls.Count; i++)
+                for (int i = 0; i < chorus.fplDepths.Controls.Count; i++)
                 {
-                    NumericUpDown nud = (NumericUpDown)echo.fplDepths.Controls[i];
+                    NumericUpDown nud = (NumericUpDown)chorus.fplDepths.Controls[i];
                     if (i != 0)
                     {
                         str += "|";
@@ -771,9 +770,8 @@ namespace MP3JoinerExpert
             string str = "";
             for (int i = 0; i < lstEffect.Items.Count; i++)
             {
-                bool b = lstEffect.GetItemChecked(i);
                 // A checked effect with no text (a flat equalizer) adds no empty filter.
-                if (b && argslist[i] != "")
+                if (lstEffect.GetItemChecked(i) && argslist[i] != "")
                 {
                     str += argslist[i] + ",";
                 }
@@ -802,11 +800,11 @@ namespace MP3JoinerExpert
 
             // The setting is in whole seconds. For example, 10 gives 10000 ms for the -t duration
             // and a progress maximum of 10. timer1 then advances the bar one step per second.
-            int pos = Properties.Settings.Default.EffectPreviewSeconds*1000;
-            time_value = pos / 1000;
+            int previewMsecs = Properties.Settings.Default.EffectPreviewSeconds*1000;
+            previewSeconds = previewMsecs / 1000;
             // -t placed after the input limits the output duration, so only the first seconds of
             // the effected audio are written. DoEffect appends the output path.
-            PreviewArgs=(" -y  -i \"" + InputFilepath + "\" -t "+TimeUpDownControl.MsecsToString2DecimalPlaces(pos) +" -af \"");
+            PreviewArgs=(" -y  -i \"" + InputFilepath + "\" -t "+TimeUpDownControl.MsecsToString2DecimalPlaces(previewMsecs) +" -af \"");
 
             PreviewArgs += GetAllArgString();
 
@@ -827,7 +825,7 @@ namespace MP3JoinerExpert
 
                 btnPreview.Enabled = false;
                 // The maximum is in seconds, matching timer1's one-second ticks.
-                pgPreview.Maximum = time_value;
+                pgPreview.Maximum = previewSeconds;
                 backgroundWorker1.RunWorkerAsync(PreviewArgs);
 
                 // Pumps messages until the worker finishes, so ProgressChanged (marshalled to this
@@ -865,14 +863,14 @@ namespace MP3JoinerExpert
         }
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            string pth=DoEffect(e.Argument.ToString());
+            string previewFile=DoEffect(e.Argument.ToString());
 
-            if (pth != string.Empty)
+            if (previewFile != string.Empty)
             {
                 // Progress 0 is used as a signal, not a percentage. It tells the UI thread that
                 // the preview file is written and playback is starting, so the timer can begin.
                 backgroundWorker1.ReportProgress(0);
-                mp.OpenFile(pth);
+                player.OpenFile(previewFile);
             }
       
         }
@@ -896,7 +894,7 @@ namespace MP3JoinerExpert
         /// <summary>
         /// Preview length in whole seconds.
         /// </summary>
-        int time_value = 0;
+        int previewSeconds = 0;
         /// <summary>
         /// The bar and label follow elapsed wall-clock seconds, not the player's position. When the
         /// maximum is reached, the preview controls are hidden and Preview is enabled again.
@@ -960,17 +958,17 @@ namespace MP3JoinerExpert
 
         public static void Volume(string volumestr, frmMain OwnerForm)
         {
-            string txt = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
-            string ouput_file = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
-            Module.TempFiles.Add(txt);
-            Module.TempFiles.Add(ouput_file);
+            string input_file = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
+            string output_file = Properties.Settings.Default.TempPath + "\\" + Guid.NewGuid().ToString() + ".wav";
+            Module.TempFiles.Add(input_file);
+            Module.TempFiles.Add(output_file);
 
           
 
-            string args = " -y -i \"" + txt + "\" -af \"";
+            string args = " -y -i \"" + input_file + "\" -af \"";
             args += "volume=" + volumestr;
             args += "\"";
-            args += " \"" + ouput_file + "\"";
+            args += " \"" + output_file + "\"";
         }
 
         /// <summary>
@@ -988,9 +986,9 @@ namespace MP3JoinerExpert
             f.Height = 500;
             f.txtBox.Font = new Font(f.txtBox.Font.FontFamily, 10);
 
-            // effectsname is indexed by list position, like argslist. Fade In and Fade Out both
+            // filterNames is indexed by list position, like argslist. Fade In and Fade Out both
             // map to afade and so show the same section.
-            string wordtook = effectsname[ lstEffect.SelectedIndex];
+            string filterName = filterNames[ lstEffect.SelectedIndex];
 
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("FFMPEG AUDIO FILTER'S INFORMATION FROM DOCUMENTATION");
@@ -1000,19 +998,19 @@ namespace MP3JoinerExpert
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    if (line.Contains(" " + wordtook + "# TOC"))
+                    if (line.Contains(" " + filterName + "# TOC"))
                     {
-                        // line2 is the text in front of the filter name. For example, on a heading
+                        // headingPrefix is the text in front of the filter name. For example, on a heading
                         // "X afade# TOC" it is "X", and later headings beginning with "X" stay in
                         // the section.
-                        int index = line.IndexOf(" " + wordtook + "# TOC");
-                        string line2=line.Substring(0, index);
+                        int index = line.IndexOf(" " + filterName + "# TOC");
+                        string headingPrefix=line.Substring(0, index);
                         sb.AppendLine(line.Replace("# TOC", ""));
                         while ((line = sr.ReadLine()) != null)
                         {
                             if (line.Contains("# TOC"))
                             {
-                                if (line.StartsWith(line2))
+                                if (line.StartsWith(headingPrefix))
                                 {
                                     sb.AppendLine(line.Replace("# TOC", ""));
                                 }
@@ -1047,13 +1045,13 @@ namespace MP3JoinerExpert
         private void btnDetailsVisible_Click(object sender, EventArgs e)
         {
 
-            AnchorStyles a1 = lstEffect.Anchor;
-            AnchorStyles a2 = grpEffect.Anchor;
-            AnchorStyles a3 = btnPreview.Anchor;
-            AnchorStyles a4 = pgPreview.Anchor;
-            AnchorStyles a5 = txtEffectArgs.Anchor;
-            AnchorStyles a6 = detailsShowHide.Anchor;
-            AnchorStyles a7 = lblEffectTxt.Anchor;
+            AnchorStyles lstEffectAnchor = lstEffect.Anchor;
+            AnchorStyles grpEffectAnchor = grpEffect.Anchor;
+            AnchorStyles btnPreviewAnchor = btnPreview.Anchor;
+            AnchorStyles pgPreviewAnchor = pgPreview.Anchor;
+            AnchorStyles txtEffectArgsAnchor = txtEffectArgs.Anchor;
+            AnchorStyles detailsShowHideAnchor = detailsShowHide.Anchor;
+            AnchorStyles lblEffectTxtAnchor = lblEffectTxt.Anchor;
 
             lstEffect.Anchor =  AnchorStyles.Top;
             grpEffect.Anchor = AnchorStyles.Top;
@@ -1074,13 +1072,13 @@ namespace MP3JoinerExpert
             // the top of the screen.
             this.Top = Math.Max(0, this.Top - 70);
 
-            lstEffect.Anchor =  a1 ;
-            grpEffect.Anchor = a2;
-            btnPreview.Anchor = a3;
-            pgPreview.Anchor = a4;
-            txtEffectArgs.Anchor = a5;
-            detailsShowHide.Anchor = a6;
-            lblEffectTxt.Anchor = a7;
+            lstEffect.Anchor =  lstEffectAnchor ;
+            grpEffect.Anchor = grpEffectAnchor;
+            btnPreview.Anchor = btnPreviewAnchor;
+            pgPreview.Anchor = pgPreviewAnchor;
+            txtEffectArgs.Anchor = txtEffectArgsAnchor;
+            detailsShowHide.Anchor = detailsShowHideAnchor;
+            lblEffectTxt.Anchor = lblEffectTxtAnchor;
 
 
         }
@@ -1091,13 +1089,13 @@ namespace MP3JoinerExpert
         /// </summary>
         private void btnDetailsHide_Click(object sender, EventArgs e)
         {
-            AnchorStyles a1 = lstEffect.Anchor;
-            AnchorStyles a2 = grpEffect.Anchor;
-            AnchorStyles a3 = btnPreview.Anchor;
-            AnchorStyles a4 = pgPreview.Anchor;
-            AnchorStyles a5 = txtEffectArgs.Anchor;
-            AnchorStyles a6 = detailsShowHide.Anchor;
-            AnchorStyles a7 = lblEffectTxt.Anchor;
+            AnchorStyles lstEffectAnchor = lstEffect.Anchor;
+            AnchorStyles grpEffectAnchor = grpEffect.Anchor;
+            AnchorStyles btnPreviewAnchor = btnPreview.Anchor;
+            AnchorStyles pgPreviewAnchor = pgPreview.Anchor;
+            AnchorStyles txtEffectArgsAnchor = txtEffectArgs.Anchor;
+            AnchorStyles detailsShowHideAnchor = detailsShowHide.Anchor;
+            AnchorStyles lblEffectTxtAnchor = lblEffectTxt.Anchor;
 
             lstEffect.Anchor = AnchorStyles.Top;
             grpEffect.Anchor = AnchorStyles.Top;
@@ -1111,13 +1109,13 @@ namespace MP3JoinerExpert
             this.Height = this.Height - 70;
             lblEffectTxt.Visible = false;
 
-            lstEffect.Anchor = a1;
-            grpEffect.Anchor = a2;
-            btnPreview.Anchor = a3;
-            pgPreview.Anchor = a4;
-            txtEffectArgs.Anchor = a5;
-            detailsShowHide.Anchor = a6;
-            lblEffectTxt.Anchor = a7;
+            lstEffect.Anchor = lstEffectAnchor;
+            grpEffect.Anchor = grpEffectAnchor;
+            btnPreview.Anchor = btnPreviewAnchor;
+            pgPreview.Anchor = pgPreviewAnchor;
+            txtEffectArgs.Anchor = txtEffectArgsAnchor;
+            detailsShowHide.Anchor = detailsShowHideAnchor;
+            lblEffectTxt.Anchor = lblEffectTxtAnchor;
         }
     }
 }
