@@ -25,7 +25,7 @@ namespace MP3JoinerExpert
         private ToolTip toolTip1;
         private Button btnDeletePreset;
         private Button btnClear;
-        private Button buttonInvert;
+        private Button btnInvert;
         public NumericUpDown nudWidth;
         public ComboBox cmbWidthType;
         private Label label3;
@@ -48,7 +48,7 @@ namespace MP3JoinerExpert
             {
                 if (!Directory.Exists(Path.GetDirectoryName(file)))
                 {
-                    DirectoryInfo directoryInfo = Directory.CreateDirectory(Path.GetDirectoryName(file));
+                    Directory.CreateDirectory(Path.GetDirectoryName(file));
                 }
 
                 // A failed seed copy is ignored. The panel then starts with no presets.
@@ -109,7 +109,7 @@ namespace MP3JoinerExpert
                             string name = str.Substring(1, str.Length - 2);
                             row = dtPresets.NewRow();
                             row["name"] = name;
-                            int idx = cmbPreset.Items.Add(name);
+                            cmbPreset.Items.Add(name);
                         }
                         else if (str.StartsWith("preamp="))
                         {
@@ -118,45 +118,41 @@ namespace MP3JoinerExpert
                             // flat. They are mapped to 12/32 of the distance from 31 and truncated
                             // toward zero. Raw 0 gives 31*12/32 = 11.625, stored as 11; raw 31
                             // gives 0; raw 40 gives -9*12/32 = -3.375, stored as -3.
-                            int _val = 31 - int.Parse(data);
-                            decimal _ratio = (decimal)_val;
+                            int legacyOffset = 31 - int.Parse(data);
                             decimal maxgain = 12;
                             decimal maxmultipliedgain = 32;
-                            decimal fixeddata = (_ratio * maxgain) / maxmultipliedgain;
-                            int intfixeddata = (int)fixeddata;
-                            row["preamp"] = intfixeddata;
+                            decimal fixeddata = (legacyOffset * maxgain) / maxmultipliedgain;
+                            row["preamp"] = (int)fixeddata;
                         }
                         else if (str.StartsWith("eq_data="))
                         {
                             string data = str.Substring("eq_data=".Length);
                             string[] arr = data.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                            int[] pos = new int[arr.Length];
+                            int[] legacyGains = new int[arr.Length];
                             for (int i = 0; i < arr.Length; i++)
                             {
-                                int _val = 31 - int.Parse(arr[i]);
-                                decimal _ratio = (decimal)_val;
+                                int legacyOffset = 31 - int.Parse(arr[i]);
                                 decimal maxgain = 12;
                                 decimal maxmultipliedgain = 32;
-                                decimal fixeddata = (_ratio * maxgain) / maxmultipliedgain;
-                                int intfixeddata = (int)fixeddata;
-                                pos[i] = intfixeddata;
+                                decimal fixeddata = (legacyOffset * maxgain) / maxmultipliedgain;
+                                legacyGains[i] = (int)fixeddata;
                             }
 
                             // Legacy data fills only the ten bands from 70Hz up. The 20Hz column
                             // stays empty for these rows. A count other than 10 adds the row with
                             // only name and preamp set.
-                            if (pos.Length == 10)
+                            if (legacyGains.Length == 10)
                             {
-                                row["70Hz"] = pos[0];
-                                row["180Hz"] = pos[1];
-                                row["320Hz"] = pos[2];
-                                row["600Hz"] = pos[3];
-                                row["1000Hz"] = pos[4];
-                                row["3000Hz"] = pos[5];
-                                row["6000Hz"] = pos[6];
-                                row["12000Hz"] = pos[7];
-                                row["14000Hz"] = pos[8];
-                                row["16000Hz"] = pos[9];
+                                row["70Hz"] = legacyGains[0];
+                                row["180Hz"] = legacyGains[1];
+                                row["320Hz"] = legacyGains[2];
+                                row["600Hz"] = legacyGains[3];
+                                row["1000Hz"] = legacyGains[4];
+                                row["3000Hz"] = legacyGains[5];
+                                row["6000Hz"] = legacyGains[6];
+                                row["12000Hz"] = legacyGains[7];
+                                row["14000Hz"] = legacyGains[8];
+                                row["16000Hz"] = legacyGains[9];
                             }
                             // A row joins the table only when its data line is read. The selection
                             // handler finds rows by combo position, so every "[name]" header needs
@@ -168,10 +164,10 @@ namespace MP3JoinerExpert
                         else if (str.StartsWith("new_preamp="))
                         {
                             string data = str.Substring("new_preamp=".Length);
-                            int _val = int.Parse(data);
+                            int preampGain = int.Parse(data);
                             // The new format already holds the offset from the zero position, so
                             // it is stored without the legacy conversion.
-                            row["preamp"] = _val;
+                            row["preamp"] = preampGain;
                         }
                         else if (str.StartsWith("new_eq_data="))
                         {
@@ -205,60 +201,60 @@ namespace MP3JoinerExpert
         }
         public void SavePreset(string preset_name)
         {
-            bool Anyfound = false;
+            bool presetFound = false;
             for (int i = 0; i < dtPresets.Rows.Count; i++)
             {
                 // Names match trimmed and case-insensitively. The first match is overwritten and
                 // takes the newly typed spelling.
                 if (dtPresets.Rows[i]["name"].ToString().Trim().ToLower() == preset_name.Trim().ToLower())
                 {
-                    Anyfound = true;
+                    presetFound = true;
                     DataRow row = dtPresets.Rows[i];
                     row["name"] = preset_name;
                     foreach (Control c in ucEqualizerOwner.Controls)
                     {
-                        EqualizerSlider _EqualizerSlider = c as EqualizerSlider;
-                        if (_EqualizerSlider != null)
+                        EqualizerSlider equalizerSlider = c as EqualizerSlider;
+                        if (equalizerSlider != null)
                         {
-                            if (_EqualizerSlider.Hz != -1)
+                            if (equalizerSlider.Hz != -1)
                             {
-                                if (dtPresets.Columns.IndexOf(_EqualizerSlider.Hz.ToString() + "Hz") < 0)
+                                if (dtPresets.Columns.IndexOf(equalizerSlider.Hz.ToString() + "Hz") < 0)
                                 {
-                                    dtPresets.Columns.Add(_EqualizerSlider.Hz.ToString() + "Hz", typeof(int));
+                                    dtPresets.Columns.Add(equalizerSlider.Hz.ToString() + "Hz", typeof(int));
                                 }
                                 // The value stored is the offset from ZeroGainPos, so 0 means flat
                                 // whatever the slider's scale is. Hz -1 marks the preamp slider.
-                                row[_EqualizerSlider.Hz.ToString() + "Hz"] = _EqualizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
+                                row[equalizerSlider.Hz.ToString() + "Hz"] = equalizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
                             }
                             else
                             {
-                                row["preamp"] = _EqualizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
+                                row["preamp"] = equalizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
                             }
                         }
                     }
                     break;
                 }
             }
-            if (!Anyfound)
+            if (!presetFound)
             {
                 DataRow row = dtPresets.NewRow();
                 row["name"] = preset_name;
                 foreach (Control c in ucEqualizerOwner.Controls)
                 {
-                    EqualizerSlider _EqualizerSlider = c as EqualizerSlider;
-                    if (_EqualizerSlider != null)
+                    EqualizerSlider equalizerSlider = c as EqualizerSlider;
+                    if (equalizerSlider != null)
                     {
-                        if (_EqualizerSlider.Hz != -1)
+                        if (equalizerSlider.Hz != -1)
                         {
-                            if (dtPresets.Columns.IndexOf(_EqualizerSlider.Hz.ToString() + "Hz") < 0)
+                            if (dtPresets.Columns.IndexOf(equalizerSlider.Hz.ToString() + "Hz") < 0)
                             {
-                                dtPresets.Columns.Add(_EqualizerSlider.Hz.ToString() + "Hz", typeof(int));
+                                dtPresets.Columns.Add(equalizerSlider.Hz.ToString() + "Hz", typeof(int));
                             }
-                            row[_EqualizerSlider.Hz.ToString() + "Hz"] = _EqualizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
+                            row[equalizerSlider.Hz.ToString() + "Hz"] = equalizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
                         }
                         else
                         {
-                            row["preamp"] = _EqualizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
+                            row["preamp"] = equalizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
                         }
                     }
                 }
@@ -304,36 +300,36 @@ namespace MP3JoinerExpert
         {
             foreach (Control c in ucEqualizerOwner.Controls)
             {
-                EqualizerSlider _EqualizerSlider = c as EqualizerSlider;
-                if (_EqualizerSlider != null)
+                EqualizerSlider equalizerSlider = c as EqualizerSlider;
+                if (equalizerSlider != null)
                 {
-                    _EqualizerSlider.tbGain.Value = ucEqualizerOwner.ZeroGainPos;
+                    equalizerSlider.tbGain.Value = ucEqualizerOwner.ZeroGainPos;
                     // This is called directly so the slider's scroll handling also runs after a
                     // change made from code.
-                    _EqualizerSlider.tbGain_Scroll(null, null);
+                    equalizerSlider.tbGain_Scroll(null, null);
                 }
             }
         }
-        private void buttonInvert_Click(object sender, EventArgs e)
+        private void btnInvert_Click(object sender, EventArgs e)
         {
             foreach (Control c in ucEqualizerOwner.Controls)
             {
-                EqualizerSlider _EqualizerSlider = c as EqualizerSlider;
-                if (_EqualizerSlider != null)
+                EqualizerSlider equalizerSlider = c as EqualizerSlider;
+                if (equalizerSlider != null)
                 {
                     // Each gain is mirrored around ZeroGainPos. With zero at 12, a value of 15
                     // becomes 9 and a value of 9 becomes 15. A flat slider is left alone; on an
                     // uneven range a mirrored gain past the end stops at the end.
-                    int diff = _EqualizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
+                    int diff = equalizerSlider.tbGain.Value - ucEqualizerOwner.ZeroGainPos;
                     if (diff > 0)
                     {
-                        _EqualizerSlider.tbGain.Value = Math.Max(0, ucEqualizerOwner.ZeroGainPos - diff);
+                        equalizerSlider.tbGain.Value = Math.Max(0, ucEqualizerOwner.ZeroGainPos - diff);
                     }
                     else if (diff < 0)
                     {
-                        _EqualizerSlider.tbGain.Value = Math.Min(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos + Math.Abs(diff));
+                        equalizerSlider.tbGain.Value = Math.Min(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos + Math.Abs(diff));
                     }
-                    _EqualizerSlider.tbGain_Scroll(null, null);
+                    equalizerSlider.tbGain_Scroll(null, null);
                 }
             }
         }
@@ -357,13 +353,13 @@ namespace MP3JoinerExpert
                     }
                     else if (row.Table.Columns[i].ColumnName.ToLower() == "preamp")
                     {
-                        int readrow = 0;
+                        int preampGain = 0;
                         if (!Convert.IsDBNull(row[i]))
                         {
-                            readrow = (int)row[i];                            
+                            preampGain = (int)row[i];                            
                         }
                         // Preamp is always passed on with Hz -1. A missing value counts as 0.
-                        lsteq.Add(new EqualizerSliderValue(-1, readrow));
+                        lsteq.Add(new EqualizerSliderValue(-1, preampGain));
                     }
                 }
                 AddEqualizerSliders(lsteq);
@@ -399,10 +395,10 @@ namespace MP3JoinerExpert
 
         private void ucEqualizerDetails_Load(object sender, EventArgs e)
         {
-            int hzIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Hz"));
-            int factorIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Q-Factor"));
-            int octaveIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Octave"));
-            int slopIndex = cmbWidthType.Items.Add(TranslateHelper.Translate("Slope"));
+            cmbWidthType.Items.Add(TranslateHelper.Translate("Hz"));
+            cmbWidthType.Items.Add(TranslateHelper.Translate("Q-Factor"));
+            cmbWidthType.Items.Add(TranslateHelper.Translate("Octave"));
+            cmbWidthType.Items.Add(TranslateHelper.Translate("Slope"));
 
             // These codes must stay in the same order as the combo items added above, because
             // GetWidthType picks one by SelectedIndex.
@@ -423,22 +419,22 @@ namespace MP3JoinerExpert
 
         private void btnAddFrequency_Click(object sender, EventArgs e)
         {
-            frmNumericUpDown _frmNumericUpDown = new frmNumericUpDown(frmNumericUpDown.EnumFormType.AddEqualizerFrequency);
-            if (_frmNumericUpDown.ShowDialog() == DialogResult.OK)
+            frmNumericUpDown frmAddFrequency = new frmNumericUpDown(frmNumericUpDown.EnumFormType.AddEqualizerFrequency);
+            if (frmAddFrequency.ShowDialog() == DialogResult.OK)
             {
-                EqualizerSlider add = new EqualizerSlider((int)_frmNumericUpDown.nudValue.Value, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
-                ucEqualizerOwner.Controls.Add(add);
+                EqualizerSlider newSlider = new EqualizerSlider((int)frmAddFrequency.nudValue.Value, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
+                ucEqualizerOwner.Controls.Add(newSlider);
                 // The new slider takes the spot 12 px left of txtmax, the gap AddEqualizerSliders
                 // leaves. The labels then shift right by the slider's width. It is not sorted in
                 // until the sliders are next rebuilt.
-                int ct = ucEqualizerOwner.Controls["txtmax"].Left - 12;
-                add.Left = ct;
-                add.Top = 0;
-                ct += add.Width + 12;
-                ucEqualizerOwner.Controls["txtmax"].Left = ct;
-                ucEqualizerOwner.Controls["txtmin"].Left = ct;
-                ucEqualizerOwner.Controls["lblmax"].Left = ct + ucEqualizerOwner.Controls["txtmax"].Width;
-                ucEqualizerOwner.Controls["lblmin"].Left = ct + ucEqualizerOwner.Controls["txtmax"].Width;
+                int sliderLeft = ucEqualizerOwner.Controls["txtmax"].Left - 12;
+                newSlider.Left = sliderLeft;
+                newSlider.Top = 0;
+                sliderLeft += newSlider.Width + 12;
+                ucEqualizerOwner.Controls["txtmax"].Left = sliderLeft;
+                ucEqualizerOwner.Controls["txtmin"].Left = sliderLeft;
+                ucEqualizerOwner.Controls["lblmax"].Left = sliderLeft + ucEqualizerOwner.Controls["txtmax"].Width;
+                ucEqualizerOwner.Controls["lblmin"].Left = sliderLeft + ucEqualizerOwner.Controls["txtmax"].Width;
             }
         }
         /// <summary>
@@ -470,38 +466,38 @@ namespace MP3JoinerExpert
                     es.Parent = null;
                     es.Dispose();
                 }
-                int CurrentLeft = 0;
-                int Top = 0;
-                EqualizerSlider es2 = new EqualizerSlider(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos, TranslateHelper.Translate("Preamp"), TranslateHelper.Translate("Preamplify"));
-                ucEqualizerOwner.Controls.Add(es2);
-                es2.Left = CurrentLeft;
-                es2.Top = Top;
-                CurrentLeft += es2.Width;
+                int sliderLeft = 0;
+                int sliderTop = 0;
+                EqualizerSlider preampSlider = new EqualizerSlider(ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos, TranslateHelper.Translate("Preamp"), TranslateHelper.Translate("Preamplify"));
+                ucEqualizerOwner.Controls.Add(preampSlider);
+                preampSlider.Left = sliderLeft;
+                preampSlider.Top = sliderTop;
+                sliderLeft += preampSlider.Width;
                 for (int i = 0; i < lsteq.Count; i++)
                 {
-                    int Hz = lsteq[i].Hz;
+                    int bandHz = lsteq[i].Hz;
                     // The -1 entry sets the preamp slider instead of creating a band. Without one,
                     // the preamp keeps its constructor value.
-                    if (Hz != -1)
+                    if (bandHz != -1)
                     {
-                        EqualizerSlider es = new EqualizerSlider(Hz, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
+                        EqualizerSlider es = new EqualizerSlider(bandHz, ucEqualizerOwner.GainWidth, ucEqualizerOwner.ZeroGainPos);
                         ucEqualizerOwner.Controls.Add(es);
                         es.GainValue = lsteq[i].Value;
-                        es.Left = CurrentLeft;
-                        es.Top = Top;
-                        CurrentLeft += es.Width;
+                        es.Left = sliderLeft;
+                        es.Top = sliderTop;
+                        sliderLeft += es.Width;
                     }
                     else
                     {
-                        es2.GainValue = lsteq[i].Value;
+                        preampSlider.GainValue = lsteq[i].Value;
                     }
                 }
                 // This leaves a 12 px gap between the last slider and the max/min boxes.
-                CurrentLeft += 12;
-                ucEqualizerOwner.Controls["txtmax"].Left = CurrentLeft;
-                ucEqualizerOwner.Controls["txtmin"].Left = CurrentLeft;
-                ucEqualizerOwner.Controls["lblmax"].Left = CurrentLeft + ucEqualizerOwner.Controls["txtmax"].Width;
-                ucEqualizerOwner.Controls["lblmin"].Left = CurrentLeft + ucEqualizerOwner.Controls["txtmax"].Width;
+                sliderLeft += 12;
+                ucEqualizerOwner.Controls["txtmax"].Left = sliderLeft;
+                ucEqualizerOwner.Controls["txtmin"].Left = sliderLeft;
+                ucEqualizerOwner.Controls["lblmax"].Left = sliderLeft + ucEqualizerOwner.Controls["txtmax"].Width;
+                ucEqualizerOwner.Controls["lblmin"].Left = sliderLeft + ucEqualizerOwner.Controls["txtmax"].Width;
 
                 // The form widens to fit the sliders. If that pushes it past the primary screen's
                 // working area, it moves left.
@@ -547,7 +543,7 @@ namespace MP3JoinerExpert
             Steps = strsteps.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
             List<EqualizerSlider> lst = new List<EqualizerSlider>();
-            List<EqualizerSliderValue> lsteqsliderval = new List<EqualizerSliderValue>();
+            List<EqualizerSliderValue> sliderValues = new List<EqualizerSliderValue>();
             foreach (Control c in ucEqualizerOwner.Controls)
             {
                 EqualizerSlider es = c as EqualizerSlider;
@@ -558,7 +554,7 @@ namespace MP3JoinerExpert
                     // gain across the rebuild; a band of the other set alone leaves.
                     if (("," + strsteps + ",").Contains("," + es.Hz + ",") || !("," + moresteps + "," + lesssteps + ",").Contains("," + es.Hz + ","))
                     {
-                        lsteqsliderval.Add(new EqualizerSliderValue(es.Hz, es.GainValue));
+                        sliderValues.Add(new EqualizerSliderValue(es.Hz, es.GainValue));
                     }
                 }
             }
@@ -571,24 +567,24 @@ namespace MP3JoinerExpert
 
             for (int i = 0; i < Steps.Length; i++)
             {
-                int _val = int.Parse(Steps[i]);
-                bool fnd = false;
-                foreach(EqualizerSliderValue a in lsteqsliderval)
+                int stepHz = int.Parse(Steps[i]);
+                bool alreadyListed = false;
+                foreach(EqualizerSliderValue sliderValue in sliderValues)
                 {
-                    if (a.Hz == _val)
+                    if (sliderValue.Hz == stepHz)
                     {
-                        fnd = true;
+                        alreadyListed = true;
                         break;
                     }
                 }
                 // Frequencies of the chosen set that are not shown yet are added, at 0.
-                if (!fnd)
+                if (!alreadyListed)
                 {
-                    lsteqsliderval.Add(new EqualizerSliderValue(_val, 0));
+                    sliderValues.Add(new EqualizerSliderValue(stepHz, 0));
                 }
             }
 
-            AddEqualizerSliders(lsteqsliderval);
+            AddEqualizerSliders(sliderValues);
         }
 
         protected override void Dispose(bool disposing)
@@ -611,7 +607,7 @@ namespace MP3JoinerExpert
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.btnDeletePreset = new System.Windows.Forms.Button();
 			this.btnClear = new System.Windows.Forms.Button();
-			this.buttonInvert = new System.Windows.Forms.Button();
+			this.btnInvert = new System.Windows.Forms.Button();
 			this.nudWidth = new System.Windows.Forms.NumericUpDown();
 			this.cmbWidthType = new System.Windows.Forms.ComboBox();
 			this.label3 = new System.Windows.Forms.Label();
@@ -658,12 +654,12 @@ namespace MP3JoinerExpert
 			this.btnClear.UseVisualStyleBackColor = true;
 			this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
 			// 
-			// buttonInvert
+			// btnInvert
 			// 
-			resources.ApplyResources(this.buttonInvert, "btnInvert");
-			this.buttonInvert.Name = "btnInvert";
-			this.buttonInvert.UseVisualStyleBackColor = true;
-			this.buttonInvert.Click += new System.EventHandler(this.buttonInvert_Click);
+			resources.ApplyResources(this.btnInvert, "btnInvert");
+			this.btnInvert.Name = "btnInvert";
+			this.btnInvert.UseVisualStyleBackColor = true;
+			this.btnInvert.Click += new System.EventHandler(this.btnInvert_Click);
 			// 
 			// nudWidth
 			// 
@@ -718,7 +714,7 @@ namespace MP3JoinerExpert
 			this.Controls.Add(this.nudWidth);
 			this.Controls.Add(this.cmbWidthType);
 			this.Controls.Add(this.label3);
-			this.Controls.Add(this.buttonInvert);
+			this.Controls.Add(this.btnInvert);
 			this.Controls.Add(this.btnClear);
 			this.Controls.Add(this.btnDeletePreset);
 			this.Controls.Add(this.btnSavePreset);
