@@ -23,7 +23,7 @@ namespace MP3JoinerExpert
 
         private System.ComponentModel.IContainer components = null;
 
-        public DetailsShowHideControl(string _showdetailsdesc, string _hidedetailsdesc)
+        public DetailsShowHideControl(string showDetailsDesc, string hideDetailsDesc)
         {
             InitializeComponent();
 
@@ -31,8 +31,8 @@ namespace MP3JoinerExpert
             nlDetails.Cursor = Cursors.Hand;
             picDetails.Cursor = Cursors.Hand;
 
-            ShowDetailsDesc = _showdetailsdesc;
-            HideDetailsDesc = _hidedetailsdesc;
+            ShowDetailsDesc = showDetailsDesc;
+            HideDetailsDesc = hideDetailsDesc;
 
             // Double buffering limits flicker when the caption and icon repaint.
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);

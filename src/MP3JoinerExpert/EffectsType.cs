@@ -14,7 +14,7 @@ namespace MP3JoinerExpert
         public float FadeOutSecs = -1;
         public float CrossFadeSecs = -1;
         public bool AddSilence = false;
-        public float AddSilenceSeonds = -1;
+        public float AddSilenceSeconds = -1;
         public bool AddSilenceBeginning = true;
     }
 }

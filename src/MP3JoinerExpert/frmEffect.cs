@@ -566,12 +566,12 @@ namespace MP3JoinerExpert
             if (CurrentEffectType == EffectType.FadeIn)
             {
                 ucFade fadein = (ucFade)fplEffect.Controls[0];
-                str += "afade=t=in:st=0:curve=" + fadein.GetCurve() + ":d=" + Globals.DecimalToString(fadein.nudFadeInSeconds.Value, 2);
+                str += "afade=t=in:st=0:curve=" + fadein.GetCurve() + ":d=" + Globals.DecimalToString(fadein.nudDuration.Value, 2);
             }
             else if (CurrentEffectType == EffectType.FadeOut)
             {
                 ucFade fadeout = (ucFade)fplEffect.Controls[0];
-                str += "afade=t=out:st=0:curve=" + fadeout.GetCurve() + ":d=" + Globals.DecimalToString(fadeout.nudFadeInSeconds.Value, 2);
+                str += "afade=t=out:st=0:curve=" + fadeout.GetCurve() + ":d=" + Globals.DecimalToString(fadeout.nudDuration.Value, 2);
             }
             else if (CurrentEffectType == EffectType.Echo)
             {

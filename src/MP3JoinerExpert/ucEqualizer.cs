@@ -172,7 +172,7 @@ namespace MP3JoinerExpert
 			System.Windows.Forms.TextBox textBox = sender as System.Windows.Forms.TextBox;
 			// Backspace arrives as char 8. A minus sign is accepted only with the caret at the
 			// start.
-			bool allowed = (key == '.' || key == (char)8);
+			bool allowed = (key == '.' || key == '\b');
 			if (allowed)
 			{
 				return;
@@ -294,7 +294,7 @@ namespace MP3JoinerExpert
 		//UserControl overrides dispose to clean up the component list.
 		protected override void Dispose(bool disposing)
 		{
-			if ((disposing && (!(components == null))))
+			if (disposing && components != null)
 			{
 				components.Dispose();
 			}

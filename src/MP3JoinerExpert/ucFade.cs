@@ -30,10 +30,10 @@ namespace MP3JoinerExpert
         private void InitializeComponent()
         {
             this.label1 = new Label();
-            this.nudFadeInSeconds = new NumericUpDown();
+            this.nudDuration = new NumericUpDown();
             this.label2 = new Label();
             this.cmbCurve = new ComboBox();
-            ((System.ComponentModel.ISupportInitialize)(this.nudFadeInSeconds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDuration)).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -43,14 +43,14 @@ namespace MP3JoinerExpert
             this.label1.Name = "label1";
             this.label1.Text = "Duration (seconds):";
             // 
-            // nudFadeInSeconds
+            // nudDuration
             // 
-            this.nudFadeInSeconds.DecimalPlaces = 2;
-            this.nudFadeInSeconds.Location = new Point(130, 12);
-            this.nudFadeInSeconds.Maximum = new decimal(new int[] { 86400, 0, 0, 0 });
-            this.nudFadeInSeconds.Name = "nudFadeInSeconds";
-            this.nudFadeInSeconds.Size = new Size(90, 20);
-            this.nudFadeInSeconds.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nudDuration.DecimalPlaces = 2;
+            this.nudDuration.Location = new Point(130, 12);
+            this.nudDuration.Maximum = new decimal(new int[] { 86400, 0, 0, 0 });
+            this.nudDuration.Name = "nudDuration";
+            this.nudDuration.Size = new Size(90, 20);
+            this.nudDuration.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // label2
             // 
@@ -74,12 +74,12 @@ namespace MP3JoinerExpert
             // ucFade
             // 
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.nudFadeInSeconds);
+            this.Controls.Add(this.nudDuration);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cmbCurve);
             this.Name = "ucFade";
             this.Size = new Size(340, 72);
-            ((System.ComponentModel.ISupportInitialize)(this.nudFadeInSeconds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDuration)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -87,7 +87,7 @@ namespace MP3JoinerExpert
         #endregion
 
         private Label label1;
-        public NumericUpDown nudFadeInSeconds;
+        public NumericUpDown nudDuration;
         private Label label2;
         public ComboBox cmbCurve;
     }

@@ -20,11 +20,11 @@ namespace MP3JoinerExpert
         {
             // Index 0 is the amplitude ratio and index 1 is dB; the getters below test for index
             // 1.
-            int iAmplitude = this.cmbStartThreshold.Items.Add(TranslateHelper.Translate("Amplitude Ratio"));
-            int iDb = this.cmbStartThreshold.Items.Add("dB");
+            this.cmbStartThreshold.Items.Add(TranslateHelper.Translate("Amplitude Ratio"));
+            this.cmbStartThreshold.Items.Add("dB");
 
-            int iStopAmplitude = this.cmbStopThreshold.Items.Add(TranslateHelper.Translate("Amplitude Ratio"));
-            int iStopDb = this.cmbStopThreshold.Items.Add("dB");
+            this.cmbStopThreshold.Items.Add(TranslateHelper.Translate("Amplitude Ratio"));
+            this.cmbStopThreshold.Items.Add("dB");
             
             cmbStartThreshold.SelectedIndex = 0;
             cmbStopThreshold.SelectedIndex = 0;

@@ -55,10 +55,7 @@ namespace MP3JoinerExpert
             {//percent
                 // The percentage goes out as a ratio with no unit suffix, so 50 becomes 0.5 and
                 // 150 becomes 1.5.
-                decimal decValue = nudPercentage.Value;
-                decimal decRatio = 100;
-                decimal decFinal = decValue / decRatio;
-                strReturn = Globals.DecimalToString(decFinal,2);
+                strReturn = Globals.DecimalToString(nudPercentage.Value / 100,2);
             }
             return strReturn;
         }
