@@ -221,7 +221,7 @@ namespace MP3JoinerExpert
 
             for(int i=0;i<cats.Count;i++)
             {
-                ListViewItem tmp = lvCategory.Items.Add(cats[i]);
+                lvCategory.Items.Add(cats[i]);
 
                 if (CategoryName != string.Empty && cats[i] == CategoryName)
                 {
@@ -372,7 +372,7 @@ namespace MP3JoinerExpert
             
             for (int i = 0; i < listtmpSelectedCategoryProfiles.Count; i++)
             {
-                ListViewItem litem = lvProfile.Items.Add(listtmpSelectedCategoryProfiles[i].Label);
+                lvProfile.Items.Add(listtmpSelectedCategoryProfiles[i].Label);
                 if (ProfileName != string.Empty)
                 {
                     if (listtmpSelectedCategoryProfiles[i].Name == ProfileName)
@@ -468,7 +468,7 @@ namespace MP3JoinerExpert
                 {
                     if (!Directory.Exists(Path.GetDirectoryName(fileName)))
                     {
-                        DirectoryInfo di=Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+                        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 
                     }
                     File.Copy(Application.StartupPath + "\\output-format.xml", fileName, true);
@@ -624,13 +624,13 @@ namespace MP3JoinerExpert
                     newNode.InnerText = ProfileName;
                     // Prepends a fresh copy and then removes the old node, which moves the entry
                     // to the front.
-                    XmlNode tmpn=nl[i].ParentNode.PrependChild(newNode);
-                    XmlNode tmp = nl[i].ParentNode.RemoveChild(nl[i]);
+                    nl[i].ParentNode.PrependChild(newNode);
+                    nl[i].ParentNode.RemoveChild(nl[i]);
                 }
 
                 if (i == 11 && !found || i > 11)
                 {
-                    XmlNode tmp = nl[i].ParentNode.RemoveChild(nl[i]);
+                    nl[i].ParentNode.RemoveChild(nl[i]);
 
                 }
             }
@@ -641,7 +641,7 @@ namespace MP3JoinerExpert
                 newNode.InnerText = ProfileName;
 
                 XmlNode node = doc.SelectSingleNode("//RecentProfiles");
-                XmlNode tmp = node.PrependChild(newNode);
+                node.PrependChild(newNode);
                 
 
             }
@@ -3421,7 +3421,7 @@ namespace MP3JoinerExpert
 
                 XmlNode Profile = doc.SelectSingleNode("//Profile[@name='" + listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
 
-                XmlNode tmp=Profile.ParentNode.RemoveChild(Profile);
+                Profile.ParentNode.RemoveChild(Profile);
                 doc.Save(Module.ProfilesFile);
                 // Called directly with null arguments; the handler reads neither.
                 lvCategory_SelectedIndexChanged(null, null);
