@@ -97,7 +97,7 @@ namespace MP3JoinerExpert
         /// Profiles behind the lvProfile rows, in row order. Handlers turn a selected row index
         /// into a profile name through this list.
         /// </summary>
-        private List<SelectedCategoryProfile> listtmpSelectedCategoryProfiles = new List<SelectedCategoryProfile>(); 
+        private List<SelectedCategoryProfile> selectedCategoryProfiles = new List<SelectedCategoryProfile>(); 
          
         public string Extension = "";
         public string FFMpegParameters = "";
@@ -217,7 +217,7 @@ namespace MP3JoinerExpert
             lvCategory.Items.Clear();
             lvProfile.Items.Clear();
 
-            ListViewItem litem = lvCategory.Items.Add(TranslateHelper.Translate("Recent Profiles"));
+            ListViewItem recentItem = lvCategory.Items.Add(TranslateHelper.Translate("Recent Profiles"));
 
             for(int i=0;i<cats.Count;i++)
             {
@@ -231,7 +231,7 @@ namespace MP3JoinerExpert
 
             if (lvCategory.Items.Count > 0)
             {
-                if (CategoryName == string.Empty || CategoryName == litem.Text)
+                if (CategoryName == string.Empty || CategoryName == recentItem.Text)
                 {
                     lvCategory.Items[0].Selected = true;
                     CategoryName = lvCategory.Items[0].Text;
@@ -279,7 +279,7 @@ namespace MP3JoinerExpert
 
         /// <summary>
         /// Rebuilds lvProfile for the selected category, with rows in the same order as
-        /// listtmpSelectedCategoryProfiles. With no category selected the list ends up empty. A
+        /// selectedCategoryProfiles. With no category selected the list ends up empty. A
         /// missing or unreadable profiles file leaves the previous rows in place.
         /// </summary>
         private void LoadCategory(string CategoryName, string ProfileName)
@@ -295,7 +295,7 @@ namespace MP3JoinerExpert
                 return;
             }
 
-            listtmpSelectedCategoryProfiles = new List<SelectedCategoryProfile>();
+            selectedCategoryProfiles = new List<SelectedCategoryProfile>();
 
             if (lvCategory.SelectedIndices.Count > 0)
             {
@@ -307,19 +307,19 @@ namespace MP3JoinerExpert
 
                     for (int i = 0; i < nl.Count; i++)
                     {
-                        XmlNode nfp = doc.SelectSingleNode("//Profile[@name='" + nl[i].InnerText + "']");
+                        XmlNode profileNode = doc.SelectSingleNode("//Profile[@name='" + nl[i].InnerText + "']");
 
-                        if (nfp == null)
+                        if (profileNode == null)
                         {
                             continue;
                         }
 
-                        string label = nfp.SelectSingleNode("label").InnerText;
+                        string label = profileNode.SelectSingleNode("label").InnerText;
                         SelectedCategoryProfile scp = new SelectedCategoryProfile();
                         scp.Name=nl[i].InnerText;
                         scp.Label = label;
 
-                        listtmpSelectedCategoryProfiles.Add(scp);
+                        selectedCategoryProfiles.Add(scp);
                     }
 
                 }
@@ -330,8 +330,8 @@ namespace MP3JoinerExpert
 
                     for (int i = 0; i < nl.Count; i++)
                     {
-                        string c = nl[i].InnerText;
-                        if (c == CategoryName)
+                        string cat = nl[i].InnerText;
+                        if (cat == CategoryName)
                         {
                             // Every cat must sit inside a profile element with a label child and a
                             // name attribute.
@@ -340,9 +340,9 @@ namespace MP3JoinerExpert
                             bool exist = false;
                             // A profile is listed once even if it carries the same cat more than
                             // once.
-                            for (int j = 0; j < listtmpSelectedCategoryProfiles.Count; j++)
+                            for (int j = 0; j < selectedCategoryProfiles.Count; j++)
                             {
-                                if (listtmpSelectedCategoryProfiles[j].Name == name)
+                                if (selectedCategoryProfiles[j].Name == name)
                                 {
                                     exist = true;
                                     break;
@@ -354,7 +354,7 @@ namespace MP3JoinerExpert
                                 scp.Name = nl[i].ParentNode.Attributes.GetNamedItem("name").Value;
                                 scp.Label = label;
 
-                                listtmpSelectedCategoryProfiles.Add(scp);
+                                selectedCategoryProfiles.Add(scp);
                             }
                         }
                     }
@@ -366,16 +366,16 @@ namespace MP3JoinerExpert
 
             // Order comes from SelectedCategoryComparer. Rows are added only after sorting, so a
             // row index still matches the list index.
-            listtmpSelectedCategoryProfiles.Sort(new SelectedCategoryComparer());
+            selectedCategoryProfiles.Sort(new SelectedCategoryComparer());
 
             lvProfile.Items.Clear();
             
-            for (int i = 0; i < listtmpSelectedCategoryProfiles.Count; i++)
+            for (int i = 0; i < selectedCategoryProfiles.Count; i++)
             {
-                lvProfile.Items.Add(listtmpSelectedCategoryProfiles[i].Label);
+                lvProfile.Items.Add(selectedCategoryProfiles[i].Label);
                 if (ProfileName != string.Empty)
                 {
-                    if (listtmpSelectedCategoryProfiles[i].Name == ProfileName)
+                    if (selectedCategoryProfiles[i].Name == ProfileName)
                     {
                         lvProfile.Items[lvProfile.Items.Count-1].Selected=true;
                     }
@@ -542,25 +542,25 @@ namespace MP3JoinerExpert
                 return;
             }
 
-            XmlNode Profile = doc.SelectSingleNode("//Profile[@name='" + listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
+            XmlNode profileNode = doc.SelectSingleNode("//Profile[@name='" + selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
 
             // The profile needs ext and ffmpeg_parameters children. The extension gets a leading
             // dot, so "mp3" becomes ".mp3".
-            Extension = Profile.SelectSingleNode("ext").InnerText;
+            Extension = profileNode.SelectSingleNode("ext").InnerText;
             if (!Extension.StartsWith("."))
             {
                 Extension = "." + Extension;
             }
 
-            FFMpegParameters = Profile.SelectSingleNode("ffmpeg_parameters").InnerText;
+            FFMpegParameters = profileNode.SelectSingleNode("ffmpeg_parameters").InnerText;
             // Changed encoder options are appended with a space on each side. If building them
             // fails, the profile's parameters are used alone.
             try
             {
-                string Parameter = getSelectedParameters();
-                if (Parameter != string.Empty)
+                string extraParameters = getSelectedParameters();
+                if (extraParameters != string.Empty)
                 {
-                    FFMpegParameters = FFMpegParameters + " " + Parameter + " ";
+                    FFMpegParameters = FFMpegParameters + " " + extraParameters + " ";
                 }
             }
             catch
@@ -574,7 +574,7 @@ namespace MP3JoinerExpert
             if (batchmode)
             {
                 OutputFormatResult = new OutputFormatResult();
-                OutputFormatResult.selectedProfile = listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name;
+                OutputFormatResult.selectedProfile = selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name;
                 OutputFormatResult.selectedProfileCategory = lvCategory.Items[lvCategory.SelectedIndices[0]].Text;
                 OutputFormatResult.extension = Extension;
                 OutputFormatResult.ffmpegParameters = FFMpegParameters;
@@ -582,10 +582,10 @@ namespace MP3JoinerExpert
             }
             else
             {
-                Properties.Settings.Default.SelectedProfile = listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name;
+                Properties.Settings.Default.SelectedProfile = selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name;
                 Properties.Settings.Default.SelectedProfileCategory = lvCategory.Items[lvCategory.SelectedIndices[0]].Text;
                 
-                SaveRecentProfile(listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name);
+                SaveRecentProfile(selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name);
 
                 SaveSettings();
             }
@@ -1002,7 +1002,7 @@ namespace MP3JoinerExpert
             }
 
 
-            frmProfile f = new frmProfile(listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name);
+            frmProfile f = new frmProfile(selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name);
 
             if (f.ShowDialog() == DialogResult.OK)
             {
@@ -1027,7 +1027,7 @@ namespace MP3JoinerExpert
             btnBrowseMixAudio.DialogResult = DialogResult.None;
         }
 
-        private void chkMix_CheckedChanged(object sender, EventArgs e)
+        private void chkMixAudio_CheckedChanged(object sender, EventArgs e)
         {
             if (chkMixAudio.Checked)
             {
@@ -1095,16 +1095,16 @@ namespace MP3JoinerExpert
                         return;
                     }
 
-                    XmlNode Profile = doc.SelectSingleNode("//Profile[@name='" + listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
+                    XmlNode profileNode = doc.SelectSingleNode("//Profile[@name='" + selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
 
 
-                    string profileExtension = Profile.SelectSingleNode("ext").InnerText;
+                    string profileExtension = profileNode.SelectSingleNode("ext").InnerText;
                     if (!profileExtension.StartsWith("."))
                     {
                         profileExtension = "." + profileExtension;
                     }
 
-                    string ffmpegParams = Profile.SelectSingleNode("ffmpeg_parameters").InnerText;
+                    string ffmpegParams = profileNode.SelectSingleNode("ffmpeg_parameters").InnerText;
 
                     // Finds the audio codec in the profile's ffmpeg_parameters: the token after
                     // "-c:a ", or failing that after "-acodec ". "-c:a  aac -b:a 128k" gives
@@ -1779,7 +1779,7 @@ namespace MP3JoinerExpert
             this.chkMixAudio.ForeColor = System.Drawing.Color.DarkBlue;
             this.chkMixAudio.Name = "chkMixAudio";
             this.chkMixAudio.UseVisualStyleBackColor = true;
-            this.chkMixAudio.CheckedChanged += new System.EventHandler(this.chkMix_CheckedChanged);
+            this.chkMixAudio.CheckedChanged += new System.EventHandler(this.chkMixAudio_CheckedChanged);
             // 
             // txtMixAudioFile
             // 
@@ -3419,9 +3419,9 @@ namespace MP3JoinerExpert
                     return;
                 }
 
-                XmlNode Profile = doc.SelectSingleNode("//Profile[@name='" + listtmpSelectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
+                XmlNode profileNode = doc.SelectSingleNode("//Profile[@name='" + selectedCategoryProfiles[lvProfile.SelectedIndices[0]].Name + "']");
 
-                Profile.ParentNode.RemoveChild(Profile);
+                profileNode.ParentNode.RemoveChild(profileNode);
                 doc.Save(Module.ProfilesFile);
                 // Called directly with null arguments; the handler reads neither.
                 lvCategory_SelectedIndexChanged(null, null);

@@ -71,7 +71,7 @@ namespace MP3JoinerExpert.Tests
             f = Open("Recent Profiles");
             Assert.Equal(new[] { "A WAV of mine", "MP3 - 192 kbps" }, Texts(Field<ListView>(f, "lvProfile")));
             Assert.Equal(new[] { "mp3_192", "mywav" },
-                Field<List<SelectedCategoryProfile>>(f, "listtmpSelectedCategoryProfiles").Select(s => s.Name).OrderBy(s => s));
+                Field<List<SelectedCategoryProfile>>(f, "selectedCategoryProfiles").Select(s => s.Name).OrderBy(s => s));
 
             // A profile confirmed from the recent list is selected there again on the next opening.
             Pick(f, "lvProfile", "A WAV of mine");
