@@ -118,7 +118,7 @@ namespace MP3JoinerExpert
         /// <summary>
         /// Audio codec name from the profile; empty until the Parameters tab is built.
         /// </summary>
-        private string selectedParameters = "";
+        private string selectedCodec = "";
         private bool parametersDefined = false;
 
         public XmlNode noFormat = null;
@@ -557,7 +557,7 @@ namespace MP3JoinerExpert
             // fails, the profile's parameters are used alone.
             try
             {
-                string extraParameters = getSelectedParameters();
+                string extraParameters = GetSelectedParameters();
                 if (extraParameters != string.Empty)
                 {
                     FFMpegParameters = FFMpegParameters + " " + extraParameters + " ";
@@ -1131,7 +1131,7 @@ namespace MP3JoinerExpert
 
                     if (index >= 5)
                     {
-                        string Parameter = "";
+                        string audioCodec = "";
                         while (true)
                         {
                             if (index > ffmpegParams.Length - 1)
@@ -1139,12 +1139,12 @@ namespace MP3JoinerExpert
 
                             // Leading spaces are skipped. The token ends at the next space or at
                             // the end of the string.
-                            if (Parameter == string.Empty && ffmpegParams[index] == ' ')
+                            if (audioCodec == string.Empty && ffmpegParams[index] == ' ')
                             {
                                 index++;
 
                             }
-                            else if (Parameter != string.Empty && ffmpegParams[index] == ' ')
+                            else if (audioCodec != string.Empty && ffmpegParams[index] == ' ')
                             {
                                 break;
                             }
@@ -1152,7 +1152,7 @@ namespace MP3JoinerExpert
                             {
                                 if (ffmpegParams[index] != ' ')
                                 {
-                                    Parameter += ffmpegParams[index];
+                                    audioCodec += ffmpegParams[index];
                                     index++;
                                 }
                             }
@@ -1162,8 +1162,8 @@ namespace MP3JoinerExpert
                         // Kept lowercase with its dot; it keys both the extension lookup and the
                         // fileext of saved values.
                         fileExtension = profileExtension.ToLower();
-                        selectedParameters = Parameter;
-                        LoadEncoderMuxerParameters(Parameter, fileExtension);
+                        selectedCodec = audioCodec;
+                        LoadEncoderMuxerParameters(audioCodec, fileExtension);
                     }
 
                 }
@@ -1180,7 +1180,7 @@ namespace MP3JoinerExpert
             // A different profile invalidates the old codec, its options and the extension. The
             // panel is rebuilt now only if the Parameters tab is showing, otherwise when that tab
             // is next opened.
-            selectedParameters = "";
+            selectedCodec = "";
             fileExtension = "";
             parametersControls.Clear();
             parameters.Clear();
@@ -2166,15 +2166,15 @@ namespace MP3JoinerExpert
         /// adds one labelled input per option, keeps parameters, parametersControls and the local
         /// help-label lists index-aligned, then lines up the inputs and applies saved values.
         /// </summary>
-        private void LoadEncoderMuxerParameters(string ParameterLine, string FileExt)
+        private void LoadEncoderMuxerParameters(string codecNames, string FileExt)
         {
             fplEncoderParameters.Controls.Clear();
             parametersControls.Clear();
             parameters.Clear();
-            string line = ParameterLine;
+            string line = codecNames;
             // Codec names from the profile, comma separated. A help line that starts with any of
             // them opens a section.
-            string[] pars = line.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+            string[] codecs = line.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
             // The extension's label attribute lists extra name prefixes separated by "|"; a label
             // "a|b" adds the prefixes a and b. Without a matching extension node only the codec
@@ -2196,15 +2196,15 @@ namespace MP3JoinerExpert
 
             // Generated controls take the designer label's font size so they match the rest of the
             // dialog.
-            float txtSize = label1.Font.Size;
+            float fontSize = label1.Font.Size;
 
-            List<Label> helplabels = new List<Label>();
+            List<Label> descriptionLabels = new List<Label>();
 
-            List<Label> helplabels2 = new List<Label>();
+            List<Label> nameLabels = new List<Label>();
 
-            ParameterLine = ParameterLine.ToLower();
+            codecNames = codecNames.ToLower();
 
-            int txtWidth = 285;
+            int comboWidth = 285;
 
             // ffmpeg helps parameters
             for (int i = 0; i < fullParameters.Count; i++)
@@ -2214,9 +2214,9 @@ namespace MP3JoinerExpert
                 bool found=false;
 
 
-                for (int j = 0; j < pars.Length; j++)
+                for (int j = 0; j < codecs.Length; j++)
                 {
-                    if (paramLine.ToLower().StartsWith(pars[j].ToLower()))
+                    if (paramLine.ToLower().StartsWith(codecs[j].ToLower()))
                     {
                         found = true;
                         break;
@@ -2245,7 +2245,7 @@ namespace MP3JoinerExpert
                     {
                         Label lblTitle = new Label();
                         lblTitle.Text = TranslateHelper.Translate("Encoder Parameters");
-                        lblTitle.Font = new Font(lblTitle.Font.FontFamily, txtSize, FontStyle.Regular);
+                        lblTitle.Font = new Font(lblTitle.Font.FontFamily, fontSize, FontStyle.Regular);
                         lblTitle.ForeColor = Color.DarkBlue;
                         lblTitle.AutoSize = true;
                         lblTitle.Height = lblTitle.Font.Height;
@@ -2255,7 +2255,7 @@ namespace MP3JoinerExpert
                     {
                         Label lblTitle = new Label();
                         lblTitle.Text = TranslateHelper.Translate("Muxer Parameters");
-                        lblTitle.Font = new Font(lblTitle.Font.FontFamily, txtSize, FontStyle.Regular);
+                        lblTitle.Font = new Font(lblTitle.Font.FontFamily, fontSize, FontStyle.Regular);
                         lblTitle.AutoSize = true;
                         lblTitle.Height = lblTitle.Font.Height;
                         lblTitle.ForeColor = Color.DarkBlue;
@@ -2266,21 +2266,21 @@ namespace MP3JoinerExpert
                         Label lblTitle = new Label();
                         lblTitle.Text = TranslateHelper.Translate("Extra Parameters");
                         lblTitle.AutoSize = true;
-                        lblTitle.Font = new Font(lblTitle.Font.FontFamily, txtSize, FontStyle.Regular);
+                        lblTitle.Font = new Font(lblTitle.Font.FontFamily, fontSize, FontStyle.Regular);
                         lblTitle.Height = lblTitle.Font.Height;
                         lblTitle.ForeColor = Color.DarkBlue;
                         fplEncoderParameters.Controls.Add(lblTitle);
                     }
 
 
-                    Label lblNext = new Label();
-                    lblNext.Text = " ";
-                    lblNext.AutoSize = true;
+                    Label lblSpacer = new Label();
+                    lblSpacer.Text = " ";
+                    lblSpacer.AutoSize = true;
                     // Breaks after the title and after the blank spacer, so the section's options
                     // start on a fresh row.
                     fplEncoderParameters.SetFlowBreak(fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1], true);
 
-                    fplEncoderParameters.Controls.Add(lblNext);
+                    fplEncoderParameters.Controls.Add(lblSpacer);
                     fplEncoderParameters.SetFlowBreak(fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1], true);
                     
 
@@ -2295,29 +2295,29 @@ namespace MP3JoinerExpert
                         // to 9) (default 5)", giving name, description, bounds and default. The
                         // int64 pattern differs only in the type tag, and the float and double
                         // patterns are built the same way.
-                        Regex RegexFFMpegHelpLine = new Regex(@"\-(?<parameter>.+?)\s+\<int\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
-                        Regex RegexFFMpegHelpLineLong = new Regex(@"\-(?<parameter>.+?)\s+\<int64\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
+                        Regex RegexFFMpegHelpIntLine = new Regex(@"\-(?<parameter>.+?)\s+\<int\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
+                        Regex RegexFFMpegHelpInt64Line = new Regex(@"\-(?<parameter>.+?)\s+\<int64\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
 
                         // String options have no range; the default must be in double quotes.
                         Regex RegexFFMpegHelpStringLine = new Regex(@"\-(?<parameter>.+?)\s+\<string\>\s+[^\s]+\s+(?:(?<desc>.*?))\(default\s""(?<def>.+?)""\)");
 
-                        Regex RegexFFMpegHelpStringLineFloat = new Regex(@"\-(?<parameter>.+?)\s+\<float\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
+                        Regex RegexFFMpegHelpFloatLine = new Regex(@"\-(?<parameter>.+?)\s+\<float\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
 
                         // Flags and boolean lines carry only a default, no range.
                         Regex RegexFFMpegHelpFlags = new Regex(@"\-(?<parameter>.+?)\s+\<flags\>\s+[^\s]+\s+(?:(?<desc>.*?))\(default\s(?<def>.+?)\)");
 
                         Regex RegexFFMpegHelpDoubleLine = new Regex(@"\-(?<parameter>.+?)\s+\<double\>\s+[^\s]+\s+(?:(?<desc>.*?))\(from\s(?<from>.+?)to\s(?<to>.+?)\)\s\(default\s(?<def>.+?)\)");
-                        Regex RegexFFMpegDoEncodingFalse = new Regex(@"\-(?<parameter>.+?)\s+\<boolean\>\s+[^\s]+\s+(?:(?<desc>.*?))\(default\s(?<def>.+?)\)");
+                        Regex RegexFFMpegHelpBooleanLine = new Regex(@"\-(?<parameter>.+?)\s+\<boolean\>\s+[^\s]+\s+(?:(?<desc>.*?))\(default\s(?<def>.+?)\)");
 
 
 
-                        if (RegexFFMpegHelpLine.IsMatch(line) || RegexFFMpegHelpLineLong.IsMatch(line))
+                        if (RegexFFMpegHelpIntLine.IsMatch(line) || RegexFFMpegHelpInt64Line.IsMatch(line))
                         {
                             Match match = null;
-                            if (RegexFFMpegHelpLine.IsMatch(line))
-                                match = RegexFFMpegHelpLine.Match(line);
+                            if (RegexFFMpegHelpIntLine.IsMatch(line))
+                                match = RegexFFMpegHelpIntLine.Match(line);
                             else
-                                match = RegexFFMpegHelpLineLong.Match(line);
+                                match = RegexFFMpegHelpInt64Line.Match(line);
 
                             string FFMpegParameter = match.Groups["parameter"].Value;
 
@@ -2335,7 +2335,7 @@ namespace MP3JoinerExpert
                                 fromValue = int.Parse(from);
                             }
 
-                            List<ComboBoxItemTextValue> objects = new List<ComboBoxItemTextValue>();
+                            List<ComboBoxItemTextValue> namedValues = new List<ComboBoxItemTextValue>();
 
                             EncoderMuxerParameter emp = new EncoderMuxerParameter();
                             emp.from = from;
@@ -2343,9 +2343,9 @@ namespace MP3JoinerExpert
                             emp.sdefault = def;
                             emp.parameter = FFMpegParameter;
 
-                            // oldi tracks the last line this option consumed. The named values
-                            // under an option are indented and never start with "-".
-                            int oldi = i;
+                            // lastLine tracks the last line this option consumed. The named
+                            // values under an option are indented and never start with "-".
+                            int lastLine = i;
                             i++;
 
                             while ((i < fullParameters.Count && fullParameters[i].Trim() != string.Empty) && !fullParameters[i].Trim().StartsWith("-"))
@@ -2369,13 +2369,13 @@ namespace MP3JoinerExpert
                                     
                                     cmbitem.Text=text + (descr==string.Empty?"":" - "+descr);
                                     cmbitem.Value=int.Parse(matchItem.Groups["value"].Value);
-                                    objects.Add(cmbitem);
+                                    namedValues.Add(cmbitem);
                                     
                                     
 
                                 }
 
-                                oldi = i;
+                                lastLine = i;
                                 i++;
 
                             }
@@ -2401,18 +2401,18 @@ namespace MP3JoinerExpert
 
                             // An int option with range 0 to 1 and no named values is shown as a
                             // two-state checkbox, checked when the default is 1.
-                            if (objects.Count == 0 && fromValue == 0 && intTo == 1)
+                            if (namedValues.Count == 0 && fromValue == 0 && intTo == 1)
                             {
 
                                 // Drops the blank spacer that follows the section title when it is
                                 // still the last control, so the checkbox sits directly under the
                                 // title.
-                                if (fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1] is Label && fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1].Text == " " && fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1].Width == lblNext.Width)
+                                if (fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1] is Label && fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1].Text == " " && fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1].Width == lblSpacer.Width)
                                 {
                                      fplEncoderParameters.Controls.RemoveAt(fplEncoderParameters.Controls.Count - 1);
                                 }
                                 CheckBox chk = new CheckBox();
-                                chk.Font = new Font(chk.Font.FontFamily, txtSize, FontStyle.Bold);
+                                chk.Font = new Font(chk.Font.FontFamily, fontSize, FontStyle.Bold);
                                 chk.Text = description + " ( -" + FFMpegParameter + " )";
                                 chk.ThreeState = false;
                                 chk.Checked = intDef == 1;
@@ -2422,8 +2422,8 @@ namespace MP3JoinerExpert
                                 parametersControls.Add(chk);
                                 // Checkboxes get null help labels. The alignment pass below skips
                                 // checkboxes, so these entries are never read.
-                                helplabels.Add(null);
-                                helplabels2.Add(null);
+                                descriptionLabels.Add(null);
+                                nameLabels.Add(null);
 
 
                                 emp.valueType = EncoderMuxerParameter.valueTypeEnum.flagType;
@@ -2442,56 +2442,56 @@ namespace MP3JoinerExpert
                                 Label lbl = new Label();
                                 lbl.Text = description;
                                 lbl.AutoSize = true;
-                                lbl.Font = new Font(lbl.Font.FontFamily, txtSize, FontStyle.Bold);
+                                lbl.Font = new Font(lbl.Font.FontFamily, fontSize, FontStyle.Bold);
                                 fplEncoderParameters.Controls.Add(lbl);
 
                                 Label lbl2 = new Label();
                                 lbl2.Text = " ( -" + FFMpegParameter + " )";
                                 lbl2.AutoSize = true;
-                                lbl2.Font = new Font(lbl2.Font.FontFamily, txtSize,FontStyle.Regular);
+                                lbl2.Font = new Font(lbl2.Font.FontFamily, fontSize,FontStyle.Regular);
                                 fplEncoderParameters.Controls.Add(lbl2);
 
-                                helplabels.Add(lbl);
-                                helplabels2.Add(lbl2);
+                                descriptionLabels.Add(lbl);
+                                nameLabels.Add(lbl2);
 
-                                if (objects.Count > 0)
+                                if (namedValues.Count > 0)
                                 {
                                     ComboBox cmb = new ComboBox();
 
                                     int fvalue = fromValue;
                                     int tvalue = intTo;
 
-                                    int dvalue = 0;
+                                    int defaultValue = 0;
                                     try
                                     {
-                                        dvalue = int.Parse(def);
+                                        defaultValue = int.Parse(def);
                                     }
                                     catch
                                     {
                                         // A default given by name has that name's value.
-                                        dvalue = objects.Find(o => o.Text.Split(' ')[0] == def)?.Value ?? dvalue;
+                                        defaultValue = namedValues.Find(o => o.Text.Split(' ')[0] == def)?.Value ?? defaultValue;
                                     }
                                     
 
 
-                                    for (int j = 0; j < objects.Count; j++)
+                                    for (int j = 0; j < namedValues.Count; j++)
                                     {
-                                        cmb.Items.Add(objects[j]);
+                                        cmb.Items.Add(namedValues[j]);
                                         // Preselects the item whose value equals the default. When
                                         // none matches, SelectedIndex stays -1 and that is what
                                         // the Tag snapshot records.
-                                        if (objects[j].Value == dvalue)
+                                        if (namedValues[j].Value == defaultValue)
                                         {
                                             cmb.SelectedIndex = j;
                                         }
                                         // intCmbValues[k] holds the value for combo row k;
-                                        // getSelectedParameters indexes it with SelectedIndex.
-                                        emp.intCmbValues.Add(objects[j].Value);
+                                        // GetSelectedParameters indexes it with SelectedIndex.
+                                        emp.intCmbValues.Add(namedValues[j].Value);
 
                                     }
                                     
-                                    cmb.Width = txtWidth;
-                                    cmb.Font = new Font(cmb.Font.FontFamily, txtSize);
+                                    cmb.Width = comboWidth;
+                                    cmb.Font = new Font(cmb.Font.FontFamily, fontSize);
 
                                     parametersControls.Add(cmb);
 
@@ -2546,7 +2546,7 @@ namespace MP3JoinerExpert
 
                                 // Steps back to the last consumed line; the i++ at the end of the
                                 // section loop then lands on the first unread one.
-                                i=oldi;
+                                i=lastLine;
 
                             }
                         }
@@ -2560,7 +2560,7 @@ namespace MP3JoinerExpert
                             Label lbl = new Label();
                             lbl.Text = description;
                             lbl.AutoSize = true;
-                            lbl.Font = new Font(lbl.Font.FontFamily, txtSize, FontStyle.Bold);
+                            lbl.Font = new Font(lbl.Font.FontFamily, fontSize, FontStyle.Bold);
 
 
                             fplEncoderParameters.Controls.Add(lbl);
@@ -2568,11 +2568,11 @@ namespace MP3JoinerExpert
                             Label lbl2 = new Label();
                             lbl2.Text = " ( -" + FFMpegParameter + " )";
                             lbl2.AutoSize = true;
-                            lbl2.Font = new Font(lbl2.Font.FontFamily, txtSize, FontStyle.Regular);
+                            lbl2.Font = new Font(lbl2.Font.FontFamily, fontSize, FontStyle.Regular);
                             fplEncoderParameters.Controls.Add(lbl2);
 
-                            helplabels.Add(lbl);
-                            helplabels2.Add(lbl2);
+                            descriptionLabels.Add(lbl);
+                            nameLabels.Add(lbl2);
 
                             TextBox txt = new TextBox();
                             txt.Width = 185;
@@ -2592,9 +2592,9 @@ namespace MP3JoinerExpert
                             fplEncoderParameters.SetFlowBreak(fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1], true);
 
                         }
-                        else if (RegexFFMpegHelpStringLineFloat.IsMatch(line))
+                        else if (RegexFFMpegHelpFloatLine.IsMatch(line))
                         {
-                            Match match = RegexFFMpegHelpStringLineFloat.Match(line);
+                            Match match = RegexFFMpegHelpFloatLine.Match(line);
                             string description = match.Groups["desc"].Value;
                             string FFMpegParameter = match.Groups["parameter"].Value;
                             string def = match.Groups["def"].Value;
@@ -2602,22 +2602,22 @@ namespace MP3JoinerExpert
                             string from = match.Groups["from"].Value;
                             string to = match.Groups["to"].Value;
 
-                            decimal fromDouble = 0;
-                            decimal toDouble = 0;
-                            decimal defDouble = 0;
+                            decimal fromDecimal = 0;
+                            decimal toDecimal = 0;
+                            decimal defDecimal = 0;
 
                             // A blank bound or default falls back to 0.
                             if (from.Trim() != string.Empty)
                             {
-                                fromDouble = FFMpegStringToDecimal(from);
+                                fromDecimal = FFMpegStringToDecimal(from);
                             }
                             if (to.Trim() != string.Empty)
                             {
-                                toDouble = FFMpegStringToDecimal(to);
+                                toDecimal = FFMpegStringToDecimal(to);
                             }
                             if (def.Trim() != string.Empty)
                             {
-                                defDouble = FFMpegStringToDecimal(def);
+                                defDecimal = FFMpegStringToDecimal(def);
                             }
 
 
@@ -2625,17 +2625,17 @@ namespace MP3JoinerExpert
                             Label lbl = new Label();
                             lbl.Text = description;
                             lbl.AutoSize = true;
-                            lbl.Font = new Font(lbl.Font.FontFamily, txtSize, FontStyle.Bold);
+                            lbl.Font = new Font(lbl.Font.FontFamily, fontSize, FontStyle.Bold);
                             fplEncoderParameters.Controls.Add(lbl);
 
                             Label lbl2 = new Label();
                             lbl2.Text = " ( -" + FFMpegParameter + " )";
                             lbl2.AutoSize = true;
-                            lbl2.Font = new Font(lbl2.Font.FontFamily, txtSize, FontStyle.Regular);
+                            lbl2.Font = new Font(lbl2.Font.FontFamily, fontSize, FontStyle.Regular);
                             fplEncoderParameters.Controls.Add(lbl2);
 
-                            helplabels.Add(lbl);
-                            helplabels2.Add(lbl2);
+                            descriptionLabels.Add(lbl);
+                            nameLabels.Add(lbl2);
 
                             EncoderMuxerParameter emp = new EncoderMuxerParameter();
                             emp.sdefault = def;
@@ -2644,12 +2644,12 @@ namespace MP3JoinerExpert
                             emp.parameter = FFMpegParameter;
 
                             NumericUpDown nud = new NumericUpDown();
-                            nud.Minimum = fromDouble;
-                            nud.Maximum = toDouble;
+                            nud.Minimum = fromDecimal;
+                            nud.Maximum = toDecimal;
 
                             if (def.Trim() != string.Empty)
                             {
-                                nud.Value = defDouble;
+                                nud.Value = defDecimal;
                             }
                             else
                             {
@@ -2678,21 +2678,21 @@ namespace MP3JoinerExpert
                             string from = match.Groups["from"].Value;
                             string to = match.Groups["to"].Value;
 
-                            decimal fromDouble = 0;
-                            decimal toDouble = 0;
-                            decimal defDouble = 0;
+                            decimal fromDecimal = 0;
+                            decimal toDecimal = 0;
+                            decimal defDecimal = 0;
 
                             if (from.Trim() != string.Empty)
                             {
-                                fromDouble = FFMpegStringToDecimal(from);
+                                fromDecimal = FFMpegStringToDecimal(from);
                             }
                             if (to.Trim() != string.Empty)
                             {
-                                toDouble = FFMpegStringToDecimal(to);
+                                toDecimal = FFMpegStringToDecimal(to);
                             }
                             if (def.Trim() != string.Empty)
                             {
-                                defDouble = FFMpegStringToDecimal(def);
+                                defDecimal = FFMpegStringToDecimal(def);
                             }
 
 
@@ -2700,18 +2700,18 @@ namespace MP3JoinerExpert
                             Label lbl = new Label();
                             lbl.Text = description;
                             lbl.AutoSize = true;
-                            lbl.Font = new Font(lbl.Font.FontFamily, txtSize, FontStyle.Bold);
+                            lbl.Font = new Font(lbl.Font.FontFamily, fontSize, FontStyle.Bold);
 
                             fplEncoderParameters.Controls.Add(lbl);
 
                             Label lbl2 = new Label();
                             lbl2.Text = " ( -" + FFMpegParameter + " )";
                             lbl2.AutoSize = true;
-                            lbl2.Font = new Font(lbl2.Font.FontFamily, txtSize, FontStyle.Regular);
+                            lbl2.Font = new Font(lbl2.Font.FontFamily, fontSize, FontStyle.Regular);
                             fplEncoderParameters.Controls.Add(lbl2);
 
-                            helplabels.Add(lbl);
-                            helplabels2.Add(lbl2);
+                            descriptionLabels.Add(lbl);
+                            nameLabels.Add(lbl2);
 
                             EncoderMuxerParameter emp = new EncoderMuxerParameter();
                             emp.sdefault = def;
@@ -2720,12 +2720,12 @@ namespace MP3JoinerExpert
                             emp.parameter = FFMpegParameter;
 
                             NumericUpDown nud = new NumericUpDown();
-                            nud.Minimum = fromDouble;
-                            nud.Maximum = toDouble;
+                            nud.Minimum = fromDecimal;
+                            nud.Maximum = toDecimal;
 
                             if (def.Trim() != string.Empty)
                             {
-                                nud.Value = defDouble;
+                                nud.Value = defDecimal;
                             }
                             else
                             {
@@ -2750,7 +2750,7 @@ namespace MP3JoinerExpert
                             // becomes its own three-state checkbox. Each checkbox starts
                             // Indeterminate, which means not set. Every checkbox gets its own
                             // EncoderMuxerParameter with the same option name and the value in
-                            // flagParameter. getSelectedParameters needs these entries adjacent so
+                            // flagParameter. GetSelectedParameters needs these entries adjacent so
                             // it can merge them into one argument.
                             Match match = RegexFFMpegHelpFlags.Match(line);
                             string description = match.Groups["desc"].Value;
@@ -2760,13 +2760,13 @@ namespace MP3JoinerExpert
                             Label lbl = new Label();
                             lbl.Text = description;
                             lbl.AutoSize = true;
-                            lbl.Font = new Font(lbl.Font.FontFamily, txtSize, FontStyle.Bold);
+                            lbl.Font = new Font(lbl.Font.FontFamily, fontSize, FontStyle.Bold);
                             fplEncoderParameters.Controls.Add(lbl);
 
                             Label lbl2 = new Label();
                             lbl2.Text = " ( -" + FFMpegParameter + " )";
                             lbl2.AutoSize = true;
-                            lbl2.Font = new Font(lbl2.Font.FontFamily, txtSize, FontStyle.Regular);
+                            lbl2.Font = new Font(lbl2.Font.FontFamily, fontSize, FontStyle.Regular);
                             fplEncoderParameters.Controls.Add(lbl2);
                             
 
@@ -2777,7 +2777,7 @@ namespace MP3JoinerExpert
 
                             fplEncoderParameters.SetFlowBreak(fplEncoderParameters.Controls[fplEncoderParameters.Controls.Count - 1], true);
 
-                            int oldi = i;
+                            int lastLine = i;
                             i++;
 
                             while ((i < fullParameters.Count && fullParameters[i].Trim() != string.Empty) && !fullParameters[i].Trim().StartsWith("-"))
@@ -2806,14 +2806,14 @@ namespace MP3JoinerExpert
                                     chk.ThreeState = true;
                                     chk.CheckState = CheckState.Indeterminate;
                                     chk.AutoSize = true;
-                                    chk.Font = new Font(lbl2.Font.FontFamily, txtSize, FontStyle.Regular);
+                                    chk.Font = new Font(lbl2.Font.FontFamily, fontSize, FontStyle.Regular);
                                     fplEncoderParameters.Controls.Add(chk);
 
                                     parametersControls.Add(chk);
                                     // Flag checkboxes reuse the option's labels, so the help-label
                                     // lists stay index-aligned with parametersControls.
-                                    helplabels.Add(lbl);
-                                    helplabels2.Add(lbl2);
+                                    descriptionLabels.Add(lbl);
+                                    nameLabels.Add(lbl2);
 
                                     emp.flagParameter = text;
                                     parameters.Add(emp);
@@ -2822,7 +2822,7 @@ namespace MP3JoinerExpert
 
                                 }
 
-                                oldi = i;
+                                lastLine = i;
                                 i++;
 
                             }
@@ -2831,16 +2831,16 @@ namespace MP3JoinerExpert
 
                             // Steps back to the last consumed line, as in the int branch, so the
                             // closing i++ reaches the first unread line.
-                            i = oldi;
+                            i = lastLine;
 
 
                         }
 
-                        else if (RegexFFMpegDoEncodingFalse.IsMatch(line))
+                        else if (RegexFFMpegHelpBooleanLine.IsMatch(line))
                         {
                             Match match = null;
 
-                            match = RegexFFMpegDoEncodingFalse.Match(line);
+                            match = RegexFFMpegHelpBooleanLine.Match(line);
 
                             string FFMpegParameter = match.Groups["parameter"].Value;
 
@@ -2853,7 +2853,7 @@ namespace MP3JoinerExpert
                             emp.parameter = FFMpegParameter;
 
                             CheckBox chk = new CheckBox();
-                            chk.Font = new Font(chk.Font.FontFamily, txtSize, FontStyle.Bold);
+                            chk.Font = new Font(chk.Font.FontFamily, fontSize, FontStyle.Bold);
                             chk.Text = description + " ( -" + FFMpegParameter + " )";
                             chk.ThreeState = false;
                             // Checked only when the default is the literal text "true".
@@ -2862,8 +2862,8 @@ namespace MP3JoinerExpert
 
 
                             parametersControls.Add(chk);
-                            helplabels.Add(null);
-                            helplabels2.Add(null);
+                            descriptionLabels.Add(null);
+                            nameLabels.Add(null);
 
 
                             emp.valueType = EncoderMuxerParameter.valueTypeEnum.boolean;
@@ -2885,14 +2885,14 @@ namespace MP3JoinerExpert
             // Layout pass after every control is placed. It finds the rightmost left edge among
             // the input controls, excluding checkboxes, so all inputs can be lined up in that
             // column.
-            int maxx = -1;
+            int inputLeft = -1;
             for (int i = 0; i < parametersControls.Count;i++ )
             {
                 if (!(parametersControls[i] is CheckBox))
                 {
-                    if (parametersControls[i].Left > maxx)
+                    if (parametersControls[i].Left > inputLeft)
                     {
-                        maxx = parametersControls[i].Left;
+                        inputLeft = parametersControls[i].Left;
                     }
                 }
             }
@@ -2901,32 +2901,32 @@ namespace MP3JoinerExpert
             {
                 if (!(parametersControls[i] is CheckBox))
                 {
-                    // Widens the " ( -name )" label until its input starts at maxx. A Left of 3 is
-                    // the default control margin, meaning the label starts a new row, so that
+                    // Widens the " ( -name )" label until its input starts at inputLeft. A Left of 3
+                    // is the default control margin, meaning the label starts a new row, so that
                     // label is not widened.
-                    if (maxx - helplabels2[i].Left > 0 && helplabels2[i].Left != 3)
+                    if (inputLeft - nameLabels[i].Left > 0 && nameLabels[i].Left != 3)
                     {
-                        helplabels2[i].AutoSize = false;
-                        helplabels2[i].Width = maxx - helplabels2[i].Left;
+                        nameLabels[i].AutoSize = false;
+                        nameLabels[i].Width = inputLeft - nameLabels[i].Left;
                     }
                     else
                     {
-                        if (parametersControls[i].Top != helplabels[i].Top)
+                        if (parametersControls[i].Top != descriptionLabels[i].Top)
                         {
                             // The input wrapped below its description, so force a break after the
                             // labels and insert a fixed-width spacer before the input. The
                             // spacer's width leaves out the 3-pixel margin so the input still
-                            // lines up at maxx.
-                            fplEncoderParameters.SetFlowBreak((Control)helplabels2[i], true);
-                            Label lbl2 = new Label();
-                                lbl2.AutoSize = false;
-                                lbl2.Width = maxx - 3;
+                            // lines up at inputLeft.
+                            fplEncoderParameters.SetFlowBreak((Control)nameLabels[i], true);
+                            Label lblIndent = new Label();
+                                lblIndent.AutoSize = false;
+                                lblIndent.Width = inputLeft - 3;
 
                                 int idx = fplEncoderParameters.Controls.IndexOf(parametersControls[i]);
 
 
-                                    fplEncoderParameters.Controls.Add(lbl2);
-                                    fplEncoderParameters.Controls.SetChildIndex(lbl2, idx);
+                                    fplEncoderParameters.Controls.Add(lblIndent);
+                                    fplEncoderParameters.Controls.SetChildIndex(lblIndent, idx);
 
                         }
                     }
@@ -2939,7 +2939,7 @@ namespace MP3JoinerExpert
             }
 
             // Snapshots each control's initial state into Tag: CheckState, int index, decimal or
-            // string. getSelectedParameters and SaveExtendedParameters cast Tag back to these
+            // string. GetSelectedParameters and SaveExtendedParameters cast Tag back to these
             // types and compare against it. This must run before LoadExtendedParameters. If it ran
             // after, restored values would match their own snapshot and be dropped from the
             // command line.
@@ -2978,9 +2978,9 @@ namespace MP3JoinerExpert
         void Parameter_Enter(object sender, EventArgs e)
         {
             Control ctrl = (Control)sender;
-            int Index = parametersControls.IndexOf(ctrl);
-            txtParameterDesc.Text = TranslateHelper.Translate("Parameter") + " : "+parameters[Index].parameter + " - " +TranslateHelper.Translate("From")+" : " + parameters[Index].from + " " + TranslateHelper.Translate("To") + " : " + parameters[Index].to 
-                +" - "+ TranslateHelper.Translate("Default") + " : " + parameters[Index].sdefault;
+            int index = parametersControls.IndexOf(ctrl);
+            txtParameterDesc.Text = TranslateHelper.Translate("Parameter") + " : "+parameters[index].parameter + " - " +TranslateHelper.Translate("From")+" : " + parameters[index].from + " " + TranslateHelper.Translate("To") + " : " + parameters[index].to 
+                +" - "+ TranslateHelper.Translate("Default") + " : " + parameters[index].sdefault;
 
         }
 
@@ -3222,11 +3222,11 @@ namespace MP3JoinerExpert
             {
                 return;
             }
-            XmlNode encoderMuxer = noEncoder.SelectSingleNode("./SavedValues");
+            XmlNode savedValues = noEncoder.SelectSingleNode("./SavedValues");
 
-            if (encoderMuxer != null)
+            if (savedValues != null)
             {
-                XmlNodeList parameterValues = encoderMuxer.SelectNodes("./SavedExtendedValue[@fileext='" + extension + "']");
+                XmlNodeList parameterValues = savedValues.SelectNodes("./SavedExtendedValue[@fileext='" + extension + "']");
 
                 if (parameterValues != null && parameterValues.Count > 0)
                 {
@@ -3235,12 +3235,12 @@ namespace MP3JoinerExpert
                     // help text.
                     if (!parametersDefined)
                     {
-                        if (selectedParameters != string.Empty)
+                        if (selectedCodec != string.Empty)
                         {
                             try
                             {
                                 Cursor = Cursors.WaitCursor;
-                                LoadEncoderMuxerParameters(selectedParameters, fileExtension);
+                                LoadEncoderMuxerParameters(selectedCodec, fileExtension);
                             }
                             finally
                             {
@@ -3285,7 +3285,7 @@ namespace MP3JoinerExpert
         /// help-text default add nothing. parametersControls[i] and parameters[i] must describe the
         /// same option. An unbuilt or empty panel returns "".
         /// </summary>
-        private string getSelectedParameters()
+        private string GetSelectedParameters()
         {
 
             string extension = fileExtension;

@@ -94,7 +94,7 @@ namespace MP3JoinerExpert.Tests
             Assert.Contains("reservoir", names);
             Assert.Contains("id3v2_version", names);
             Assert.Equal(EncoderMuxerParameter.valueTypeEnum.boolean, f.parameters[System.Array.IndexOf(names, "reservoir")].valueType);
-            Assert.Equal("", (string)Call(f, "getSelectedParameters"));
+            Assert.Equal("", (string)Call(f, "GetSelectedParameters"));
 
             ((CheckBox)controls[System.Array.IndexOf(names, "reservoir")]).Checked = false;
             ((NumericUpDown)controls[System.Array.IndexOf(names, "id3v2_version")]).Value = 3;
