@@ -2128,7 +2128,7 @@ namespace MP3JoinerExpert
                 chkAddSilenceEnd.Checked = false;
 
             }
-            else if (chkAddSilenceEnd.Checked == false)
+            else if (!chkAddSilenceEnd.Checked)
             {
                 chkAddSilenceBegin.Checked = true;
             }
@@ -2140,7 +2140,7 @@ namespace MP3JoinerExpert
             {
                 chkAddSilenceBegin.Checked = false;
             }
-            else if (chkAddSilenceBegin.Checked==false)
+            else if (!chkAddSilenceBegin.Checked)
             {
                 chkAddSilenceEnd.Checked = true;
             }
@@ -2458,9 +2458,6 @@ namespace MP3JoinerExpert
                                 {
                                     ComboBox cmb = new ComboBox();
 
-                                    int fvalue = fromValue;
-                                    int tvalue = intTo;
-
                                     int defaultValue = 0;
                                     try
                                     {
@@ -2656,7 +2653,7 @@ namespace MP3JoinerExpert
                                 // With no default, the box starts at its lower bound.
                                 nud.Value = nud.Minimum;
                             }
-                            nud.Increment = (decimal)0.1;
+                            nud.Increment = 0.1m;
                             nud.DecimalPlaces = 6;
                             parametersControls.Add(nud);
 
@@ -2731,7 +2728,7 @@ namespace MP3JoinerExpert
                             {
                                 nud.Value = nud.Minimum;
                             }
-                            nud.Increment = (decimal)0.1;
+                            nud.Increment = 0.1m;
                             nud.DecimalPlaces = 6;
                             parametersControls.Add(nud);
 
@@ -2838,9 +2835,7 @@ namespace MP3JoinerExpert
 
                         else if (RegexFFMpegHelpBooleanLine.IsMatch(line))
                         {
-                            Match match = null;
-
-                            match = RegexFFMpegHelpBooleanLine.Match(line);
+                            Match match = RegexFFMpegHelpBooleanLine.Match(line);
 
                             string FFMpegParameter = match.Groups["parameter"].Value;
 
@@ -2917,7 +2912,7 @@ namespace MP3JoinerExpert
                             // labels and insert a fixed-width spacer before the input. The
                             // spacer's width leaves out the 3-pixel margin so the input still
                             // lines up at inputLeft.
-                            fplEncoderParameters.SetFlowBreak((Control)nameLabels[i], true);
+                            fplEncoderParameters.SetFlowBreak(nameLabels[i], true);
                             Label lblIndent = new Label();
                                 lblIndent.AutoSize = false;
                                 lblIndent.Width = inputLeft - 3;
