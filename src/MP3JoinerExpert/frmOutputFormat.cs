@@ -3072,16 +3072,16 @@ namespace MP3JoinerExpert
                                 savedValue.Attributes.Append(nameAttr);
                                 XmlAttribute fileExtAttr = doc.CreateAttribute("fileext");
                                 fileExtAttr.Value = extension;
-                                XmlAttribute extAttr = savedValue.Attributes.Append(fileExtAttr);
+                                savedValue.Attributes.Append(fileExtAttr);
                                 XmlAttribute typeAttr = doc.CreateAttribute("type");
                                 typeAttr.Value = "FFMPEGFlag";
-                                XmlAttribute type = savedValue.Attributes.Append(typeAttr);
+                                savedValue.Attributes.Append(typeAttr);
                                 XmlAttribute indexAttr = doc.CreateAttribute("index");
                                 indexAttr.Value = i.ToString();
-                                XmlAttribute index = savedValue.Attributes.Append(indexAttr);
+                                savedValue.Attributes.Append(indexAttr);
                                 savedValue.InnerText = "+";
 
-                                XmlNode savedValueNode = encoderMuxer.AppendChild(savedValue);
+                                encoderMuxer.AppendChild(savedValue);
 
                             }
                             else if (((CheckBox)parametersControls[i]).CheckState == CheckState.Unchecked)
@@ -3099,10 +3099,10 @@ namespace MP3JoinerExpert
                                 savedValue.Attributes.Append(fileExtAttr);
                                 XmlAttribute indexAttr = doc.CreateAttribute("index");
                                 indexAttr.Value = i.ToString();
-                                XmlAttribute index = savedValue.Attributes.Append(indexAttr);
+                                savedValue.Attributes.Append(indexAttr);
                                 savedValue.InnerText = "-";
 
-                                XmlNode savedValueNode = encoderMuxer.AppendChild(savedValue);
+                                encoderMuxer.AppendChild(savedValue);
                             }
 
                         }
@@ -3114,18 +3114,18 @@ namespace MP3JoinerExpert
                             savedValue.Attributes.Append(nameAttr);
                             XmlAttribute typeAttr = doc.CreateAttribute("type");
                             typeAttr.Value = "Flag";
-                            XmlAttribute type = savedValue.Attributes.Append(typeAttr);
+                            savedValue.Attributes.Append(typeAttr);
                             XmlAttribute fileExtAttr = doc.CreateAttribute("fileext");
                             fileExtAttr.Value = extension;
-                            XmlAttribute extAttr = savedValue.Attributes.Append(fileExtAttr);
+                            savedValue.Attributes.Append(fileExtAttr);
                             XmlAttribute indexAttr = doc.CreateAttribute("index");
                             indexAttr.Value = i.ToString();
-                            XmlAttribute index = savedValue.Attributes.Append(indexAttr);
+                            savedValue.Attributes.Append(indexAttr);
                             // Plain checkboxes store bool.ToString(), "True" or "False", which the
                             // loader compares with bool.TrueString.
                             savedValue.InnerText = ((CheckBox)parametersControls[i]).Checked.ToString();
 
-                            XmlNode savedValueNode = encoderMuxer.AppendChild(savedValue);
+                            encoderMuxer.AppendChild(savedValue);
                         }
                     }
                 }
@@ -3137,19 +3137,19 @@ namespace MP3JoinerExpert
                         XmlElement savedValue = doc.CreateElement("SavedExtendedValue");
                         XmlAttribute nameAttr = doc.CreateAttribute("name");
                         nameAttr.Value = parameters[i].parameter;
-                        XmlAttribute name = savedValue.Attributes.Append(nameAttr);
+                        savedValue.Attributes.Append(nameAttr);
                         XmlAttribute typeAttr = doc.CreateAttribute("type");
                         typeAttr.Value = "ComboBox";
-                        XmlAttribute type = savedValue.Attributes.Append(typeAttr);
+                        savedValue.Attributes.Append(typeAttr);
                         XmlAttribute fileExtAttr = doc.CreateAttribute("fileext");
                         fileExtAttr.Value = extension;
-                        XmlAttribute extAttr = savedValue.Attributes.Append(fileExtAttr);
+                        savedValue.Attributes.Append(fileExtAttr);
                         XmlAttribute indexAttr = doc.CreateAttribute("index");
                         indexAttr.Value = i.ToString();
-                        XmlAttribute index = savedValue.Attributes.Append(indexAttr);
+                        savedValue.Attributes.Append(indexAttr);
                         savedValue.InnerText = ((ComboBox)parametersControls[i]).SelectedIndex.ToString();
 
-                        XmlNode savedValueNode = encoderMuxer.AppendChild(savedValue);
+                        encoderMuxer.AppendChild(savedValue);
 
                     }
                 }
@@ -3161,19 +3161,19 @@ namespace MP3JoinerExpert
                         XmlElement savedValue = doc.CreateElement("SavedExtendedValue");
                         XmlAttribute nameAttr = doc.CreateAttribute("name");
                         nameAttr.Value = parameters[i].parameter;
-                        XmlAttribute name = savedValue.Attributes.Append(nameAttr);
+                        savedValue.Attributes.Append(nameAttr);
                         XmlAttribute typeAttr = doc.CreateAttribute("type");
                         typeAttr.Value = "NumericUpDown";
-                        XmlAttribute type = savedValue.Attributes.Append(typeAttr);
+                        savedValue.Attributes.Append(typeAttr);
                         XmlAttribute fileExtAttr = doc.CreateAttribute("fileext");
                         fileExtAttr.Value = extension;
-                        XmlAttribute extAttr = savedValue.Attributes.Append(fileExtAttr);
+                        savedValue.Attributes.Append(fileExtAttr);
                         XmlAttribute indexAttr = doc.CreateAttribute("index");
                         indexAttr.Value = i.ToString();
-                        XmlAttribute index = savedValue.Attributes.Append(indexAttr);
+                        savedValue.Attributes.Append(indexAttr);
                         savedValue.InnerText = ((NumericUpDown)parametersControls[i]).Value.ToString();
 
-                        XmlNode savedValueNode = encoderMuxer.AppendChild(savedValue);
+                        encoderMuxer.AppendChild(savedValue);
                     }
                 }
                 else if (parametersControls[i] is TextBox)
@@ -3184,19 +3184,19 @@ namespace MP3JoinerExpert
                         XmlElement savedValue = doc.CreateElement("SavedExtendedValue");
                         XmlAttribute nameAttr = doc.CreateAttribute("name");
                         nameAttr.Value = parameters[i].parameter;
-                        XmlAttribute name = savedValue.Attributes.Append(nameAttr);
+                        savedValue.Attributes.Append(nameAttr);
                         XmlAttribute typeAttr = doc.CreateAttribute("type");
                         typeAttr.Value = "TextBox";
-                        XmlAttribute type = savedValue.Attributes.Append(typeAttr);
+                        savedValue.Attributes.Append(typeAttr);
                         XmlAttribute fileExtAttr = doc.CreateAttribute("fileext");
                         fileExtAttr.Value = extension;
-                        XmlAttribute extAttr = savedValue.Attributes.Append(fileExtAttr);
+                        savedValue.Attributes.Append(fileExtAttr);
                         XmlAttribute indexAttr = doc.CreateAttribute("index");
                         indexAttr.Value = i.ToString();
-                        XmlAttribute index = savedValue.Attributes.Append(indexAttr);
+                        savedValue.Attributes.Append(indexAttr);
                         savedValue.InnerText = ((TextBox)parametersControls[i]).Text;
 
-                        XmlNode savedValueNode = encoderMuxer.AppendChild(savedValue);
+                        encoderMuxer.AppendChild(savedValue);
                     }
                 }
 
