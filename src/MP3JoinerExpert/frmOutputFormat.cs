@@ -114,15 +114,15 @@ namespace MP3JoinerExpert
         /// the saved values.
         /// </summary>
         private string fileExtension = "";
-        private List<string> fullParameters = new List<string>();
+        private List<string> helpLines = new List<string>();
         /// <summary>
         /// Audio codec name from the profile; empty until the Parameters tab is built.
         /// </summary>
         private string selectedCodec = "";
         private bool parametersDefined = false;
 
-        public XmlNode noFormat = null;
-        public XmlNode noEncoder = null;
+        public XmlNode formatNode = null;
+        public XmlNode encoderNode = null;
         public string FileExtension = "";
         public string EncoderParameters = "";
 
@@ -456,7 +456,7 @@ namespace MP3JoinerExpert
                     string line;
                     while((line=sr.ReadLine())!=null)
                     {
-                        fullParameters.Add(line);
+                        helpLines.Add(line);
                     }
                 }
 
@@ -2207,9 +2207,9 @@ namespace MP3JoinerExpert
             int comboWidth = 285;
 
             // ffmpeg helps parameters
-            for (int i = 0; i < fullParameters.Count; i++)
+            for (int i = 0; i < helpLines.Count; i++)
             {
-                string paramLine = fullParameters[i];
+                string paramLine = helpLines[i];
 
                 bool found=false;
 
@@ -2287,10 +2287,10 @@ namespace MP3JoinerExpert
                     // A section runs from its header line to the next blank help line. i is shared
                     // with the outer for loop, so the outer loop resumes just past that blank
                     // line.
-                    while (i < fullParameters.Count && fullParameters[i] != string.Empty)
+                    while (i < helpLines.Count && helpLines[i] != string.Empty)
                     {
                         // ffmpeg helps parameters
-                        line = fullParameters[i];
+                        line = helpLines[i];
                         // A matching line has the shape "-name <int> E..A... description (from 0
                         // to 9) (default 5)", giving name, description, bounds and default. The
                         // int64 pattern differs only in the type tag, and the float and double
@@ -2348,10 +2348,10 @@ namespace MP3JoinerExpert
                             int lastLine = i;
                             i++;
 
-                            while ((i < fullParameters.Count && fullParameters[i].Trim() != string.Empty) && !fullParameters[i].Trim().StartsWith("-"))
+                            while ((i < helpLines.Count && helpLines[i].Trim() != string.Empty) && !helpLines[i].Trim().StartsWith("-"))
                             {
 
-                                line = fullParameters[i];
+                                line = helpLines[i];
 
                                 // Named-value line: an indented name, its value, a flags column,
                                 // then an optional description. "   fast   1   E..A... quick mode"
@@ -2777,10 +2777,10 @@ namespace MP3JoinerExpert
                             int lastLine = i;
                             i++;
 
-                            while ((i < fullParameters.Count && fullParameters[i].Trim() != string.Empty) && !fullParameters[i].Trim().StartsWith("-"))
+                            while ((i < helpLines.Count && helpLines[i].Trim() != string.Empty) && !helpLines[i].Trim().StartsWith("-"))
                             {
 
-                                line = fullParameters[i];
+                                line = helpLines[i];
 
                                 Regex cmbRegex = new Regex("^\\s+(?<cmb>.+)\\s{2,}[^\\s]+(?:\\s+(?<desc>.+))*$");
 
@@ -3207,17 +3207,17 @@ namespace MP3JoinerExpert
         /// <summary>
         /// Applies saved values by index into parametersControls. The type attribute decides the
         /// cast, so the control at that index must be of the matching kind. Nothing happens when
-        /// noEncoder is null or has no SavedValues child.
+        /// encoderNode is null or has no SavedValues child.
         /// </summary>
         private void LoadExtendedParameters()
         {
             string extension = fileExtension;
 
-            if (noEncoder == null)
+            if (encoderNode == null)
             {
                 return;
             }
-            XmlNode savedValues = noEncoder.SelectSingleNode("./SavedValues");
+            XmlNode savedValues = encoderNode.SelectSingleNode("./SavedValues");
 
             if (savedValues != null)
             {
