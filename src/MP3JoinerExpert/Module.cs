@@ -13,7 +13,7 @@ namespace MP3JoinerExpert
         public static string AppName = "MP3JoinerExpert";
 
         public static string InputFilesFilter = "*.mp3;*.wav;*.ogg;*.oga;*.flac;*.m4a;*.m4b;*.aac;*.wma;*.opus;*.ac3;*.aif;*.aiff;*.amr;*.ape;*.au;*.mka;*.mp2;*.mpc;*.wv";
-        public static string VideoFiles = "Audio Files (" + InputFilesFilter + ")|" + InputFilesFilter + "|All Files (*.*)|*.*";
+        public static string AudioFilesFilter = "Audio Files (" + InputFilesFilter + ")|" + InputFilesFilter + "|All Files (*.*)|*.*";
 
         /// <summary>
         /// Whether the name ends in one of InputFilesFilter's extensions.
@@ -56,7 +56,7 @@ namespace MP3JoinerExpert
             }
         }
 
-        public static string VideoEncodingOptionsFile
+        public static string EncodingOptionsFile
         {
             get { return Path.Combine(Application.StartupPath, "encoding-options.xml"); }
         }

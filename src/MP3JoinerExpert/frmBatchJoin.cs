@@ -54,7 +54,7 @@ namespace MP3JoinerExpert
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
                 ofd.Multiselect = true;
-                ofd.Filter = Module.VideoFiles;
+                ofd.Filter = Module.AudioFilesFilter;
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     dt.Rows.Add(string.Join(Environment.NewLine, ofd.FileNames), "");

@@ -16,7 +16,7 @@ namespace MP3JoinerExpert
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.dgVideo = new System.Windows.Forms.DataGridView();
+            this.dgFiles = new System.Windows.Forms.DataGridView();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.timer3 = new System.Windows.Forms.Timer(this.components);
@@ -83,7 +83,7 @@ namespace MP3JoinerExpert
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            ((System.ComponentModel.ISupportInitialize)(this.dgVideo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgFiles)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgMetadata)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trkPosition)).BeginInit();
             this.menuStrip1.SuspendLayout();
@@ -354,14 +354,14 @@ namespace MP3JoinerExpert
             this.tsProgress.Size = new System.Drawing.Size(200, 16);
             this.tsProgress.Visible = false;
             // 
-            // dgVideo
+            // dgFiles
             // 
-            this.dgVideo.AllowUserToAddRows = false;
-            this.dgVideo.AllowUserToDeleteRows = false;
-            this.dgVideo.AllowUserToResizeRows = false;
-            this.dgVideo.AutoGenerateColumns = false;
-            this.dgVideo.BackgroundColor = System.Drawing.SystemColors.Window;
-            this.dgVideo.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgFiles.AllowUserToAddRows = false;
+            this.dgFiles.AllowUserToDeleteRows = false;
+            this.dgFiles.AllowUserToResizeRows = false;
+            this.dgFiles.AutoGenerateColumns = false;
+            this.dgFiles.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgFiles.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.colFilename,
                 this.colDuration,
                 this.colSize,
@@ -369,13 +369,13 @@ namespace MP3JoinerExpert
                 this.colSampleRate,
                 this.colChannels,
                 this.colEncoder});
-            this.dgVideo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgVideo.Name = "dgVideo";
-            this.dgVideo.ReadOnly = true;
-            this.dgVideo.RowHeadersVisible = false;
-            this.dgVideo.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgVideo.TabIndex = 0;
-            this.dgVideo.SelectionChanged += new System.EventHandler(this.dgVideo_SelectionChanged);
+            this.dgFiles.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgFiles.Name = "dgFiles";
+            this.dgFiles.ReadOnly = true;
+            this.dgFiles.RowHeadersVisible = false;
+            this.dgFiles.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgFiles.TabIndex = 0;
+            this.dgFiles.SelectionChanged += new System.EventHandler(this.dgFiles_SelectionChanged);
             // 
             // colFilename
             // 
@@ -554,7 +554,7 @@ namespace MP3JoinerExpert
             // frmMain
             // 
             this.ClientSize = new System.Drawing.Size(1000, 620);
-            this.Controls.Add(this.dgVideo);
+            this.Controls.Add(this.dgFiles);
             this.Controls.Add(this.pnlRight);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.toolStrip1);
@@ -564,10 +564,10 @@ namespace MP3JoinerExpert
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MP3 Joiner Expert";
             this.Load += new System.EventHandler(this.InitAppStartup);
-            this.Shown += new System.EventHandler(this.dgVideo_SelectionChanged);
+            this.Shown += new System.EventHandler(this.dgFiles_SelectionChanged);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
-            ((System.ComponentModel.ISupportInitialize)(this.dgVideo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgFiles)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgMetadata)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trkPosition)).EndInit();
             this.menuStrip1.ResumeLayout(false);
@@ -583,7 +583,7 @@ namespace MP3JoinerExpert
             this.PerformLayout();
         }
 
-        internal System.Windows.Forms.DataGridView dgVideo;
+        internal System.Windows.Forms.DataGridView dgFiles;
         internal System.Windows.Forms.Timer timer1;
         internal System.Windows.Forms.Timer timer2;
         internal System.Windows.Forms.Timer timer3;

@@ -51,7 +51,7 @@ namespace MP3JoinerExpert
             dt.Columns.Add("videoinfo", typeof(FFMPEGInfo));
             dt.Columns.Add("metadata", typeof(DataTable));
             dt.Columns.Add("durationmsecs", typeof(int));
-            dgVideo.DataSource = dt;
+            dgFiles.DataSource = dt;
 
             // The modes that AudioSortRow knows, then the tags ("m:" and the tag name).
             string[] sortModes = { "File Name", "f:filename", "File Path", "f:filepath", "Bitrate", "f:bitrate",
@@ -73,7 +73,7 @@ namespace MP3JoinerExpert
         private void mnuSortMode_Click(object sender, EventArgs e)
         {
             dt = AudioSorter.SortAudioDataTable(dt, (string)((ToolStripItem)sender).Tag, mnuSortDescending.Checked);
-            dgVideo.DataSource = dt;
+            dgFiles.DataSource = dt;
         }
 
         private void mnuSortDescending_Click(object sender, EventArgs e)
@@ -85,9 +85,9 @@ namespace MP3JoinerExpert
         /// <summary>
         /// The selected file's tags fill the metadata grid, and the preview player takes the file.
         /// </summary>
-        private void dgVideo_SelectionChanged(object sender, EventArgs e)
+        private void dgFiles_SelectionChanged(object sender, EventArgs e)
         {
-            DataRow row = dgVideo.CurrentRow == null ? null : ((DataRowView)dgVideo.CurrentRow.DataBoundItem).Row;
+            DataRow row = dgFiles.CurrentRow == null ? null : ((DataRowView)dgFiles.CurrentRow.DataBoundItem).Row;
             // Before InitSetup_Impl (the player is made there) the metadata grid has no columns
             // yet; Shown then calls this once more.
             if (Player != null)

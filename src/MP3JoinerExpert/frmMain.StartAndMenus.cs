@@ -546,12 +546,12 @@ namespace MP3JoinerExpert
 
         private void mnuSelectAll_Click(object sender, EventArgs e)
         {
-            dgVideo.SelectAll();
+            dgFiles.SelectAll();
         }
 
         private void mnuSelectNone_Click(object sender, EventArgs e)
         {
-            dgVideo.ClearSelection();
+            dgFiles.ClearSelection();
         }
 
         /// <summary>
@@ -560,9 +560,9 @@ namespace MP3JoinerExpert
         /// </summary>
         private void mnuInvertSelection_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < dgVideo.Rows.Count; i++)
+            for (int i = 0; i < dgFiles.Rows.Count; i++)
             {
-                dgVideo.Rows[i].Selected = !dgVideo.Rows[i].Selected;
+                dgFiles.Rows[i].Selected = !dgFiles.Rows[i].Selected;
             }
         }
 

@@ -682,7 +682,7 @@ namespace MP3JoinerExpert
             XmlDocument doc = new XmlDocument();
             try
             {
-                doc.Load(Module.VideoEncodingOptionsFile);
+                doc.Load(Module.EncodingOptionsFile);
             }
             catch
             {
@@ -1019,7 +1019,7 @@ namespace MP3JoinerExpert
             // None keeps the browse click from closing this dialog.
             btnBrowseMixAudio.DialogResult = DialogResult.None;
             openFileDialog1.FileName = "";
-            openFileDialog1.Filter = Module.VideoFiles;
+            openFileDialog1.Filter = Module.AudioFilesFilter;
             if (openFileDialog1.ShowDialog(btnBrowseMixAudio) == DialogResult.OK)
             {
                 txtMixAudioFile.Text = openFileDialog1.FileName;
@@ -1965,7 +1965,7 @@ namespace MP3JoinerExpert
             // Same guard as the mix browse button, so browsing does not close the dialog.
             btnBrowseMetadataAudioFile.DialogResult = DialogResult.None;
             openFileDialog1.FileName = "";
-            openFileDialog1.Filter = Module.VideoFiles;
+            openFileDialog1.Filter = Module.AudioFilesFilter;
             if (openFileDialog1.ShowDialog(btnBrowseMetadataAudioFile) == DialogResult.OK)
             {
                 txtMetadataAudioFile.Text = openFileDialog1.FileName;

@@ -175,11 +175,11 @@ namespace MP3JoinerExpert.Tests
             frmMain m = ThreeFiles(folder);
             string output = m.ExplicitOutputFilepath = Path.Combine(folder, "joined.mp3");
             m.Show();
-            m.dgVideo.Focus();
-            m.dgVideo.CurrentCell = m.dgVideo[0, 1];
+            m.dgFiles.Focus();
+            m.dgFiles.CurrentCell = m.dgFiles[0, 1];
 
             typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(m.dgVideo, new object[] { new KeyEventArgs(Keys.Delete) });
+                .Invoke(m.dgFiles, new object[] { new KeyEventArgs(Keys.Delete) });
             Join(m, "mp3", f => { });
 
             Assert.Equal(3, m.dt.Rows.Count);

@@ -93,7 +93,7 @@ namespace MP3JoinerExpert.Tests
             items.First(i => i.Text == "Sort Descending").PerformClick();
             items.First(i => i.Text == "Title").PerformClick();
             Assert.Equal(new[] { "b.mp3", "a.mp3", "c.mp3" }, Names(frm));
-            Assert.Same(frm.dt, frm.dgVideo.DataSource);
+            Assert.Same(frm.dt, frm.dgFiles.DataSource);
         }
     }
 }
