@@ -73,17 +73,7 @@ namespace A {
                                 }
                                 catch (Exception ex)
                                 {
-                                    MP3JoinerExpert.frmMain instance = MP3JoinerExpert.frmMain.Instance;
-                                    instance.SilentAddErr = string.Concat(new string[]
-                                    {
-                                        instance.SilentAddErr,
-                                        TranslateHelper.Translate("Error while processing List !"),
-                                        " ",
-                                        line,
-                                        " ",
-                                        ex.Message,
-                                        "\r\n"
-                                    });
+                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error while processing List !") + " " + line + " " + ex.Message + "\r\n";
                                 }
                                 line = text;
                                 // Relative entries resolve against the playlist's folder, not the
@@ -103,15 +93,7 @@ namespace A {
                                 }
                                 else
                                 {
-                                    MP3JoinerExpert.frmMain instance2 = MP3JoinerExpert.frmMain.Instance;
-                                    instance2.SilentAddErr = string.Concat(new string[]
-                                    {
-                                        instance2.SilentAddErr,
-                                        TranslateHelper.Translate("Error. File or Directory not found !"),
-                                        " ",
-                                        line,
-                                        "\r\n"
-                                    });
+                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + line + "\r\n";
                                 }
                             }
                         }
@@ -119,15 +101,7 @@ namespace A {
                 }
                 catch (Exception ex2)
                 {
-                    MP3JoinerExpert.frmMain instance3 = MP3JoinerExpert.frmMain.Instance;
-                    instance3.SilentAddErr = string.Concat(new string[]
-                    {
-                        instance3.SilentAddErr,
-                        TranslateHelper.Translate("Error could not read file !"),
-                        " ",
-                        ex2.Message,
-                        "\r\n"
-                    });
+                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error could not read file !") + " " + ex2.Message + "\r\n";
                 }
             }
         }
@@ -217,15 +191,7 @@ namespace A {
                                 }
                                 else
                                 {
-                                    MP3JoinerExpert.frmMain instance = MP3JoinerExpert.frmMain.Instance;
-                                    instance.SilentAddErr = string.Concat(new string[]
-                                    {
-                                        instance.SilentAddErr,
-                                        TranslateHelper.Translate("Error wrong file type !"),
-                                        " ",
-                                        text3,
-                                        "\r\n"
-                                    });
+                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + text3 + "\r\n";
                                 }
                             }
                             else if (Directory.Exists(text3))
@@ -234,30 +200,14 @@ namespace A {
                             }
                             else
                             {
-                                MP3JoinerExpert.frmMain instance2 = MP3JoinerExpert.frmMain.Instance;
-                                instance2.SilentAddErr = string.Concat(new string[]
-                                {
-                                    instance2.SilentAddErr,
-                                    TranslateHelper.Translate("Error. File or Directory not found !"),
-                                    " ",
-                                    text3,
-                                    "\r\n"
-                                });
+                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + text3 + "\r\n";
                             }
                         }
                         catch (Exception)
                         {
                             // A failure while adding one entry is recorded and the loop continues
                             // with the next track.
-                            MP3JoinerExpert.frmMain instance3 = MP3JoinerExpert.frmMain.Instance;
-                            instance3.SilentAddErr = string.Concat(new string[]
-                            {
-                                instance3.SilentAddErr,
-                                TranslateHelper.Translate("Error. File or Directory could not be added !"),
-                                " ",
-                                text3,
-                                "\r\n"
-                            });
+                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + text3 + "\r\n";
                         }
                     }
                 }
@@ -265,15 +215,7 @@ namespace A {
             catch (Exception ex2)
             {
                 // A read or XML parse failure aborts the whole import with a single error entry.
-                MP3JoinerExpert.frmMain instance4 = MP3JoinerExpert.frmMain.Instance;
-                instance4.SilentAddErr = string.Concat(new string[]
-                {
-                    instance4.SilentAddErr,
-                    TranslateHelper.Translate("Error could not read file !"),
-                    " ",
-                    ex2.Message,
-                    "\r\n"
-                });
+                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error could not read file !") + " " + ex2.Message + "\r\n";
             }
             finally
             {
@@ -320,15 +262,7 @@ namespace A {
                             }
                             else
                             {
-                                MP3JoinerExpert.frmMain instance = MP3JoinerExpert.frmMain.Instance;
-                                instance.SilentAddErr = string.Concat(new string[]
-                                {
-                                    instance.SilentAddErr,
-                                    TranslateHelper.Translate("Error wrong file type !"),
-                                    " ",
-                                    text,
-                                    "\r\n"
-                                });
+                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + text + "\r\n";
                             }
                         }
                         else if (Directory.Exists(text))
@@ -337,42 +271,18 @@ namespace A {
                         }
                         else
                         {
-                            MP3JoinerExpert.frmMain instance2 = MP3JoinerExpert.frmMain.Instance;
-                            instance2.SilentAddErr = string.Concat(new string[]
-                            {
-                                instance2.SilentAddErr,
-                                TranslateHelper.Translate("Error. File or Directory not found !"),
-                                " ",
-                                text,
-                                "\r\n"
-                            });
+                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + text + "\r\n";
                         }
                     }
                     catch (Exception)
                     {
-                        MP3JoinerExpert.frmMain instance3 = MP3JoinerExpert.frmMain.Instance;
-                        instance3.SilentAddErr = string.Concat(new string[]
-                        {
-                            instance3.SilentAddErr,
-                            TranslateHelper.Translate("Error. File or Directory could not be added !"),
-                            " ",
-                            text,
-                            "\r\n"
-                        });
+                        MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + text + "\r\n";
                     }
                 }
             }
             catch (Exception ex2)
             {
-                MP3JoinerExpert.frmMain instance4 = MP3JoinerExpert.frmMain.Instance;
-                instance4.SilentAddErr = string.Concat(new string[]
-                {
-                    instance4.SilentAddErr,
-                    TranslateHelper.Translate("Error could not read file !"),
-                    " ",
-                    ex2.Message,
-                    "\r\n"
-                });
+                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error could not read file !") + " " + ex2.Message + "\r\n";
             }
             finally
             {
@@ -431,15 +341,7 @@ namespace A {
                                 }
                                 else
                                 {
-                                    MP3JoinerExpert.frmMain instance = MP3JoinerExpert.frmMain.Instance;
-                                    instance.SilentAddErr = string.Concat(new string[]
-                                    {
-                                        instance.SilentAddErr,
-                                        TranslateHelper.Translate("Error wrong file type !"),
-                                        " ",
-                                        text3,
-                                        "\r\n"
-                                    });
+                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + text3 + "\r\n";
                                 }
                             }
                             else if (Directory.Exists(text3))
@@ -448,43 +350,19 @@ namespace A {
                             }
                             else
                             {
-                                MP3JoinerExpert.frmMain instance2 = MP3JoinerExpert.frmMain.Instance;
-                                instance2.SilentAddErr = string.Concat(new string[]
-                                {
-                                    instance2.SilentAddErr,
-                                    TranslateHelper.Translate("Error. File or Directory not found !"),
-                                    " ",
-                                    text3,
-                                    "\r\n"
-                                });
+                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + text3 + "\r\n";
                             }
                         }
                         catch (Exception)
                         {
-                            MP3JoinerExpert.frmMain instance3 = MP3JoinerExpert.frmMain.Instance;
-                            instance3.SilentAddErr = string.Concat(new string[]
-                            {
-                                instance3.SilentAddErr,
-                                TranslateHelper.Translate("Error. File or Directory could not be added !"),
-                                " ",
-                                text3,
-                                "\r\n"
-                            });
+                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + text3 + "\r\n";
                         }
                     }
                 }
             }
             catch (Exception ex2)
             {
-                MP3JoinerExpert.frmMain instance4 = MP3JoinerExpert.frmMain.Instance;
-                instance4.SilentAddErr = string.Concat(new string[]
-                {
-                    instance4.SilentAddErr,
-                    TranslateHelper.Translate("Error could not read file !"),
-                    " ",
-                    ex2.Message,
-                    "\r\n"
-                });
+                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error could not read file !") + " " + ex2.Message + "\r\n";
             }
             finally
             {
