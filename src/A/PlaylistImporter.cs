@@ -56,18 +56,18 @@ namespace A {
                                     // closing quote the line is used unchanged, quote included.
                                     if (line.StartsWith("\""))
                                     {
-                                        int num = line.IndexOf("\"", 1);
-                                        if (num > 0)
+                                        int closingQuote = line.IndexOf("\"", 1);
+                                        if (closingQuote > 0)
                                         {
-                                            text = line.Substring(1, num - 1);
+                                            text = line.Substring(1, closingQuote - 1);
                                         }
                                     }
                                     else if (line.StartsWith("'"))
                                     {
-                                        int num2 = line.IndexOf("'", 1);
-                                        if (num2 > 0)
+                                        int closingQuote = line.IndexOf("'", 1);
+                                        if (closingQuote > 0)
                                         {
-                                            text = line.Substring(1, num2 - 1);
+                                            text = line.Substring(1, closingQuote - 1);
                                         }
                                     }
                                 }
@@ -118,7 +118,7 @@ namespace A {
             Regex regex = new Regex("<[^>]+(?<ns>xmlns\\s*=\\s*[^>]+)>");
             MatchCollection matchCollection = regex.Matches(xml);
             string text = xml;
-            int num = 0;
+            int removedLength = 0;
             if (matchCollection.Count > 0)
             {
                 for (int i = 0; i < matchCollection.Count; i++)
@@ -126,10 +126,10 @@ namespace A {
                     // Matches were found on the unmodified xml, so each later index is shifted
                     // left by the total length already removed. For example, a first group at 10
                     // of length 20 moves a second group found at 50 to 30 in text.
-                    int num2 = matchCollection[i].Groups["ns"].Index;
-                    num2 -= num;
-                    text = text.Substring(0, num2) + text.Substring(num2 + matchCollection[i].Groups["ns"].Length);
-                    num += matchCollection[i].Groups["ns"].Length;
+                    int nsIndex = matchCollection[i].Groups["ns"].Index;
+                    nsIndex -= removedLength;
+                    text = text.Substring(0, nsIndex) + text.Substring(nsIndex + matchCollection[i].Groups["ns"].Length);
+                    removedLength += matchCollection[i].Groups["ns"].Length;
                 }
             }
             return text;
@@ -165,49 +165,48 @@ namespace A {
                     XmlNode xmlNode = xmlNodeList[i].SelectSingleNode("location");
                     if (xmlNode != null)
                     {
-                        string text2 = xmlNode.InnerText;
-                        if (text2.StartsWith("file:///"))
+                        string entryPath = xmlNode.InnerText;
+                        if (entryPath.StartsWith("file:///"))
                         {
-                            text2 = new Uri(text2).LocalPath;
-                            text2 = Path.Combine(Path.GetDirectoryName(fileName), text2);
-                            text2 = Path.GetFullPath(text2);
+                            entryPath = new Uri(entryPath).LocalPath;
+                            entryPath = Path.Combine(Path.GetDirectoryName(fileName), entryPath);
+                            entryPath = Path.GetFullPath(entryPath);
                         }
-                        else if (text2.IndexOf("://") < 0)
+                        else if (entryPath.IndexOf("://") < 0)
                         {
-                            text2 = Path.Combine(Path.GetDirectoryName(fileName), text2);
-                            text2 = Path.GetFullPath(text2);
+                            entryPath = Path.Combine(Path.GetDirectoryName(fileName), entryPath);
+                            entryPath = Path.GetFullPath(entryPath);
                         }
-                        string text3 = text2;
                         try
                         {
-                            if (File.Exists(text3))
+                            if (File.Exists(entryPath))
                             {
                                 // The lowercased extension, prefixed with "*", must occur
                                 // somewhere in the filter string. For example, "Song.MP3" is
                                 // looked up as "*.mp3".
-                                if (Module.InputFilesFilter.IndexOf("*" + Path.GetExtension(text3).ToLower()) >= 0)
+                                if (Module.InputFilesFilter.IndexOf("*" + Path.GetExtension(entryPath).ToLower()) >= 0)
                                 {
-                                    MP3JoinerExpert.frmMain.Instance.AddFile(text3);
+                                    MP3JoinerExpert.frmMain.Instance.AddFile(entryPath);
                                 }
                                 else
                                 {
-                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + text3 + "\r\n";
+                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + entryPath + "\r\n";
                                 }
                             }
-                            else if (Directory.Exists(text3))
+                            else if (Directory.Exists(entryPath))
                             {
-                                MP3JoinerExpert.frmMain.Instance.AddFolder(text3);
+                                MP3JoinerExpert.frmMain.Instance.AddFolder(entryPath);
                             }
                             else
                             {
-                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + text3 + "\r\n";
+                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + entryPath + "\r\n";
                             }
                         }
                         catch (Exception)
                         {
                             // A failure while adding one entry is recorded and the loop continues
                             // with the next track.
-                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + text3 + "\r\n";
+                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + entryPath + "\r\n";
                         }
                     }
                 }
@@ -312,50 +311,49 @@ namespace A {
                 {
                     if (xmlNodeList[i].Attributes["href"] != null)
                     {
-                        string text2 = xmlNodeList[i].Attributes["href"].Value;
-                        if (text2.StartsWith("file:///"))
+                        string entryPath = xmlNodeList[i].Attributes["href"].Value;
+                        if (entryPath.StartsWith("file:///"))
                         {
-                            text2 = new Uri(text2).LocalPath;
-                            text2 = Path.Combine(Path.GetDirectoryName(fileName), text2);
-                            text2 = Path.GetFullPath(text2);
+                            entryPath = new Uri(entryPath).LocalPath;
+                            entryPath = Path.Combine(Path.GetDirectoryName(fileName), entryPath);
+                            entryPath = Path.GetFullPath(entryPath);
                         }
                         else
                         {
                             // Non-file URLs are skipped silently in ASX, whereas XSPF passes them
                             // on and reports them as not found.
-                            if (text2.IndexOf("://") >= 0)
+                            if (entryPath.IndexOf("://") >= 0)
                             {
                                 continue;
                             }
-                            text2 = Path.Combine(Path.GetDirectoryName(fileName), text2);
-                            text2 = Path.GetFullPath(text2);
+                            entryPath = Path.Combine(Path.GetDirectoryName(fileName), entryPath);
+                            entryPath = Path.GetFullPath(entryPath);
                         }
-                        string text3 = text2;
                         try
                         {
-                            if (File.Exists(text3))
+                            if (File.Exists(entryPath))
                             {
-                                if (Module.InputFilesFilter.IndexOf("*" + Path.GetExtension(text3).ToLower()) >= 0)
+                                if (Module.InputFilesFilter.IndexOf("*" + Path.GetExtension(entryPath).ToLower()) >= 0)
                                 {
-                                    MP3JoinerExpert.frmMain.Instance.AddFile(text3);
+                                    MP3JoinerExpert.frmMain.Instance.AddFile(entryPath);
                                 }
                                 else
                                 {
-                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + text3 + "\r\n";
+                                    MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error wrong file type !") + " " + entryPath + "\r\n";
                                 }
                             }
-                            else if (Directory.Exists(text3))
+                            else if (Directory.Exists(entryPath))
                             {
-                                MP3JoinerExpert.frmMain.Instance.AddFolder(text3);
+                                MP3JoinerExpert.frmMain.Instance.AddFolder(entryPath);
                             }
                             else
                             {
-                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + text3 + "\r\n";
+                                MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory not found !") + " " + entryPath + "\r\n";
                             }
                         }
                         catch (Exception)
                         {
-                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + text3 + "\r\n";
+                            MP3JoinerExpert.frmMain.Instance.SilentAddErr += TranslateHelper.Translate("Error. File or Directory could not be added !") + " " + entryPath + "\r\n";
                         }
                     }
                 }
