@@ -43,7 +43,7 @@ namespace MP3JoinerExpert
 			this.RowIndex = -1;
 			this.Filepath = "";
 			this.Filename = "";
-			this.FileSize = (long)-1;
+			this.FileSize = -1;
 			this.SamplingRate = "";
 			this.Bitrate = "";
 			this.Channels = "";
@@ -63,10 +63,10 @@ namespace MP3JoinerExpert
 			FFMPEGInfo item = (FFMPEGInfo)dr["videoinfo"];
 			this.Filepath = item.Filepath;
 			this.Filename = Path.GetFileName(this.Filepath);
-			FileInfo fileSize = new FileInfo(this.Filepath);
-			this.FileSize = fileSize.Length;
-			this.CreationDate = fileSize.CreationTime;
-			this.LastModificationDate = fileSize.LastWriteTime;
+			FileInfo fileInfo = new FileInfo(this.Filepath);
+			this.FileSize = fileInfo.Length;
+			this.CreationDate = fileInfo.CreationTime;
+			this.LastModificationDate = fileInfo.LastWriteTime;
 			this.SamplingRate = item.AudioSamplingRate;
 			this.Channels = item.AudioChannels;
 			this.Duration = item.DurationMsecs;
@@ -84,15 +84,15 @@ namespace MP3JoinerExpert
 		public int CompareNumericString(string x, string y)
 		{
 			Regex regex = new Regex("^(\\d+)");
-			Match match = regex.Match(x);
-			Match match1 = regex.Match(y);
-			long num;
-			long num1;
-			if (!match.Success || !match1.Success || !long.TryParse(match.Groups[1].Value, out num) || !long.TryParse(match1.Groups[1].Value, out num1))
+			Match matchX = regex.Match(x);
+			Match matchY = regex.Match(y);
+			long numberX;
+			long numberY;
+			if (!matchX.Success || !matchY.Success || !long.TryParse(matchX.Groups[1].Value, out numberX) || !long.TryParse(matchY.Groups[1].Value, out numberY))
 			{
 				return x.CompareTo(y);
 			}
-			return num.CompareTo(num1);
+			return numberX.CompareTo(numberY);
 		}
 
 		public int CompareTo(AudioSortRow a2)
@@ -153,41 +153,41 @@ namespace MP3JoinerExpert
 			// Tag names are matched case-insensitively, and the first matching tag wins. A file
 			// without the tag sorts as an empty string, so it goes first when ascending.
 			string str = this.SortMode.Substring(2).ToLower();
-			string str1 = "";
-			string str2 = "";
+			string thisValue = "";
+			string otherValue = "";
 			if (audioSortRow.dtMetadata != null)
 			{
-				int num1 = 0;
-				while (num1 < audioSortRow.dtMetadata.Rows.Count)
+				int thisIndex = 0;
+				while (thisIndex < audioSortRow.dtMetadata.Rows.Count)
 				{
-					if (audioSortRow.dtMetadata.Rows[num1]["tagname"].ToString().ToLower() != str)
+					if (audioSortRow.dtMetadata.Rows[thisIndex]["tagname"].ToString().ToLower() != str)
 					{
-						num1++;
+						thisIndex++;
 					}
 					else
 					{
-						str1 = audioSortRow.dtMetadata.Rows[num1]["tagvalue"].ToString();
+						thisValue = audioSortRow.dtMetadata.Rows[thisIndex]["tagvalue"].ToString();
 						break;
 					}
 				}
 			}
 			if (a2.dtMetadata != null)
 			{
-				int num2 = 0;
-				while (num2 < a2.dtMetadata.Rows.Count)
+				int otherIndex = 0;
+				while (otherIndex < a2.dtMetadata.Rows.Count)
 				{
-					if (a2.dtMetadata.Rows[num2]["tagname"].ToString().ToLower() != str)
+					if (a2.dtMetadata.Rows[otherIndex]["tagname"].ToString().ToLower() != str)
 					{
-						num2++;
+						otherIndex++;
 					}
 					else
 					{
-						str2 = a2.dtMetadata.Rows[num2]["tagvalue"].ToString();
+						otherValue = a2.dtMetadata.Rows[otherIndex]["tagvalue"].ToString();
 						break;
 					}
 				}
 			}
-			return num * this.CompareNumericString(str1, str2);
+			return num * this.CompareNumericString(thisValue, otherValue);
 		}
 	}
 }

@@ -28,13 +28,13 @@ namespace MP3JoinerExpert
 			// List.Sort is not stable, so rows that compare equal may come out in any order.
 			audioSortRows.Sort();
 			DataTable dataTable = dt.Clone();
-			int num1 = 0;
-			while (num1 < audioSortRows.Count)
+			int sortedIndex = 0;
+			while (sortedIndex < audioSortRows.Count)
 			{
-				DataRow dataRow = audioSortRows[num1].DataRow;
+				DataRow dataRow = audioSortRows[sortedIndex].DataRow;
 				DataRow dataRow1 = AudioSorter.CopyRow(dataTable, dataRow);
 				dataTable.Rows.Add(dataRow1);
-				num1++;
+				sortedIndex++;
 			}
 			return dataTable;
 		}
