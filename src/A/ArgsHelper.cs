@@ -80,7 +80,7 @@ namespace A
 			string substring = parameter.Substring(num + 1);
 			// Quotes are removed only when both ends carry the same kind; a value of just the
 			// quotes becomes empty.
-			if (!(!substring.StartsWith("\"") || !substring.EndsWith("\"") ? !substring.StartsWith("'") || !substring.EndsWith("'") : false))
+			if ((substring.StartsWith("\"") && substring.EndsWith("\"")) || (substring.StartsWith("'") && substring.EndsWith("'")))
 			{
 				if (substring.Length > 2)
 				{
@@ -103,7 +103,7 @@ namespace A
 			char[] charArray = commandLine.ToCharArray();
 			bool flag = false;
 			bool flag1 = false;
-			for (int i = 0; i < (int)charArray.Length; i++)
+			for (int i = 0; i < charArray.Length; i++)
 			{
 				if (charArray[i] == '\"' && !flag)
 				{
@@ -115,7 +115,7 @@ namespace A
 					flag = !flag;
 					charArray[i] = '\n';
 				}
-				if ((!flag && !flag1 ? true : false) && charArray[i] == ' ')
+				if (!flag && !flag1 && charArray[i] == ' ')
 				{
 					charArray[i] = '\n';
 				}
@@ -132,7 +132,7 @@ namespace A
 					return true;
 				}
 				// Only a true result is stored, so a false result is checked again on every read.
-				if (AppModule.args.Length > 0 ? (AppModule.args[0].ToLower().Trim().Contains("-tempfile:") || File.Exists(AppModule.args[0]) ? true : Directory.Exists(AppModule.args[0])) : false)
+				if (AppModule.args.Length > 0 && (AppModule.args[0].ToLower().Trim().Contains("-tempfile:") || File.Exists(AppModule.args[0]) || Directory.Exists(AppModule.args[0])))
 				{
 					AppModule.IsFromWindowsExplorer = true;
 					return true;

@@ -52,7 +52,7 @@ namespace A
 			{
 				fullName = fullName.Substring(0, num);
 			}
-			return string.Concat(fullName, '&');
+			return fullName + '&';
 		}
 
 		/// <summary>
@@ -65,7 +65,7 @@ namespace A
 			{
 				string[] manifestResourceNames = EmbeddedAssemblyLoader.embeddedAssembly.GetManifestResourceNames();
 				int num = 0;
-				while (num < (int)manifestResourceNames.Length)
+				while (num < manifestResourceNames.Length)
 				{
 					if (manifestResourceNames[num] != args.Name)
 					{
