@@ -136,26 +136,26 @@ namespace MP3JoinerExpert
 				if (dt.Rows[i]["tagname"].ToString().ToLower() == "genre")
 				{
 					// Genre - Combobox
-					DataGridViewComboBoxCell dgvcb_tagvalue = new DataGridViewComboBoxCell();
+					DataGridViewComboBoxCell dgvc_tagvalue = new DataGridViewComboBoxCell();
 					if (!lstGenres.Contains(dt.Rows[i]["tagvalue"].ToString()))
 						lstGenres.Add(dt.Rows[i]["tagvalue"].ToString());
 
-					if (!dgvcb_tagvalue.Items.Contains(dt.Rows[i]["tagvalue"].ToString()))
-						dgvcb_tagvalue.Items.Add(dt.Rows[i]["tagvalue"].ToString());
+					if (!dgvc_tagvalue.Items.Contains(dt.Rows[i]["tagvalue"].ToString()))
+						dgvc_tagvalue.Items.Add(dt.Rows[i]["tagvalue"].ToString());
 
-					dgvcb_tagvalue.Value = dt.Rows[i]["tagvalue"].ToString();
+					dgvc_tagvalue.Value = dt.Rows[i]["tagvalue"].ToString();
 
 					dgvr.Cells.Add(dgvcb_tagname);
-					dgvr.Cells.Add(dgvcb_tagvalue);
+					dgvr.Cells.Add(dgvc_tagvalue);
 				}
 				else
 				{
 					// Other Tag values - Edit Textbox
-					DataGridViewTextBoxCell dgvcb_tagvalue = new DataGridViewTextBoxCell();
-					dgvcb_tagvalue.Value = dt.Rows[i]["tagvalue"].ToString();
+					DataGridViewTextBoxCell dgvc_tagvalue = new DataGridViewTextBoxCell();
+					dgvc_tagvalue.Value = dt.Rows[i]["tagvalue"].ToString();
 
 					dgvr.Cells.Add(dgvcb_tagname);
-					dgvr.Cells.Add(dgvcb_tagvalue);
+					dgvr.Cells.Add(dgvc_tagvalue);
 				}
 
 				dgMetadata.Rows.Add(dgvr);
@@ -238,22 +238,22 @@ namespace MP3JoinerExpert
 			dgvcb_tagname.Value = lstTagNames[0];
 
 			// Other Tag values - Edit Textbox
-			DataGridViewTextBoxCell dgvcb_tagvalue = new DataGridViewTextBoxCell();
+			DataGridViewTextBoxCell dgvc_tagvalue = new DataGridViewTextBoxCell();
 			// Even a genre row starts with a text cell here. CellEnter and CellClick swap it for a
 			// combo cell once the row is entered.
 			if (lstTagNames[0].ToLower() == "genre")
 			{
 				if (lstGenres.Count == 0)
 					lstGenres.Add("");
-				dgvcb_tagvalue.Value = lstGenres[0];
+				dgvc_tagvalue.Value = lstGenres[0];
 			}
 			else
 			{
-				dgvcb_tagvalue.Value = "";
+				dgvc_tagvalue.Value = "";
 			}
 			
 			dgvr.Cells.Add(dgvcb_tagname);
-			dgvr.Cells.Add(dgvcb_tagvalue);
+			dgvr.Cells.Add(dgvc_tagvalue);
 
 			int idx = dgMetadata.Rows.Add(dgvr);
 		}
@@ -410,9 +410,9 @@ namespace MP3JoinerExpert
 				// The grid reuses one ComboBox editing control for every combo cell, so both
 				// Validated handlers are removed before one is attached. Otherwise handlers pile
 				// up, and the tag-name handler could fire for a genre cell.
-				cb.Validated -= cb_Validated;
-				cb.Validated -= cb2_Validated;
-				cb.Validated += cb_Validated;
+				cb.Validated -= cbGenre_Validated;
+				cb.Validated -= cbTagName_Validated;
+				cb.Validated += cbGenre_Validated;
             }
 			else if (e.Control is ComboBox && dgMetadata.CurrentCell.OwningColumn.Name == "colTagName")
 			{
@@ -420,9 +420,9 @@ namespace MP3JoinerExpert
 				
 				ComboBox cb = e.Control as ComboBox;
 
-				cb.Validated -= cb_Validated;
-				cb.Validated -= cb2_Validated;
-				cb.Validated += cb2_Validated;
+				cb.Validated -= cbGenre_Validated;
+				cb.Validated -= cbTagName_Validated;
+				cb.Validated += cbTagName_Validated;
 
 				// The text is captured before Items.Clear and restored below, so the name being
 				// edited survives the rebuild of the list.
@@ -466,7 +466,7 @@ namespace MP3JoinerExpert
 		/// <summary>
 		/// Commits a typed or picked genre to the cell, the cell's Items, the editor and lstGenres.
 		/// </summary>
-		void cb_Validated(object sender, EventArgs e)
+		void cbGenre_Validated(object sender, EventArgs e)
 		{
 			// Set ComboBox value to the corresponding DataGridViewComboBox cell
 
@@ -475,7 +475,7 @@ namespace MP3JoinerExpert
 				ComboBox cb = (ComboBox)sender;
 				// Unsubscribes first so EndEdit below cannot re-enter this handler.
 				// EditingControlShowing attaches it again for the next genre edit.
-				cb.Validated -= cb_Validated;
+				cb.Validated -= cbGenre_Validated;
 
 				DataGridViewComboBoxCell dgvcb = (DataGridViewComboBoxCell)dgMetadata.CurrentCell;
 				string text = cb.Text;
@@ -523,9 +523,9 @@ namespace MP3JoinerExpert
 		}
 
 		/// <summary>
-		/// Tag-name counterpart of cb_Validated. New names go into lstTagNames.
+		/// Tag-name counterpart of cbGenre_Validated. New names go into lstTagNames.
 		/// </summary>
-		void cb2_Validated(object sender, EventArgs e)
+		void cbTagName_Validated(object sender, EventArgs e)
 		{
 			// Acts once per shown editor: EditingControlShowing sets the flag and this handler
 			// clears it.
@@ -538,7 +538,7 @@ namespace MP3JoinerExpert
 
 
 				ComboBox cb = (ComboBox)sender;
-				cb.Validated -= cb2_Validated;
+				cb.Validated -= cbTagName_Validated;
 				
 				DataGridViewComboBoxCell dgvcb = (DataGridViewComboBoxCell)dgMetadata.CurrentCell;
 				string text = cb.Text;
