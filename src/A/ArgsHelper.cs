@@ -18,7 +18,6 @@ namespace A
 		{
 			string path;
 			StreamReader streamReader;
-			string end;
 			if (args.Length == 0)
 			{
 				return true;
@@ -35,8 +34,7 @@ namespace A
 					streamReader = new StreamReader(path, System.Text.Encoding.Unicode);
 					try
 					{
-						end = streamReader.ReadToEnd();
-						args = ArgsHelper.SplitArguments(end);
+						args = ArgsHelper.SplitArguments(streamReader.ReadToEnd());
 						AppModule.args = args;
 					}
 					finally
@@ -101,21 +99,21 @@ namespace A
 		public static string[] SplitArguments(string commandLine)
 		{
 			char[] charArray = commandLine.ToCharArray();
-			bool flag = false;
-			bool flag1 = false;
+			bool inSingleQuotes = false;
+			bool inDoubleQuotes = false;
 			for (int i = 0; i < charArray.Length; i++)
 			{
-				if (charArray[i] == '\"' && !flag)
+				if (charArray[i] == '\"' && !inSingleQuotes)
 				{
-					flag1 = !flag1;
+					inDoubleQuotes = !inDoubleQuotes;
 					charArray[i] = '\n';
 				}
-				if (charArray[i] == '\'' && !flag1)
+				if (charArray[i] == '\'' && !inDoubleQuotes)
 				{
-					flag = !flag;
+					inSingleQuotes = !inSingleQuotes;
 					charArray[i] = '\n';
 				}
-				if (!flag && !flag1 && charArray[i] == ' ')
+				if (!inSingleQuotes && !inDoubleQuotes && charArray[i] == ' ')
 				{
 					charArray[i] = '\n';
 				}

@@ -38,8 +38,8 @@ namespace A
 			if (args.Name.StartsWith(str))
 			{
 				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(str);
-				byte[] numArray = ResourceDecryptor.Decrypt(0x61L, manifestResourceStream);
-				return Assembly.Load(numArray);
+				byte[] assemblyBytes = ResourceDecryptor.Decrypt(0x61L, manifestResourceStream);
+				return Assembly.Load(assemblyBytes);
 			}
 			return null;
 		}
