@@ -152,7 +152,7 @@ namespace MP3JoinerExpert
 			}
 			// Tag names are matched case-insensitively, and the first matching tag wins. A file
 			// without the tag sorts as an empty string, so it goes first when ascending.
-			string str = this.SortMode.Substring(2).ToLower();
+			string tagName = this.SortMode.Substring(2).ToLower();
 			string thisValue = "";
 			string otherValue = "";
 			if (audioSortRow.dtMetadata != null)
@@ -160,7 +160,7 @@ namespace MP3JoinerExpert
 				int thisIndex = 0;
 				while (thisIndex < audioSortRow.dtMetadata.Rows.Count)
 				{
-					if (audioSortRow.dtMetadata.Rows[thisIndex]["tagname"].ToString().ToLower() != str)
+					if (audioSortRow.dtMetadata.Rows[thisIndex]["tagname"].ToString().ToLower() != tagName)
 					{
 						thisIndex++;
 					}
@@ -176,7 +176,7 @@ namespace MP3JoinerExpert
 				int otherIndex = 0;
 				while (otherIndex < a2.dtMetadata.Rows.Count)
 				{
-					if (a2.dtMetadata.Rows[otherIndex]["tagname"].ToString().ToLower() != str)
+					if (a2.dtMetadata.Rows[otherIndex]["tagname"].ToString().ToLower() != tagName)
 					{
 						otherIndex++;
 					}
