@@ -52,7 +52,7 @@ namespace MP3JoinerExpert
             {
                 return ja;
             }
-            string join = Q(ja.JoinFile);
+            string join = Quote(ja.JoinFile);
 
             string outArgs = " " + ffmpegOutputArgs.Trim();
             if (vbr)
@@ -100,10 +100,10 @@ namespace MP3JoinerExpert
                 metaArgs = " -map_metadata -1";
                 foreach (DataRow tag in dtMetadata.Rows)
                 {
-                    metaArgs += " -metadata " + Q(tag["tagname"] + "=" + tag["tagvalue"].ToString().Replace("\"", "\\\""));
+                    metaArgs += " -metadata " + Quote(tag["tagname"] + "=" + tag["tagvalue"].ToString().Replace("\"", "\\\""));
                 }
             }
-            string metaInput = metaSource != null ? " -i " + Q(metaSource) : "";
+            string metaInput = metaSource != null ? " -i " + Quote(metaSource) : "";
 
             // An MP3 without ID3v2 keeps its tags in ID3v1, which ffmpeg fills only from ID3v2
             // frame names; every step writes them.
@@ -123,16 +123,16 @@ namespace MP3JoinerExpert
                     int i = Array.IndexOf(frames, tag.Key.ToLower());
                     if (i % 2 == 0)
                     {
-                        tagArgs += " -metadata " + Q(frames[i + 1] + "=" + tag.Value.Replace("\"", "\\\""));
+                        tagArgs += " -metadata " + Quote(frames[i + 1] + "=" + tag.Value.Replace("\"", "\\\""));
                     }
                 }
             }
 
             if (quickJoin)
             {
-                string list = Temp(ja, ".txt");
+                string list = NewTempFile(ja, ".txt");
                 File.WriteAllLines(list, inputs.ConvertAll(f => "file '" + f.Replace("'", "'\\''") + "'"));
-                ja.Args.Add("-hide_banner -y -f concat -safe 0 -i " + Q(list) + metaInput + " -map 0:a -c copy" + metaArgs + tagArgs + " " + join);
+                ja.Args.Add("-hide_banner -y -f concat -safe 0 -i " + Quote(list) + metaInput + " -map 0:a -c copy" + metaArgs + tagArgs + " " + join);
                 return ja;
             }
 
@@ -141,9 +141,9 @@ namespace MP3JoinerExpert
                 for (int i = 0; i < inputs.Count; i++)
                 {
                     ja.NormalizeInputFiles.Add(inputs[i]);
-                    ja.NormalizeFiles.Add(Temp(ja, ".wav"));
+                    ja.NormalizeFiles.Add(NewTempFile(ja, ".wav"));
                     ja.Args.Add(VolumeDetect(inputs[i]));
-                    ja.Args.Add("-hide_banner -y -i " + Q(inputs[i]) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB " + Q(ja.NormalizeFiles[i]));
+                    ja.Args.Add("-hide_banner -y -i " + Quote(inputs[i]) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB " + Quote(ja.NormalizeFiles[i]));
                     inputs[i] = ja.NormalizeFiles[i];
                 }
             }
@@ -200,17 +200,17 @@ namespace MP3JoinerExpert
             string args = "-hide_banner -y";
             foreach (string input in inputs)
             {
-                args += " -i " + Q(input);
+                args += " -i " + Quote(input);
             }
-            ja.Args.Add(args + metaInput + " -filter_complex " + Q(filter + "[a]") + " -map [a]" + metaArgs + outArgs + tagArgs + " " + join);
+            ja.Args.Add(args + metaInput + " -filter_complex " + Quote(filter + "[a]") + " -map [a]" + metaArgs + outArgs + tagArgs + " " + join);
 
             if (mixAudio)
             {
                 ja.MixAudioArgsIndex = ja.Args.Count;
-                ja.MixAudioFilepath = Temp(ja, ext);
+                ja.MixAudioFilepath = NewTempFile(ja, ext);
                 ja.MixAudioJoinFile = mixAudioFile;
-                ja.MixAudioArgs = "-hide_banner -y -i " + Q(ja.MixAudioFilepath) + " -i " + Q(mixAudioFile) + " -filter_complex "
-                    + Q("[1:a]volume=" + VolumeValue(mixVolume) + "[m];[0:a][m]amix=inputs=2:duration=first:normalize=0[a]")
+                ja.MixAudioArgs = "-hide_banner -y -i " + Quote(ja.MixAudioFilepath) + " -i " + Quote(mixAudioFile) + " -filter_complex "
+                    + Quote("[1:a]volume=" + VolumeValue(mixVolume) + "[m];[0:a][m]amix=inputs=2:duration=first:normalize=0[a]")
                     + " -map [a]" + outArgs + tagArgs + " " + join;
                 ja.Args.Add(ja.MixAudioArgs);
             }
@@ -219,9 +219,9 @@ namespace MP3JoinerExpert
             if (normalize && (mixAudio || audioEffectsArgs.Trim() != ""))
             {
                 ja.NormalizeTotalArgsIndex = ja.Args.Count;
-                ja.NormalizeTotalFilepath = ja.NormalizeFile = Temp(ja, ext);
+                ja.NormalizeTotalFilepath = ja.NormalizeFile = NewTempFile(ja, ext);
                 ja.NormalizeArgs1 = VolumeDetect(ja.NormalizeTotalFilepath);
-                ja.NormalizeArgs2 = "-hide_banner -y -i " + Q(ja.NormalizeFile) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB" + outArgs + tagArgs + " " + join;
+                ja.NormalizeArgs2 = "-hide_banner -y -i " + Quote(ja.NormalizeFile) + " -map 0:a -af volume=[REPLACE_MAXVOL]dB" + outArgs + tagArgs + " " + join;
                 ja.Args.Add(ja.NormalizeArgs1);
                 ja.Args.Add(ja.NormalizeArgs2);
             }
@@ -229,8 +229,8 @@ namespace MP3JoinerExpert
             if (volume != "" && volume != "100%")
             {
                 ja.AudioVolumeArgsIndex = ja.Args.Count;
-                ja.AudioVolumeFilepath = ja.AudioVolumeFile = Temp(ja, ext);
-                ja.AudioVolumeArgs = "-hide_banner -y -i " + Q(ja.AudioVolumeFile) + " -map 0:a -af volume=" + VolumeValue(volume) + outArgs + tagArgs + " " + join;
+                ja.AudioVolumeFilepath = ja.AudioVolumeFile = NewTempFile(ja, ext);
+                ja.AudioVolumeArgs = "-hide_banner -y -i " + Quote(ja.AudioVolumeFile) + " -map 0:a -af volume=" + VolumeValue(volume) + outArgs + tagArgs + " " + join;
                 ja.Args.Add(ja.AudioVolumeArgs);
             }
 
@@ -238,10 +238,10 @@ namespace MP3JoinerExpert
             {
                 ja.FirstPassArgsIndex = ja.Args.Count;
                 ja.SecondPassArgsIndex = ja.Args.Count + 1;
-                ja.TwoPassFilepath = Temp(ja, ext);
-                string log = Temp(ja, "");
+                ja.TwoPassFilepath = NewTempFile(ja, ext);
+                string log = NewTempFile(ja, "");
                 ja.TempFiles.Add(log + "-0.log");
-                string pass = "-hide_banner -y -i " + Q(ja.TwoPassFilepath) + " -map 0:a" + outArgs + tagArgs + " -passlogfile " + Q(log);
+                string pass = "-hide_banner -y -i " + Quote(ja.TwoPassFilepath) + " -map 0:a" + outArgs + tagArgs + " -passlogfile " + Quote(log);
                 ja.Args.Add(pass + " " + firstPassParameters + " -pass 1 -f null -");
                 ja.Args.Add(pass + " " + secondPassParameters + " -pass 2 " + join);
             }
@@ -277,7 +277,7 @@ namespace MP3JoinerExpert
 
         private static string VolumeDetect(string file)
         {
-            return "-hide_banner -i " + Q(file) + " -map 0:a -af volumedetect -f null -";
+            return "-hide_banner -i " + Quote(file) + " -map 0:a -af volumedetect -f null -";
         }
 
         /// <summary>
@@ -292,14 +292,14 @@ namespace MP3JoinerExpert
             return volume != "" ? volume : "1";
         }
 
-        private static string Temp(JoinArgs ja, string ext)
+        private static string NewTempFile(JoinArgs ja, string ext)
         {
             string path = Path.Combine(Module.TempPath, Guid.NewGuid().ToString() + ext);
             ja.TempFiles.Add(path);
             return path;
         }
 
-        private static string Q(string s)
+        private static string Quote(string s)
         {
             return "\"" + s + "\"";
         }
