@@ -32,8 +32,8 @@ namespace MP3JoinerExpert
 			while (sortedIndex < audioSortRows.Count)
 			{
 				DataRow dataRow = audioSortRows[sortedIndex].DataRow;
-				DataRow dataRow1 = AudioSorter.CopyRow(dataTable, dataRow);
-				dataTable.Rows.Add(dataRow1);
+				DataRow rowCopy = AudioSorter.CopyRow(dataTable, dataRow);
+				dataTable.Rows.Add(rowCopy);
 				sortedIndex++;
 			}
 			return dataTable;
