@@ -18,7 +18,6 @@ namespace A
 		{
 			string path;
 			StreamReader streamReader;
-			string end;
 			if (args.Length == 0)
 			{
 				return true;
@@ -35,8 +34,7 @@ namespace A
 					streamReader = new StreamReader(path, System.Text.Encoding.Unicode);
 					try
 					{
-						end = streamReader.ReadToEnd();
-						args = ArgsHelper.SplitArguments(end);
+						args = ArgsHelper.SplitArguments(streamReader.ReadToEnd());
 						AppModule.args = args;
 					}
 					finally
@@ -80,7 +78,7 @@ namespace A
 			string substring = parameter.Substring(num + 1);
 			// Quotes are removed only when both ends carry the same kind; a value of just the
 			// quotes becomes empty.
-			if (!(!substring.StartsWith("\"") || !substring.EndsWith("\"") ? !substring.StartsWith("'") || !substring.EndsWith("'") : false))
+			if ((substring.StartsWith("\"") && substring.EndsWith("\"")) || (substring.StartsWith("'") && substring.EndsWith("'")))
 			{
 				if (substring.Length > 2)
 				{
@@ -101,21 +99,21 @@ namespace A
 		public static string[] SplitArguments(string commandLine)
 		{
 			char[] charArray = commandLine.ToCharArray();
-			bool flag = false;
-			bool flag1 = false;
-			for (int i = 0; i < (int)charArray.Length; i++)
+			bool inSingleQuotes = false;
+			bool inDoubleQuotes = false;
+			for (int i = 0; i < charArray.Length; i++)
 			{
-				if (charArray[i] == '\"' && !flag)
+				if (charArray[i] == '\"' && !inSingleQuotes)
 				{
-					flag1 = !flag1;
+					inDoubleQuotes = !inDoubleQuotes;
 					charArray[i] = '\n';
 				}
-				if (charArray[i] == '\'' && !flag1)
+				if (charArray[i] == '\'' && !inDoubleQuotes)
 				{
-					flag = !flag;
+					inSingleQuotes = !inSingleQuotes;
 					charArray[i] = '\n';
 				}
-				if ((!flag && !flag1 ? true : false) && charArray[i] == ' ')
+				if (!inSingleQuotes && !inDoubleQuotes && charArray[i] == ' ')
 				{
 					charArray[i] = '\n';
 				}
@@ -132,7 +130,7 @@ namespace A
 					return true;
 				}
 				// Only a true result is stored, so a false result is checked again on every read.
-				if (AppModule.args.Length > 0 ? (AppModule.args[0].ToLower().Trim().Contains("-tempfile:") || File.Exists(AppModule.args[0]) ? true : Directory.Exists(AppModule.args[0])) : false)
+				if (AppModule.args.Length > 0 && (AppModule.args[0].ToLower().Trim().Contains("-tempfile:") || File.Exists(AppModule.args[0]) || Directory.Exists(AppModule.args[0])))
 				{
 					AppModule.IsFromWindowsExplorer = true;
 					return true;
