@@ -70,12 +70,12 @@ namespace A
 		private static string GetParameterValue(string parameter)
 		{
 			// Uses the first colon, so "-tempfile:C:\a.txt" yields "C:\a.txt".
-			int num = parameter.IndexOf(":");
-			if (num == parameter.Length - 1)
+			int colonIndex = parameter.IndexOf(":");
+			if (colonIndex == parameter.Length - 1)
 			{
 				return "";
 			}
-			string substring = parameter.Substring(num + 1);
+			string substring = parameter.Substring(colonIndex + 1);
 			// Quotes are removed only when both ends carry the same kind; a value of just the
 			// quotes becomes empty.
 			if ((substring.StartsWith("\"") && substring.EndsWith("\"")) || (substring.StartsWith("'") && substring.EndsWith("'")))

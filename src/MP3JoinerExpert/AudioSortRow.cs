@@ -95,55 +95,54 @@ namespace MP3JoinerExpert
 			return numberX.CompareTo(numberY);
 		}
 
-		public int CompareTo(AudioSortRow a2)
+		public int CompareTo(AudioSortRow other)
 		{
-			AudioSortRow audioSortRow = this;
-			int num = 1;
+			int sign = 1;
 			// The direction and mode come from this row. SortAudioDataTable gives every row the
 			// same values, so the ordering stays consistent.
 			if (this.SortDescending)
 			{
-				num = -1;
+				sign = -1;
 			}
 			if (this.SortMode == "f:filename")
 			{
-				return num * this.CompareNumericString(audioSortRow.Filename, a2.Filename);
+				return sign * this.CompareNumericString(this.Filename, other.Filename);
 			}
 			if (this.SortMode == "f:filepath")
 			{
-				return num * this.CompareNumericString(audioSortRow.Filepath, a2.Filepath);
+				return sign * this.CompareNumericString(this.Filepath, other.Filepath);
 			}
 			if (this.SortMode == "f:bitrate")
 			{
-				return num * this.CompareNumericString(audioSortRow.Bitrate, a2.Bitrate);
+				return sign * this.CompareNumericString(this.Bitrate, other.Bitrate);
 			}
 			if (this.SortMode == "f:rate")
 			{
-				return num * this.CompareNumericString(audioSortRow.SamplingRate, a2.SamplingRate);
+				return sign * this.CompareNumericString(this.SamplingRate, other.SamplingRate);
 			}
 			if (this.SortMode == "f:encoder")
 			{
-				return num * this.CompareNumericString(audioSortRow.Encoder, a2.Encoder);
+				return sign * this.CompareNumericString(this.Encoder, other.Encoder);
 			}
 			if (this.SortMode == "f:duration")
 			{
-				return num * audioSortRow.Duration.CompareTo(a2.Duration);
+				return sign * this.Duration.CompareTo(other.Duration);
 			}
 			if (this.SortMode == "f:size")
 			{
-				return num * audioSortRow.FileSize.CompareTo(a2.FileSize);
+				return sign * this.FileSize.CompareTo(other.FileSize);
 			}
 			if (this.SortMode == "f:cdate")
 			{
-				return num * audioSortRow.CreationDate.CompareTo(a2.CreationDate);
+				return sign * this.CreationDate.CompareTo(other.CreationDate);
 			}
 			if (this.SortMode == "f:lmdate")
 			{
-				return num * audioSortRow.LastModificationDate.CompareTo(a2.LastModificationDate);
+				return sign * this.LastModificationDate.CompareTo(other.LastModificationDate);
 			}
 			if (this.SortMode == "f:channels")
 			{
-				return num * this.CompareNumericString(audioSortRow.Channels, a2.Channels);
+				return sign * this.CompareNumericString(this.Channels, other.Channels);
 			}
 			// An unknown mode makes all rows equal, so the order that results is unspecified.
 			if (!this.SortMode.StartsWith("m:"))
@@ -155,39 +154,39 @@ namespace MP3JoinerExpert
 			string tagName = this.SortMode.Substring(2).ToLower();
 			string thisValue = "";
 			string otherValue = "";
-			if (audioSortRow.dtMetadata != null)
+			if (this.dtMetadata != null)
 			{
 				int thisIndex = 0;
-				while (thisIndex < audioSortRow.dtMetadata.Rows.Count)
+				while (thisIndex < this.dtMetadata.Rows.Count)
 				{
-					if (audioSortRow.dtMetadata.Rows[thisIndex]["tagname"].ToString().ToLower() != tagName)
+					if (this.dtMetadata.Rows[thisIndex]["tagname"].ToString().ToLower() != tagName)
 					{
 						thisIndex++;
 					}
 					else
 					{
-						thisValue = audioSortRow.dtMetadata.Rows[thisIndex]["tagvalue"].ToString();
+						thisValue = this.dtMetadata.Rows[thisIndex]["tagvalue"].ToString();
 						break;
 					}
 				}
 			}
-			if (a2.dtMetadata != null)
+			if (other.dtMetadata != null)
 			{
 				int otherIndex = 0;
-				while (otherIndex < a2.dtMetadata.Rows.Count)
+				while (otherIndex < other.dtMetadata.Rows.Count)
 				{
-					if (a2.dtMetadata.Rows[otherIndex]["tagname"].ToString().ToLower() != tagName)
+					if (other.dtMetadata.Rows[otherIndex]["tagname"].ToString().ToLower() != tagName)
 					{
 						otherIndex++;
 					}
 					else
 					{
-						otherValue = a2.dtMetadata.Rows[otherIndex]["tagvalue"].ToString();
+						otherValue = other.dtMetadata.Rows[otherIndex]["tagvalue"].ToString();
 						break;
 					}
 				}
 			}
-			return num * this.CompareNumericString(thisValue, otherValue);
+			return sign * this.CompareNumericString(thisValue, otherValue);
 		}
 	}
 }

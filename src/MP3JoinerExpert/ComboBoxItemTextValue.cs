@@ -1,9 +1,3 @@
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-
 namespace MP3JoinerExpert
 {
     /// <summary>

@@ -82,8 +82,8 @@ namespace MP3JoinerExpert
 				// Fetch metadata from input file
 				FFMpegMetadata ffmpegMetadata = new FFMpegMetadata(Properties.Settings.Default.AlbumAudioFile);
 				dt = new DataTable("table");
-				DataColumn colTagName = dt.Columns.Add("tagname");
-				DataColumn colTagValue = dt.Columns.Add("tagvalue");
+				dt.Columns.Add("tagname");
+				dt.Columns.Add("tagvalue");
 
 				for (int i = 0; i < ffmpegMetadata.Metadata.Count; i++)
 				{
@@ -234,7 +234,7 @@ namespace MP3JoinerExpert
 			DataGridViewComboBoxCell dgvcb_tagname = new DataGridViewComboBoxCell();
 			if (lstTagNames.Count == 0)
 				lstTagNames.Add("");
-			int n = dgvcb_tagname.Items.Add(lstTagNames[0]);
+			dgvcb_tagname.Items.Add(lstTagNames[0]);
 			dgvcb_tagname.Value = lstTagNames[0];
 
 			// Other Tag values - Edit Textbox
@@ -255,7 +255,7 @@ namespace MP3JoinerExpert
 			dgvr.Cells.Add(dgvcb_tagname);
 			dgvr.Cells.Add(dgvc_tagvalue);
 
-			int idx = dgMetadata.Rows.Add(dgvr);
+			dgMetadata.Rows.Add(dgvr);
 		}
 
 		private void tsbRemove_Click(object sender, EventArgs e)
@@ -390,14 +390,14 @@ namespace MP3JoinerExpert
 				
 				ComboBox cb = e.Control as ComboBox;
 				cb.BackColor = Color.White;
-				(e.Control as ComboBox).DropDownStyle = ComboBoxStyle.DropDown;
+				cb.DropDownStyle = ComboBoxStyle.DropDown;
 				// Items are rebuilt from lstGenres on each edit, so genres typed in other rows are
 				// offered here too. DropDown style lets the user type a genre that is not in the
 				// list.
 				cb.Items.Clear();
 				for (int i = 0; i < lstGenres.Count; i++)
 				{
-					int n = cb.Items.Add(lstGenres[i]);
+					cb.Items.Add(lstGenres[i]);
 					if (lstGenres[i] == e.Control.Text)
 					{
 						cb.SelectedIndex = i;
@@ -428,11 +428,11 @@ namespace MP3JoinerExpert
 				// edited survives the rebuild of the list.
 				string text = cb.Text;
 				
-				(e.Control as ComboBox).DropDownStyle = ComboBoxStyle.DropDown;
+				cb.DropDownStyle = ComboBoxStyle.DropDown;
 				cb.Items.Clear();
 				for (int i = 0; i < lstTagNames.Count; i++)
 				{
-					int n = cb.Items.Add(lstTagNames[i]);
+					cb.Items.Add(lstTagNames[i]);
 					if (lstTagNames[i] == text)
 					{
 						cb.SelectedIndex = i;
@@ -455,7 +455,7 @@ namespace MP3JoinerExpert
 				// before it is assigned.
 				if (!dgvccb.Items.Contains(text))
 				{
-					int n = dgvccb.Items.Add(text);
+					dgvccb.Items.Add(text);
 					dgvccb.Value = text;
 				}
 
@@ -483,7 +483,7 @@ namespace MP3JoinerExpert
 				int idx = cb.Items.IndexOf(text);
 				if (idx < 0)
 				{
-					int n = cb.Items.Add(text);
+					cb.Items.Add(text);
 					cb.SelectedIndex = cb.Items.Count - 1;
 				}
 				else
@@ -495,7 +495,7 @@ namespace MP3JoinerExpert
 				int n1 = dgvcb.Items.IndexOf(text);
 				if (n1 < 0)
 				{
-				    int n = dgvcb.Items.Add(text);
+				    dgvcb.Items.Add(text);
 				}
 
 				// Add genre to Genres
@@ -511,7 +511,7 @@ namespace MP3JoinerExpert
 				dgvcb.Value = text;
 
 				dgMetadata.CurrentCell.Value = text;
-				bool res = dgMetadata.EndEdit();
+				dgMetadata.EndEdit();
 				dgMetadata.CurrentCell.Value = text;
 			}
 			finally
@@ -546,7 +546,7 @@ namespace MP3JoinerExpert
 				int idx = cb.Items.IndexOf(text);
 				if (idx < 0)
 				{
-					int n = cb.Items.Add(text);
+					cb.Items.Add(text);
 					cb.SelectedIndex = cb.Items.Count - 1;
 				}
 				else
@@ -558,7 +558,7 @@ namespace MP3JoinerExpert
 				int n1 = dgvcb.Items.IndexOf(text);
 				if (n1 < 0)
 				{
-				    int n = dgvcb.Items.Add(text);
+				    dgvcb.Items.Add(text);
 				}
 				
 				// Add tagname to TagNames
@@ -568,7 +568,7 @@ namespace MP3JoinerExpert
 				}
 				
 				dgMetadata.CurrentCell.Value = text;
-				bool res = dgMetadata.EndEdit();
+				dgMetadata.EndEdit();
 				dgMetadata.CurrentCell.Value = text;
 			}
 			finally
@@ -641,11 +641,11 @@ namespace MP3JoinerExpert
 					{
 						if (!dgvccb.Items.Contains(val))
 						{
-							int n = dgvccb.Items.Add(val);
+							dgvccb.Items.Add(val);
 						}
 						dgvccb.Value = val;
 					}
-					bool res = dgMetadata.BeginEdit(true);
+					dgMetadata.BeginEdit(true);
 				}
 			}
 		}
@@ -666,11 +666,11 @@ namespace MP3JoinerExpert
 					{
 						if (!dgvccb.Items.Contains(val))
 						{
-							int n = dgvccb.Items.Add(val);
+							dgvccb.Items.Add(val);
 						}
 						dgvccb.Value = val;
 					}
-					bool res = dgMetadata.BeginEdit(true);
+					dgMetadata.BeginEdit(true);
 				}
 			}
 		}
@@ -729,7 +729,7 @@ namespace MP3JoinerExpert
 			{
 				// Each chosen file is appended as a new entry, even if the same path is already
 				// listed.
-				int n = cmbImageFile.Items.Add(openFileDialog1.FileName);
+				cmbImageFile.Items.Add(openFileDialog1.FileName);
 				cmbImageFile.SelectedIndex = cmbImageFile.Items.Count - 1;
 				cmbImageFile_SelectedIndexChanged(null, null);
 			}
