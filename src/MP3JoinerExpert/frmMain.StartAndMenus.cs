@@ -128,7 +128,7 @@ namespace MP3JoinerExpert
             {
                 FindFFMpeg32Builds(null, null);
             }
-        } //end sub
+        }
 
         /// <summary>
         /// This makes the menu act as a radio group, leaving exactly the clicked item checked.
@@ -608,5 +608,5 @@ namespace MP3JoinerExpert
             frmAdeia frm = new frmAdeia();
             frm.ShowDialog();
         }
-    } //end class
-} //end namespace
+    }
+}
